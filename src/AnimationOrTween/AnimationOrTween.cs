@@ -1,0 +1,26 @@
+namespace AnimationOrTween
+{
+    public enum Direction
+    {
+        /// <summary>
+        /// Negative means reverse, positive forward, zero the neutral choice.
+        /// </summary>
+        Reverse = -1,
+        Toggle = 0,
+        Forward = 1,
+    }
+
+    public enum DisableCondition
+    {
+        DisableAfterReverse = -1,
+        DoNotDisable = 0,
+        DisableAfterForward = 1,
+    }
+
+    public enum EnableCondition
+    {
+        DoNothing = 0,
+        EnableThenPlay = 1,
+        IgnoreDisabledState = 2,
+    }
+}

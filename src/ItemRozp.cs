@@ -1,0 +1,50 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Deactivates the given object and every later entry of Obiekty, one per frame; entries before it
+/// stay active.
+/// </summary>
+public class ItemRozp : MonoBehaviour {
+
+    public GameObject[] Obiekty;
+
+    void Start()
+    {
+       
+
+
+
+
+    }
+    public  void Rozp(GameObject o)
+    {
+        StartCoroutine(Rozpieprzaj(o));
+    }
+
+    IEnumerator Rozpieprzaj(GameObject o)
+    {
+        if (gameObject.activeSelf)
+        {
+            int i = 0;
+            bool kupra = false;
+
+            foreach (GameObject go in Obiekty)
+            {
+                if (go == o)
+                {
+                    kupra = true;
+                }
+                // Waits a frame per entry, so deactivation spreads over several frames.
+                yield return null;
+                if (kupra)
+                {
+                    go.SetActive(false);
+                }
+                i++;
+            }
+
+        }
+    }
+
+}
