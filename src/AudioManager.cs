@@ -195,7 +195,7 @@ public class AudioManager : MonoBehaviour {
 		Licznik +=1;
 	}
 	
-	public void Audio3S(AudioClip a, float pichx, float Volum)
+	public void Audio3S(AudioClip a, float pichx, float Volum = 1)
 	{
 		if(a3 < 2){
 			a3++;
@@ -231,7 +231,7 @@ public class AudioManager : MonoBehaviour {
 		Licznik +=1;
 	}
 	
-	public void Audio4FromString(string String, float pichx, float Volume)
+	public void Audio4FromString(string String, float pichx, float Volume = 1)
 	{
 		StartCoroutine(Audio4FromStringE(String, pichx, Volume));
 	}

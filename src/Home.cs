@@ -493,7 +493,7 @@ public class Home : MonoBehaviour {
 		yield return null;
 	}
 	
-	public void SpamujWrogowTutaj(Vector3 Pozycja, float OffsetX, float OffsetY, bool zMeblami)
+	public void SpamujWrogowTutaj(Vector3 Pozycja, float OffsetX, float OffsetY = 0, bool zMeblami = false)
 	{
 		StartCoroutine(SpamujWroga(Pozycja,OffsetX,OffsetY,zMeblami));
 	}

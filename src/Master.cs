@@ -268,6 +268,8 @@ public class Master : MonoBehaviour
 
     public static Master instance;
     public Transform Player;
+    public TouchKontrol skrInput;
+    public int PointsOdAktywacjiMozliwosciPrzelaczania;
     public List<Transform> Pozycje;
     private bool Wstrzymaj = false;
     public Transform wDol;

@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections;
-using ExtensionMethods;
+using static ExtensionMethods;
 
 public class Wrog : MonoBehaviour {
 	public bool zbity;

@@ -1,0 +1,10 @@
+// Stands in for Unity Ads' ShowOptions: the callback told how the ad ended.
+using System;
+
+namespace UnityEngine.Advertisements
+{
+	public class ShowOptions
+	{
+		public Action<ShowResult> resultCallback { get; set; }
+	}
+}

@@ -1,0 +1,26 @@
+// Stands in for NGUI's UIButton: isEnabled turns the button's collider (what takes the clicks) on and off.
+using UnityEngine;
+
+public class UIButton : MonoBehaviour
+{
+	public bool isEnabled
+	{
+		get
+		{
+			if (!enabled) return false;
+			Collider2D c2 = GetComponent<Collider2D>();
+			if (c2 != null) return c2.enabled;
+			Collider c = GetComponent<Collider>();
+			if (c != null) return c.enabled;
+			return true;
+		}
+		set
+		{
+			Collider2D c2 = GetComponent<Collider2D>();
+			Collider c = GetComponent<Collider>();
+			if (c2 != null) c2.enabled = value;
+			if (c != null) c.enabled = value;
+			if (c2 == null && c == null) enabled = value;
+		}
+	}
+}
