@@ -45,6 +45,14 @@ namespace Play
 			return go.AddComponent<T>();
 		}
 
+		/// <summary>An NGUI button whose click calls a method of a script, as the scene's inspector wires it.</summary>
+		public static UIButton Button(string name, Transform parent, MonoBehaviour target, string method)
+		{
+			UIButton b = Button<UIButton>(name, parent);
+			b.onClick.Add(new EventDelegate(target, method));
+			return b;
+		}
+
 		public static UISprite[] Sprites(string name, Transform parent, int n)
 		{
 			UISprite[] s = new UISprite[n];

@@ -75,6 +75,13 @@ namespace Play
 			im.Szpilki = Sprites("Szpilka", im.Kula, 10);
 			im.DubbleMoneyBtn = Off(Obj("DubbleMoneyBtn", panel)).transform;
 			im.SklepTabsy = new GameObject[0];
+			Pool("M");
+			im.Partikle_Smoke = Prefab("Partikle_Smoke", g => g.AddComponent<ParticleSystem>());
+			im.Partikle_Explo = Prefab("Partikle_Explo", g => g.AddComponent<ParticleSystem>());
+			im.Partikle_Blask = Prefab("Partikle_Blask", g => g.AddComponent<ParticleSystem>());
+			im.FireWorks = Prefab("FireWorks", g => g.AddComponent<ParticleSystem>());
+			im.BtnStarty = new[] { Button("BtnStart", panel, im, "StartGameButton").gameObject };
+			Button<BtnIntro>("BtnIntro", panel);
 		}
 	}
 }

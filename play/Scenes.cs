@@ -9,6 +9,8 @@ namespace Play
 		public static void Register()
 		{
 			Host.Scene(0, "Menu", Menu.Build);
+			Host.Scene(1, "Gra", Run.Build);
+			Host.Scene(2, "Intro", () => Budowa.Obj<PlayMovie>("PlayMovie"));
 		}
 
 		/// <summary>Resets the stand-in, registers the scenes and opens the menu.</summary>

@@ -1,8 +1,17 @@
-// Stands in for NGUI's UIButton: isEnabled turns the button's collider (what takes the clicks) on and off.
+// Stands in for NGUI's UIButton: isEnabled turns the button's collider (what takes the clicks) on and off;
+// a click runs the onClick notifications a scene wires to it (target script and method, as NGUI's inspector sets them).
+using System.Collections.Generic;
 using UnityEngine;
 
 public class UIButton : MonoBehaviour
 {
+	public List<EventDelegate> onClick = new List<EventDelegate>();
+
+	void OnClick()
+	{
+		if (isEnabled) foreach (EventDelegate d in onClick.ToArray()) d.Execute();
+	}
+
 	public bool isEnabled
 	{
 		get
