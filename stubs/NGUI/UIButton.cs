@@ -1,8 +1,17 @@
-// Stands in for NGUI's UIButton: isEnabled turns the button's collider (what takes the clicks) on and off.
+// Stands in for NGUI's UIButton: isEnabled turns the button's collider (what takes the clicks) on and off;
+// a click runs the onClick delegates the scene wired.
+using System.Collections.Generic;
 using UnityEngine;
 
 public class UIButton : MonoBehaviour
 {
+	public List<EventDelegate> onClick = new List<EventDelegate>();
+
+	void OnClick ()
+	{
+		if (isEnabled) EventDelegate.Execute(onClick);
+	}
+
 	public bool isEnabled
 	{
 		get
