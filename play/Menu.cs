@@ -82,6 +82,7 @@ namespace Play
 			im.FireWorks = Prefab("FireWorks", g => g.AddComponent<ParticleSystem>());
 			im.BtnStarty = new[] { Button("BtnStart", panel, im, "StartGameButton").gameObject };
 			Button<BtnIntro>("BtnIntro", panel);
+			MenuUstawienia.Build(im, panel);
 		}
 	}
 }

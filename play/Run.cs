@@ -101,9 +101,9 @@ namespace Play
 				Button<btnPauzaOff>("btnPauzaOff", g.transform);
 				Button<btnGoToMenu>("btnGoToMenu", g.transform);
 			});
-			m.WindowTut1 = Prefab("WindowTut1", g => Button<BtnClosZaMKasy>("btnZamknijTut1", g.transform));
-			m.WindowTut2 = Prefab("WindowTut2", g => Button<BtnClosZaMKasy>("btnZamknijTut2", g.transform));
-			Resource("WinTut2", g => Button<BtnClosZaMKasy>("btnZamknijTut3", g.transform));
+			m.WindowTut1 = Prefab("WindowTut1", g => Button<btnClodeWin>("btnZamknijTut1", g.transform));
+			m.WindowTut2 = Prefab("WindowTut2", g => Button<btnClodeWin>("btnZamknijTut2", g.transform));
+			Resource("WinTut2", g => Button<btnClodeWin>("btnZamknijTut3", g.transform));
 			Resource("Revieve", g =>
 			{
 				Revive r = g.AddComponent<Revive>();

@@ -1,19 +1,26 @@
-// Stands in for NGUI's EventDelegate: a script and the name of its method to call.
+// Stands in for NGUI's EventDelegate: a method named on a target script, as a scene wires a button's onClick to it.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 
+[Serializable]
 public class EventDelegate
 {
-	public MonoBehaviour target;
-	public string methodName;
+	[SerializeField] MonoBehaviour mTarget;
+	[SerializeField] string mMethodName;
 
-	public EventDelegate(MonoBehaviour target, string methodName)
+	public EventDelegate (MonoBehaviour target, string methodName)
 	{
-		this.target = target;
-		this.methodName = methodName;
+		mTarget = target;
+		mMethodName = methodName;
 	}
 
-	public void Execute()
+	// Calls every delegate of the list whose target is still alive.
+	public static void Execute (List<EventDelegate> list)
 	{
-		if (target != null) target.GetType().GetMethod(methodName).Invoke(target, null);
+		foreach (EventDelegate d in list.ToArray())
+			if (d.mTarget != null)
+				d.mTarget.GetType().GetMethod(d.mMethodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(d.mTarget, null);
 	}
 }

@@ -1,5 +1,5 @@
 // Stands in for NGUI's UIButton: isEnabled turns the button's collider (what takes the clicks) on and off;
-// a click runs the onClick notifications a scene wires to it (target script and method, as NGUI's inspector sets them).
+// a click runs the onClick delegates the scene wired.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -7,9 +7,9 @@ public class UIButton : MonoBehaviour
 {
 	public List<EventDelegate> onClick = new List<EventDelegate>();
 
-	void OnClick()
+	void OnClick ()
 	{
-		if (isEnabled) foreach (EventDelegate d in onClick.ToArray()) d.Execute();
+		if (isEnabled) EventDelegate.Execute(onClick);
 	}
 
 	public bool isEnabled
