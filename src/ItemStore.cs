@@ -472,8 +472,8 @@ public class ItemStore : MonoBehaviour {
     }
     void Buy_UnlockablesItem()
     {
-        // This purchase is not saved here, unlike the other types.
         StoreManager.instance.UnlockablesItems[Id] = true;
+        Save.SaveBoolArray("UnlockablesItems", StoreManager.instance.UnlockablesItems);
         Rozsylacz();
     }
     void Buy_SingleUseItem()
