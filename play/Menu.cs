@@ -83,6 +83,7 @@ namespace Play
 			im.BtnStarty = new[] { Button("BtnStart", panel, im, "StartGameButton").gameObject };
 			Button<BtnIntro>("BtnIntro", panel);
 			MenuUstawienia.Build(im, panel);
+			MenuSklep.Build(im, panel);
 		}
 	}
 }
