@@ -75,6 +75,7 @@ namespace Play
 			im.Szpilki = Sprites("Szpilka", im.Kula, 10);
 			im.DubbleMoneyBtn = Off(Obj("DubbleMoneyBtn", panel)).transform;
 			im.SklepTabsy = new GameObject[0];
+			MenuUslugi.Build(panel);
 		}
 	}
 }

@@ -517,6 +517,7 @@ public class Reklamy : MonoBehaviour
         {
             nawaSku = "mega_coin_pack";
         }
+        if (payIdInt == 3) DoubleCoinEnable();
         KupioneMonety(nawaSku);
     }
 

@@ -69,6 +69,12 @@ namespace UnityEngine
 			throw new Exception("java.lang.NoSuchMethodError: " + ActivityClass + "." + methodName);
 		}
 
+		// Test control: the activity reports an ad of that id watched to the end (OnShowAdSuccess).
+		public static void AdWatched(int adId)
+		{
+			UnitySendMessage(CallbackObject, "OnShowAdSuccess", adId.ToString(CultureInfo.InvariantCulture));
+		}
+
 		// UnitySendMessage: delivered on the next frame to the active GameObject of that name.
 		internal static void UnitySendMessage(string objectName, string methodName, string message)
 		{

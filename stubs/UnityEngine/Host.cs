@@ -42,6 +42,8 @@ namespace UnityEngine
 
 		public static void Reset()
 		{
+			// The old scene's objects read as destroyed, as in a new process: statics holding them compare equal to null.
+			foreach (GameObject g in scene) { g.destroyed = true; foreach (Component c in g.comps) c.destroyed = true; }
 			scene.Clear(); behaviours.Clear(); startQueue.Clear(); routines.Clear(); invokes.Clear();
 			destroyQueue.Clear(); posted.Clear(); scenesByName.Clear(); sceneNames.Clear(); resources.Clear();
 			pendingLoad = null; fixedAccumulator = 0; makingAssets = 0; building = 0;
