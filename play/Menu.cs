@@ -84,6 +84,7 @@ namespace Play
 			Button<BtnIntro>("BtnIntro", panel);
 			MenuUstawienia.Build(im, panel);
 			MenuSklep.Build(im, panel);
+			MenuUslugi.Build(panel);
 		}
 	}
 }

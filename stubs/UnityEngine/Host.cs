@@ -42,6 +42,10 @@ namespace UnityEngine
 
 		public static void Reset()
 		{
+			// The old objects are destroyed as at quit (OnDisable, OnDestroy), so statics holding them compare equal to null
+			// and static events lose the listeners that unsubscribe.
+			building = 0;
+			foreach (GameObject g in scene.ToArray()) if (g.tr.par == null && !g.destroyed) DoDestroy(g);
 			scene.Clear(); behaviours.Clear(); startQueue.Clear(); routines.Clear(); invokes.Clear();
 			destroyQueue.Clear(); posted.Clear(); scenesByName.Clear(); sceneNames.Clear(); resources.Clear();
 			pendingLoad = null; fixedAccumulator = 0; makingAssets = 0; building = 0;
