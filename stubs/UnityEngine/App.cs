@@ -133,7 +133,7 @@ namespace UnityEngine
 		internal static void BeginFrame()
 		{
 			HashSet<KeyCode> was = new HashSet<KeyCode>(held);
-			down = new HashSet<KeyCode>(pending.Where(k => !was.Contains(k)));
+			down = new HashSet<KeyCode>(pending);
 			held = new HashSet<KeyCode>(pending);
 			up = new HashSet<KeyCode>(was.Where(k => !held.Contains(k)));
 			pending.Clear();

@@ -50,6 +50,12 @@ namespace UnityEngine
 			destroyQueue.Clear(); posted.Clear(); scenesByName.Clear(); sceneNames.Clear(); resources.Clear();
 			pendingLoad = null; fixedAccumulator = 0; makingAssets = 0; building = 0;
 			Errors.Clear(); Log.Clear(); PrefsFile = null; guiClick = null;
+			// The scripts' statics start from their defaults, as in a new player process.
+			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+				if (a.GetName().Name == "Assembly-CSharp")
+					foreach (Type t in a.GetTypes())
+						foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+							if (!f.IsLiteral && !f.IsInitOnly && !t.ContainsGenericParameters) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
 			Time.Reset(); Input.Reset(); PlayerPrefs.Reset(); Application.Reset(); Handheld.PlayedMovies.Clear(); GuiTexts.Clear(); Random.seed = 1;
 			AudioListener.volume = 1;
 			if (Resetting != null) Resetting();
@@ -314,7 +320,7 @@ namespace UnityEngine
 		{
 			c.destroyed = true;
 			MonoBehaviour mb = c as MonoBehaviour;
-			if (mb == null) return;
+			if (ReferenceEquals(mb, null)) return;
 			foreach (Coroutine r in mb.routines.ToArray()) r.Stop();
 			invokes.RemoveAll(i => i.owner == mb);
 			behaviours.Remove(mb);
@@ -530,7 +536,7 @@ namespace UnityEngine
 		{
 			if (v == null) return null;
 			Object u = v as Object;
-			if (u != null) { object m; return map.TryGetValue(u, out m) ? m : u; }
+			if (!ReferenceEquals(u, null)) { object m; return map.TryGetValue(u, out m) ? m : u; }
 			Type t = v.GetType();
 			if (t.IsValueType || v is string) return v;
 			Array a = v as Array;

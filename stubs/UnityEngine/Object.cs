@@ -284,7 +284,7 @@ namespace UnityEngine
 		internal object wait;
 		internal float until;
 		internal bool done;
-		internal void Stop() { done = true; if (owner != null) owner.routines.Remove(this); }
+		internal void Stop() { done = true; if (!ReferenceEquals(owner, null)) owner.routines.Remove(this); }
 	}
 
 	public partial class AsyncOperation : YieldInstruction
