@@ -14,7 +14,7 @@ public class Platforma : MonoBehaviour {
 	
 	}
 
-	void OnTriggerEnter2d(Collider2D other){
+	void OnTriggerEnter2D(Collider2D other){
 		print("AAaaaa");
 		if(other.gameObject.layer==14){
 			Kolider.isTrigger=false;

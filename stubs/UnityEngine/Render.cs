@@ -138,7 +138,7 @@ namespace UnityEngine
 		public bool isStopped { get { return !playing; } }
 		public bool isPaused { get; private set; }
 		public void Play() { Play(true); }
-		public void Play(bool withChildren) { playing = true; isPaused = false; Each(withChildren, p => { p.playing = true; p.isPaused = false; }); }
+		public void Play(bool withChildren) { playing = true; playedAt = Time.time; isPaused = false; Each(withChildren, p => { p.playing = true; p.isPaused = false; }); }
 		public void Stop() { Stop(true); }
 		public void Stop(bool withChildren) { playing = false; Each(withChildren, p => p.playing = false); }
 		public void Pause() { isPaused = true; }
@@ -147,7 +147,9 @@ namespace UnityEngine
 		public void Emit(int n) { particleCount = Math.Min(maxParticles, particleCount + n); }
 		public void Simulate(float t) { }
 		public bool IsAlive() { return IsAlive(true); }
-		public bool IsAlive(bool withChildren) { return playing || particleCount > 0; }
+		// A system that does not loop dies once it has emitted for its duration and the last particles lived out.
+		public bool IsAlive(bool withChildren) { return (playing && (loop || Time.time < playedAt + startDelay + duration + startLifetime)) || particleCount > 0; }
+		float playedAt;
 		void Each(bool children, Action<ParticleSystem> a) { if (children) foreach (ParticleSystem p in GetComponentsInChildren<ParticleSystem>(true)) if (p != this) a(p); }
 	}
 
