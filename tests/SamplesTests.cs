@@ -81,5 +81,136 @@ namespace Game.Tests
 			Near(new Vector3(3, -5, 0), flowed[1].position, 0.01f);
 			Assert.Empty(Host.Errors);
 		}
+
+		[Fact]
+		public void D2_pool_demos_spawn_reuse_and_message_their_instances()
+		{
+			Host.Reset();
+			ParticleSystem spark = Host.Prefab("spark", g => g.AddComponent<ParticleSystem>()).GetComponent<ParticleSystem>();
+			ParticleSystem fade = Host.Prefab("fade", g => { g.AddComponent<ParticleSystem>().loop = false; g.AddComponent<OnSpawnedExample>(); }).GetComponent<ParticleSystem>();
+			fade.duration = 1; fade.startLifetime = 1;
+			AudioSource voice = Host.Prefab("voice", g => g.AddComponent<AudioSource>()).GetComponent<AudioSource>();
+			Host.Resource("Droga/Hdroga1/h1droga1", Host.Prefab("h1droga1", null));
+			spawnTest road = null;
+			Host.Build(() =>
+			{
+				On<OnCreatedDelegateExample>("created");
+				On<SpawnPool>("ParticlesPool");
+				On<SpawnPool>("XPool");
+				On<SpawnPool>("AudioPool").gameObject.AddComponent<ReallySimpleAudioSpawner>().prefab = voice;
+				ReallySimpleParticleSpawner sparks = On<ReallySimpleParticleSpawner>("sparks");
+				sparks.poolName = "Particles";
+				sparks.prefab = spark;
+				ParticleWaitTest wait = On<ParticleWaitTest>("wait");
+				wait.particlesPoolName = "Particles";
+				wait.particleSystemPrefab = fade;
+				road = On<spawnTest>("road");
+			});
+			Host.Run(5.5f);
+			Assert.Contains("Delegate ran for pool Audio", Host.Log);
+			AudioSource[] voices = Host.Named("AudioPool").GetComponentsInChildren<AudioSource>();
+			Assert.Equal(3, voices.Length);
+			Assert.All(voices, v => Assert.InRange(v.pitch, 0.7f, 1.4f));
+			Transform particles = Host.Named("ParticlesPool").transform;
+			Assert.Equal(6, particles.Cast<Transform>().Count(t => t.name.StartsWith("spark")));
+			// The fade system spawned at 0.25 s died at 2.25 s; the one at 3.25 s reused it; at 5.25 s a new one came as it was despawned.
+			string[] fades = Host.Log.Where(l => l.StartsWith("OnSpawnedExample")).ToArray();
+			Assert.Equal(new[] {
+				"OnSpawnedExample | OnSpawned running for 'fade001' in pool 'Particles'.",
+				"OnSpawnedExample | OnDespawned unning for 'fade001' in pool 'Particles'.",
+				"OnSpawnedExample | OnSpawned running for 'fade001' in pool 'Particles'.",
+				"OnSpawnedExample | OnSpawned running for 'fade002' in pool 'Particles'.",
+				"OnSpawnedExample | OnDespawned unning for 'fade001' in pool 'Particles'." }, fades);
+			Assert.Equal("h1droga1001", road.obiekt.name);
+			Assert.Equal(Host.Named("XPool").transform, road.obiekt.parent);
+			Assert.Empty(Host.Errors);
+		}
+
+		[Fact]
+		public void D3_shockwave_grows_and_hits_the_players_in_range_once()
+		{
+			Host.Reset();
+			ParticleSystem boom = Host.Prefab("boom", g => g.AddComponent<ParticleSystem>()).GetComponent<ParticleSystem>();
+			DemoPlayer strong = null, weak = null, far = null;
+			GrowWithShockwave wave = null;
+			Transform moved = null;
+			Host.Build(() =>
+			{
+				foreach (DemoPlayer p in new[] { strong = On<DemoPlayer>("strong", 4), weak = On<DemoPlayer>("weak", -4), far = On<DemoPlayer>("far", 20) }) p.explosion = boom;
+				weak.life = 50;
+				wave = On<GrowWithShockwave>("wave");
+				wave.gameObject.AddComponent<MeshRenderer>();
+				wave.eventTrigger = wave.GetComponent<EventTrigger>();
+				wave.eventTrigger.endRange = new Vector3(10, 10, 10);
+				wave.eventTrigger.duration = 1;
+				wave.eventTrigger.eventInfoList.Add(new EventInfo { name = "Damage", value = 70 });
+				wave.eventTrigger.eventInfoList.Add(new EventInfo { name = "Life", value = 10.9f });
+				moved = On<MoveTargetDemo>("target").transform;
+			});
+			Host.Run(0.5f);
+			Vector3 range = wave.eventTrigger.range;
+			Assert.InRange(range.x, 5f, 6f);
+			Near(new Vector3(range.x * 2.1f, range.y * 0.42f, range.z * 2.1f), wave.transform.localScale, 0.01f);
+			Assert.Equal(0.7f * (1 - range.x / 10), wave.GetComponent<Renderer>().material.GetColor("_TintColor").a, 3);
+			Assert.Equal(40, strong.life);
+			Assert.True(strong.gameObject.activeSelf);
+			Assert.False(weak.gameObject.activeSelf);
+			Assert.NotNull(Host.Named("boom(Clone)"));
+			Host.Run(1f);
+			Assert.Equal(100, far.life);
+			Assert.Equal(40, strong.life);
+			Assert.True(wave == null);
+			Assert.Contains("LIFE: 40", Host.GuiTexts);
+
+			Host.Run(2.2f);
+			Assert.InRange(moved.position.z, 11f, 13f);
+			Host.Run(3.6f);
+			Assert.InRange(moved.position.z, -1f, 1f);
+			Assert.Empty(Host.Errors);
+		}
+
+		[Fact]
+		public void D4_inventory_examples_equip_items_and_slots_move_them()
+		{
+			Host.Reset();
+			GameObject random = null;
+			UIEquipmentSlot weaponSlot = null;
+			UIStorageSlot bagSlot = null;
+			Host.Build(() =>
+			{
+				On<InvDatabase>("db").items = new List<InvBaseItem> {
+					new InvBaseItem { id = 0, slot = InvBaseItem.Slot.Weapon, minItemLevel = 5, maxItemLevel = 10 },
+					new InvBaseItem { id = 1, slot = InvBaseItem.Slot.Shield, minItemLevel = 7, maxItemLevel = 7 } };
+				On<EquipItems>("player").itemIDs = new[] { 0, 99 };
+				random = On<EquipRandomItem>("random").gameObject;
+				bagSlot = On<UIStorageSlot>("bagSlot");
+				bagSlot.storage = bagSlot.gameObject.AddComponent<UIItemStorage>();
+				weaponSlot = On<UIEquipmentSlot>("weaponSlot");
+				weaponSlot.slot = InvBaseItem.Slot.Weapon;
+			});
+			Host.Frame();
+			InvEquipment eq = Host.Named("player").GetComponent<InvEquipment>();
+			InvGameItem sword = eq.GetItem(InvBaseItem.Slot.Weapon);
+			Assert.InRange(sword.itemLevel, 5, 10);
+			Assert.Contains("Can't resolve the item ID of 99", Host.Log);
+			Host.Frame();
+			Assert.Null(Host.Named("player").GetComponent<EquipItems>());
+
+			random.GetComponent<EquipRandomItem>().equipment = eq;
+			weaponSlot.equipment = eq;
+			for (int i = 0; i < 8 && eq.GetItem(InvBaseItem.Slot.Shield) == null; i++) Host.Click(random);
+			Assert.Equal(7, eq.GetItem(InvBaseItem.Slot.Shield).itemLevel);
+
+			sword = eq.GetItem(InvBaseItem.Slot.Weapon);
+			Host.Click(weaponSlot.gameObject);
+			Assert.Null(eq.GetItem(InvBaseItem.Slot.Weapon));
+			Host.Click(bagSlot.gameObject);
+			Assert.Same(sword, bagSlot.storage.GetItem(0));
+			Host.Click(bagSlot.gameObject);
+			Host.Click(weaponSlot.gameObject);
+			Assert.Same(sword, eq.GetItem(InvBaseItem.Slot.Weapon));
+			Assert.Null(bagSlot.storage.GetItem(0));
+			Assert.Empty(Host.Errors);
+		}
 	}
 }
