@@ -212,5 +212,130 @@ namespace Game.Tests
 			Assert.Null(bagSlot.storage.GetItem(0));
 			Assert.Empty(Host.Errors);
 		}
+
+		[Fact]
+		public void D5_platformer_scripts_score_spawn_hit_and_remove()
+		{
+			Host.Reset();
+			GameObject enemy = Host.Prefab("enemy", g => { g.AddComponent<BoxCollider2D>(); g.AddComponent<Enemy>(); g.tag = "Enemy"; });
+			GameObject splash = Host.Prefab("splash", null), boom = Host.Prefab("boom", null);
+			Host.Scene(0, "Level", () =>
+			{
+				On<CameraFollow>("camera").tag = "MainCamera";
+				On<Transform>("healthBar").tag = "HealthBar";
+				GameObject hero = On<PlayerControl>("hero").gameObject;
+				hero.tag = "Player";
+				hero.AddComponent<AudioSource>();
+				hero.AddComponent<BoxCollider2D>();
+				GameObject score = On<GUIText>("score", 0.5f, 0.9f).gameObject;
+				score.AddComponent<Score>();
+				On<GUIText>("shadow").gameObject.AddComponent<ScoreShadow>().guiCopy = score;
+				On<Remover>("water", 0, -10).splash = splash;
+				Spawner spawner = On<Spawner>("spawner", 5, 5);
+				spawner.enemies = new[] { enemy };
+				ParticleSystem dust = On<ParticleSystem>("dust");
+				dust.transform.parent = spawner.transform;
+				dust.gameObject.AddComponent<ParticleSystemRenderer>();
+				dust.gameObject.AddComponent<SetParticleSortingLayer>().sortingLayerName = "Foreground";
+			});
+			Host.LoadScene(0);
+			Host.Frame();
+			GameObject player = Host.Named("hero");
+			Assert.Equal("Foreground", Host.Named("dust").GetComponent<Renderer>().sortingLayerName);
+			Host.Named("score").GetComponent<Score>().score = 10;
+			Host.Frame();
+			Assert.Equal("Score: 10", Host.Named("shadow").GetComponent<GUIText>().text);
+			Near(new Vector3(0.5f, 0.895f, -1), Host.Named("shadow").transform.position, 0.001f);
+			Assert.False(player.GetComponent<AudioSource>().isPlaying);
+			Host.Run(1.1f);
+			Assert.True(player.GetComponent<AudioSource>().isPlaying);
+
+			Host.Run(2f);
+			GameObject spawned = Host.Named("enemy(Clone)");
+			Assert.Equal(new Vector3(5, 5, 0), spawned.transform.position);
+			Assert.True(Host.Named("dust").GetComponent<ParticleSystem>().isPlaying);
+			GameObject rocket = null, stray = null;
+			Host.Build(() => { rocket = On<Rocket>("rocket", 4, 5).gameObject; stray = On<Rocket>("stray").gameObject; });
+			rocket.GetComponent<Rocket>().explosion = boom;
+			Host.Trigger(rocket, spawned);
+			Host.Frame();
+			Assert.True(rocket == null);
+			Assert.Equal(new Vector3(4, 5, 0), Host.Named("boom(Clone)").transform.position);
+			Assert.True(spawned != null);
+			Host.Trigger(Host.Named("water"), spawned);
+			Host.Frame();
+			Assert.True(spawned == null);
+			Assert.Equal(new Vector3(5, 5, 0), Host.Named("splash(Clone)").transform.position);
+			Host.Run(2f);
+			Assert.True(stray == null);
+
+			Host.Trigger(Host.Named("water"), player);
+			Host.Frame();
+			Assert.True(player == null);
+			Assert.False(Host.Named("camera").GetComponent<CameraFollow>().enabled);
+			Assert.Null(Host.Named("healthBar"));
+			Host.Run(2f);
+			Assert.True(Host.Named("camera").GetComponent<CameraFollow>().enabled);
+			Assert.NotNull(Host.Named("hero"));
+			Assert.Empty(Host.Errors);
+		}
+
+		[Fact]
+		public void D6_debug_tools_count_fps_switch_scenes_toggle_ik_and_draw_lines()
+		{
+			Host.Reset();
+			Host.Scene(1, "Demo", () => new GameObject("demo scene"));
+			GameObject solver = null, line = null;
+			EasyJoystick stick = null;
+			Host.Build(() =>
+			{
+				On<fpsKam>("fps");
+				On<SwitchScene>("switch").Levels.Add(new SwitchScene.MenuLevel { Title = "Demo", LevelIndex = 1 });
+				On<ExampleGUI>("gui");
+				solver = On<IKSolver2D>("arm").gameObject;
+				stick = On<EasyJoystick>("stick");
+				On<ManualControl>("manual").Joystick = stick;
+				line = On<tk2dSprite>("line").gameObject;
+				VectorLineTEst vl = On<VectorLineTEst>("vectors");
+				vl.Linia = line.GetComponent<tk2dSprite>();
+				vl.Punkty = new[] { On<Transform>("a"), On<Transform>("b", 3, 4) };
+			});
+			Host.Run(0.05f);
+			AFPSCounter counter = AFPSCounter.Instance;
+			Assert.Equal(LabelAnchor.LowerRight, counter.fpsCounter.Anchor);
+			Assert.Equal(LabelAnchor.LowerRight, counter.memoryCounter.Anchor);
+			Assert.False(counter.deviceInfoCounter.CpuModel || counter.deviceInfoCounter.GpuModel || counter.deviceInfoCounter.ScreenData);
+			Host.Run(0.1f);
+			Assert.False(counter.enabled);
+			Host.Run(0.1f);
+			Assert.True(counter.enabled);
+			Host.Run(1f);
+			Assert.Equal(60, counter.fpsCounter.LastValue);
+
+			Near(new Vector3(1.5f, 2, 0), line.transform.position, 0.001f);
+			Assert.Equal(53.13f, line.transform.eulerAngles.z, 2);
+			Assert.Equal(7.845f, line.GetComponent<tk2dSprite>().scale.x, 3);
+
+			// ManualControl drives the joystick on the Windows player only; on Android the joystick stays shown.
+			Host.Key(KeyCode.RightArrow);
+			Host.Frame();
+			Assert.True(stick.visible);
+
+			Host.ClickGui("Disable IK solvers");
+			Host.Run(2f / 60f);
+			Assert.False(solver.activeSelf);
+			Assert.Contains("Enable IK solvers", Host.GuiTexts);
+			Host.ClickGui("Enable IK solvers");
+			Host.Frame();
+			Assert.True(solver.activeSelf);
+
+			Assert.Contains("Demo", Host.GuiTexts);
+			Host.ClickGui("Demo");
+			Host.Frame();
+			Assert.Equal(1, Application.loadedLevel);
+			Assert.NotNull(Host.Named("demo scene"));
+			Assert.Null(Host.Named("switch"));
+			Assert.Empty(Host.Errors);
+		}
 	}
 }
