@@ -337,5 +337,80 @@ namespace Game.Tests
 			Assert.Null(Host.Named("switch"));
 			Assert.Empty(Host.Errors);
 		}
+
+		[Fact]
+		public void D7_small_components_move_turn_follow_and_turn_solid()
+		{
+			Host.Reset();
+			Transform spinner = null, stay = null, cloud = null, prop = null, follower = null, leader = null, mover = null, looker = null, coin = null;
+			Car car = null;
+			GameObject bullet = null;
+			Platforma platform = null;
+			Host.Build(() =>
+			{
+				Master master = On<Master>("Master");
+				master.enabled = false;
+				master.Player = On<Transform>("Player", 10, 0);
+				On<EasyTouch>("EasyTouch");
+				spinner = On<Rot>("spinner").transform;
+				spinner.GetComponent<Rot>().RotSpeed = 90;
+				stay = On<RotStay>("stay").transform;
+				stay.parent = spinner;
+				stay.GetComponent<RotStay>().Rot = new Vector3(0, 0, 10);
+				cloud = On<chmurki>("cloud").transform;
+				cloud.GetComponent<chmurki>().speed = -10;
+				cloud.GetComponent<chmurki>().X = -5;
+				prop = On<smiglo>("prop").transform;
+				bullet = On<Bullet>("bullet").gameObject;
+				leader = On<goni>("leader").transform;
+				follower = On<KontCar>("follower", 0, 3).transform;
+				follower.GetComponent<KontCar>().target = leader;
+				platform = On<Platforma>("platform");
+				platform.Kolider = platform.gameObject.AddComponent<BoxCollider2D>();
+				mover = On<MoveBasedOnDistance>("mover").transform;
+				mover.GetComponent<MoveBasedOnDistance>().Target = leader;
+				mover.GetComponent<MoveBasedOnDistance>().MaxMoveDistance = 2;
+				looker = On<patrzNa>("looker", 0, -3).transform;
+				looker.GetComponent<patrzNa>().target = master.Player;
+				Motion m = On<Motion>("coin");
+				coin = m.trans = m.transform;
+				m.kol = m.gameObject.AddComponent<CircleCollider2D>();
+				car = On<Car>("car");
+				car.gameObject.AddComponent<Rigidbody2D>();
+				car.gameObject.AddComponent<BoxCollider2D>();
+				car.SpeedX = 100; car.MaxSpeedX = 6; car.JumpSpeed = 5;
+			});
+			Host.Run(0.25f);
+			Assert.Equal(180f, prop.localEulerAngles.y, 1);
+			Assert.False(coin.GetComponent<CircleCollider2D>().enabled);
+			Host.Run(0.1f);
+			Assert.Equal(0f, prop.localEulerAngles.y, 1);
+			Assert.True(coin.GetComponent<CircleCollider2D>().enabled);
+			Host.Run(0.65f);
+			Assert.Equal(90f, spinner.eulerAngles.z, 0);
+			Assert.Equal(10f, stay.eulerAngles.z, 1);
+			Assert.InRange(cloud.position.x, -5f, 0f); // 10 units gone left, back at the start on passing -5
+			Near(new Vector3(10, 0, 0), leader.position, 0.21f);
+			Assert.Equal(leader.position, follower.position);
+			Near(new Vector3(2, 0, 0), mover.position, 0.01f);
+			Near(new Vector3(0, 0, 0.8f), bullet.transform.position, 0.02f);
+			Assert.Equal(6f, car.GetComponent<Rigidbody2D>().velocity.x);
+			Assert.True(Vector3.Dot(looker.up, new Vector3(10, 3, 0).normalized) > 0.95f);
+
+			Host.Swipe("up");
+			Host.Run(0.1f);
+			Assert.Equal(5f, car.GetComponent<Rigidbody2D>().velocity.y);
+			Host.Run(1.1f);
+			Assert.True(bullet == null);
+			Near(Master.instance.Player.position, coin.position, 0.5f);
+
+			Assert.True(platform.Kolider.isTrigger);
+			Host.Trigger(platform.gameObject, car.gameObject);
+			Assert.True(platform.Kolider.isTrigger);
+			car.gameObject.layer = 14;
+			Host.Trigger(platform.gameObject, car.gameObject);
+			Assert.False(platform.Kolider.isTrigger);
+			Assert.Empty(Host.Errors);
+		}
 	}
 }
