@@ -74,6 +74,8 @@ namespace Game.Tests
 			Assert.True(Click("btn_muza"));
 			Assert.Equal(0.4f, muza.volume);
 			Assert.Equal(0, PlayerPrefs.GetInt("WylMuze"));
+			Host.LoadScene(1);
+			Assert.Equal(0.6f, AudioManager.instance.GetComponent<AudioSource>().volume);
 			Assert.Empty(Host.Errors);
 		}
 
