@@ -160,6 +160,7 @@ namespace Play
 			Auta();
 			Miasto.Build(ls);
 			ls.GodzilaSkr = Godzilla(m);
+			Bazy.Run(m, ls);
 		}
 
 		static void Holder(Transform t, out int[] ile, out GameObject[] ikonki, out UILabel label)

@@ -11,6 +11,7 @@ namespace Play
 			Host.Scene(0, "Menu", Menu.Build);
 			Host.Scene(1, "Gra", Run.Build);
 			Host.Scene(2, "Intro", () => Budowa.Obj<PlayMovie>("PlayMovie"));
+			Bazy.Register();
 		}
 
 		/// <summary>Resets the stand-in, registers the scenes and opens the menu.</summary>

@@ -6,9 +6,10 @@ using PathologicalGames;
 /// <summary>
 /// The root of an enemy base scene ("b0".."b16"), loaded additively by LewelSpawn once the run
 /// reaches the base. It places itself at the end of the last segment and tells LewelSpawn about
-/// itself, so the base is torn down when the city goes on. It holds the targets the aircraft, the
-/// bosses and the hero use, counts what is alive in it, spawns over time once the car enters, and
-/// raises bazaKoniec when the diamond is taken.
+/// itself, so the base is torn down when the city goes on past its end. It holds the targets the
+/// aircraft, the bosses and the hero use, counts what is alive in it, tells the hero on which side
+/// it sees an enemy, spawns over time once the car enters, and raises bazaKoniec when the diamond
+/// is taken.
 /// </summary>
 public class Baza : MonoBehaviour {
 
@@ -32,6 +33,10 @@ public class Baza : MonoBehaviour {
 	public Transform[] MalaCelR;
 	public Transform CelSrodek;
 	public Transform PlaySpamPoz;
+	public Transform Koniec;
+	public Transform[] WrogSpam;
+	public Transform[] SpamWiezniow;
+	public LayerMask MaskaWidzi;
 	public List<Transform> ZajeteCele;
 	public List<Transform> WrogieWbazie;
 
@@ -47,14 +52,48 @@ public class Baza : MonoBehaviour {
 		instance = this;
 		transform.position = LewelSpawn.instance.NewStart;
 		LewelSpawn.instance.BazaZespamowana = transform;
+		LewelSpawn.instance.NewStart = Koniec.position;
+		LewelSpawn.instance.PozSrodek = Koniec.position;
 	}
 
 	/// <summary>
-	/// Called by StartBAza when the car enters: aircraft with paratroopers (LewelSpawn.Bossy[0])
-	/// come in turn from both sides, the boss level's helicopters (Bossy[1]) at most two at a
-	/// time, and a bonus from Master.PickUpThings while fewer than three lie about.
+	/// A prisoner cell (LewelSpawn.WiezniowieKomp) at each of its points; the cell's WiezienSpam
+	/// puts its prisoner in when spawned.
+	/// </summary>
+	void Start () {
+		foreach (Transform t in SpamWiezniow) {
+			PoolManager.Pools["Baza"].Spawn(LewelSpawn.instance.WiezniowieKomp[Random.Range(0, LewelSpawn.instance.WiezniowieKomp.Length)], t.position, Quaternion.identity);
+		}
+	}
+
+	/// <summary>
+	/// The hero fires while it sees an enemy within 10 units on its side (PlayerClass.WidzizL/R).
+	/// </summary>
+	void Update () {
+		PlayerClass p = PlayerClass.instance;
+		if (p == null || !p.gameObject.activeInHierarchy) return;
+		bool l = Physics2D.Raycast(p.trans.position, Vector2.left, 10, MaskaWidzi);
+		bool r = Physics2D.Raycast(p.trans.position, Vector2.right, 10, MaskaWidzi);
+		if (p.WidzizL != l) p.WidzizL = l;
+		if (p.WidzizR != r) p.WidzizR = r;
+	}
+
+	/// <summary>
+	/// Called by StartBAza when the car enters: a base soldier (LewelSpawn.WrogoiweBaza) at each
+	/// of its points, the last one holding the key; then aircraft with paratroopers
+	/// (LewelSpawn.Bossy[0]) come in turn from both sides, the boss level's helicopters (Bossy[1])
+	/// at most two at a time, and a bonus from Master.PickUpThings while fewer than three lie about.
 	/// </summary>
 	public void SpamowanieCzasZaczac () {
+		Transform[] wrogowie = LewelSpawn.instance.WrogoiweBaza;
+		Wrog wrog = null;
+		foreach (Transform t in WrogSpam) {
+			wrog = PoolManager.Pools["Baza"].Spawn(wrogowie[Random.Range(0, wrogowie.Length)], t.position, Quaternion.identity).GetComponent<Wrog>();
+			wrog.Wwiezy = true;
+		}
+		if (wrog != null) {
+			wrog.Key = true;
+		}
 		StartCoroutine(SpamowanieCzas());
 	}
 

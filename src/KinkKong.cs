@@ -363,7 +363,7 @@ public class KinkKong : MonoBehaviour {
 	void MordaAtack(){
 		AnimMorda.Play ("Atak" , 0,0);
 		float dist = Vector3.Distance (Master.instance.Player.position, transform.position);
-		AudioManager.instance.Audio2FromString ("\tTroll01_Attack_05", Random.Range (0.89f, 1.23f), 1 - (dist / 50));
+		AudioManager.instance.Audio2FromString ("Troll01_Attack_05", Random.Range (0.89f, 1.23f), 1 - (dist / 50));
 	}
 	public void FireFace(){
 		StartCoroutine(FireFaceE());

@@ -1,0 +1,513 @@
+// The start's enemy bases: the builder of the base scenes "b0".."b16" that LewelSpawn loads additively
+// (the Baza root with its targets and spawn points, the StartBAza trigger, lift, doors, cage, spider,
+// diamond and parachute exit), and what scene 1 holds for them (the hero, the base's prefabs and the
+// bosses by Resources path). Also the start's stand-ins for contacts and animation-clip events.
+using System.Collections.Generic;
+using UnityEngine;
+using static Play.Budowa;
+
+namespace Play
+{
+	public static class Bazy
+	{
+		public const int Wrogowie = 1 << 22 | 1 << 13 | 1 << 26;
+
+		/// <summary>Registers the same base builder under every name LewelSpawn loads.</summary>
+		public static void Register()
+		{
+			for (int i = 0; i < 17; i++) Host.Scene("b" + i, Build);
+		}
+
+		/// <summary>Scene 1's part for the base: the hero, the base's prefabs, the bosses and the car's exit.</summary>
+		public static void Run(Master m, LewelSpawn ls)
+		{
+			for (int i = 0; i < ls.CarPlayerStr.Length; i++)
+			{
+				GameObject car = ((GameObject)Resources.Load(ls.CarPlayerStr[i], typeof(GameObject))).transform.Find("Car").gameObject;
+				car.AddComponent<AnimPrzakaznik>();
+				Klip(car, "out", 1, true, "SpamujBohatera");
+			}
+			if (Object.FindObjectOfType<EasyTouch>() == null) Obj<EasyTouch>("EasyTouch");
+			Transform pocisk = Prefab("Pocisk", g =>
+			{
+				Pocisk1 p = g.AddComponent<Pocisk1>();
+				p.Rig = g.AddComponent<Rigidbody2D>();
+				g.AddComponent<BoxCollider2D>().isTrigger = true;
+				p.PociskiSPr = Objs("PociskSprite", g.transform, 8);
+				Dotyk(g, Wrogowie, false);
+			});
+			ls.BohaterPlayer = Prefab("Bohater", g => Bohater(g, pocisk));
+			m.Bohater = Off((GameObject)Object.Instantiate(ls.BohaterPlayer.gameObject));
+			m.Bohater.name = "Bohater";
+			Button("btnZmianaBroni", m.BazaBronUI, m, "ZmianaBroni");
+
+			m.Key = Prefab("Klucz", g =>
+			{
+				g.AddComponent<Rigidbody2D>();
+				g.AddComponent<BoxCollider2D>().isTrigger = true;
+				g.AddComponent<key>();
+				Dotyk(g, 1 << Play.Run.Gracz, false);
+			});
+			m.PickUpThings = new[] { PickUp("PickUpBron1", 1) };
+			m.MBOdlamki = Prefab("MBOdlamki", g => g.AddComponent<Rigidbody2D>());
+			Resource("MBOdRobo", g => g.AddComponent<Rigidbody2D>());
+			Resource("Interface/PasekMegaBoss");
+			m.Wiezien = Prefab("Wiezien", Wiezien);
+			m.Coin20 = Prefab("Coin20");
+			if (m.Bonus1.GetComponent<Bonus_1>().Aim == null) m.Bonus1 = Prefab("Bonus1", Bonus);
+			m.PartikleOdlamki = m.PartikleOdlamki ?? Prefab("Odlamki");
+			m.PartikleBomba = m.PartikleBomba ?? Prefab("PartikleBomba");
+			m.PartikleBigKrew = m.PartikleBigKrew ?? Prefab("BigKrew");
+			m.CoinParticle = m.CoinParticle ?? Prefab("CoinParticle");
+
+			ls.WrogoiweBaza = new[] { Miasto.Wrog("WrogBaza") };
+			ls.Wiezniowie = new[] { m.Wiezien };
+			ls.MebleWiezien = new[] { Prefab("MebelWiezienia") };
+			ls.WiezniowieKomp = new[] { Prefab("Cela", g =>
+			{
+				WiezienSpam w = g.AddComponent<WiezienSpam>();
+				w.SpamWiez = Obj("SpamWiez", g.transform).transform;
+				w.SpamMebel = Obj("SpamMebel", g.transform, 1, 0).transform;
+			}) };
+			ls.BazaTut = new Transform[3];
+			for (int i = 0; i < 3; i++) ls.BazaTut[i] = Prefab("BazaTut" + i, g => g.AddComponent<UIBazaTut>().Kont = Obj("Kont", g.transform).transform);
+			ls.Bossy = new[] { Samolot(), Helikopter() };
+			ls.MegaBossy = new[] { "Bossy/MegaBoss", "Bossy/Transporter", "Bossy/Mech", "Bossy/Malpa" };
+			Resource(ls.MegaBossy[0], MegaBoss);
+			Resource(ls.MegaBossy[1], Transporter);
+			Resource(ls.MegaBossy[2], Mech);
+			Resource(ls.MegaBossy[3], Malpa);
+		}
+
+		/// <summary>
+		/// The hero: PlayerClass on a body of layer 14, its animated child (AnimPrzakaznik, whose fire
+		/// clips send Fire0..Fire9), the muzzles, weapons, parachute, and the gun that its detector fires.
+		/// </summary>
+		static void Bohater(GameObject g, Transform pocisk)
+		{
+			g.layer = Play.Run.Gracz;
+			PlayerClass p = g.AddComponent<PlayerClass>();
+			p.trans = g.transform;
+			g.AddComponent<Rigidbody2D>();
+			g.AddComponent<BoxCollider2D>().size = new Vector2(0.8f, 1.6f);
+			g.AddComponent<AudioSource>();
+			p.MaxSpeed = 5; p.ForceSpeed = 50; p.JumpVel = 15;
+			p.whatIsGround = Play.Run.MaskaZiemi;
+			p.whatIsWall = Play.Run.MaskaZiemi;
+			p.GroundCheck = Obj("GroundCheck", g.transform, 0, -0.9f).transform;
+			p.LCheck = Obj("LCheck", g.transform, -0.5f, 0).transform;
+			p.RChecl = Obj("RCheck", g.transform, 0.5f, 0).transform;
+			p.Anim = Obj<Animator>("AnimBohatera", g.transform);
+			p.Anim.layerCount = 11;
+			Transform a = p.Anim.transform;
+			a.gameObject.AddComponent<AnimPrzakaznik>().PlayerSkr = p;
+			Klip(a.gameObject, "Fire", 0.5f, false, "Fire0", "Fire1", "Fire2", "Fire3", "Fire4", "Fire5", "Fire6", "Fire6b", "Fire7", "Fire8", "Fire9");
+			p.OczyR = Obj("OczyR", a);
+			p.OczyL = Obj("OczyL", a);
+			p.Lufa = Obj("Lufa", a, 0.6f, 0.2f).transform;
+			p.LufaUp = Obj("LufaUp", a, 0.6f, 0.3f).transform;
+			p.LufaUp.localEulerAngles = new Vector3(0, 0, 20);
+			p.LufaDown = Obj("LufaDown", a, 0.6f, 0.1f).transform;
+			p.LufaDown.localEulerAngles = new Vector3(0, 0, -20);
+			p.Lufa2 = Obj("Lufa2", a, 0.6f, 0).transform;
+			p.RekaGun = Obj("RekaGun", a, 0.3f, 0.2f).transform;
+			p.WyrzutniaG = Obj("WyrzutniaG", a, 0.3f, 0.5f).transform;
+			p.WyrzutniaG.localEulerAngles = new Vector3(0, 0, 30);
+			p.Pocisk = pocisk;
+			p.Bronie = Objs("Bron", a, 10);
+			p.BronieDubble = Objs("BronDubble", a, 10);
+			p.SpadochronObj = Off(Obj("Spadochron", g.transform, 0, 1));
+			p.SpadochronSkr = p.SpadochronObj.AddComponent<spadochron>();
+			p.SpadochronSkr.Anim = p.SpadochronObj.AddComponent<Animator>();
+			p.Uska = Prefab("Uska", u => u.AddComponent<Uska>().Rig = u.AddComponent<Rigidbody2D>());
+			p.Granat = Prefab("Granat", gr =>
+			{
+				gr.AddComponent<Rigidbody2D>();
+				gr.AddComponent<CircleCollider2D>();
+				gr.AddComponent<Granat_Ludek>();
+			});
+			p.JumpAudioGranad = Clip("JumpAudioGranad");
+
+			GunControler gun = Obj<GunControler>("Gun", a, 0.4f, 0.4f);
+			gun.Gun = gun.transform;
+			gun.Pocisk1 = pocisk;
+			gun.SmothT = gun.gameObject.AddComponent<PathologicalGames.LookAtConstraint>();
+			gun.celZero = Obj("celZero", gun.transform, 1, 0).transform;
+			gun.Celowniki = Objs("Celownik", gun.transform, 2);
+			GameObject w = Obj("Wykrywacz", g.transform);
+			w.AddComponent<BoxCollider2D>().size = new Vector2(16, 3);
+			w.GetComponent<BoxCollider2D>().isTrigger = true;
+			w.AddComponent<Wykrywacz>();
+			Dotyk(w, 1 << 22, false);
+		}
+
+		/// <summary>The score pop-up a kill pays out: three rows of ten digits and the coin sprite.</summary>
+		static void Bonus(GameObject g)
+		{
+			Bonus_1 b = g.AddComponent<Bonus_1>();
+			b.trans = g.transform;
+			b.Aim = g.AddComponent<Animation>();
+			b.Miejsca = Objs("Miejsce", g.transform, 3);
+			b.liczba0 = Objs("Cyfra0_", b.Miejsca[0].transform, 10);
+			b.liczba1 = Objs("Cyfra1_", b.Miejsca[1].transform, 10);
+			b.liczba2 = Objs("Cyfra2_", b.Miejsca[2].transform, 10);
+			b.SpritCoin = Obj("SpritCoin", g.transform).transform;
+			b.Coin = Prefab("BonusCoin");
+		}
+
+		static Transform PickUp(string name, int id)
+		{
+			return Prefab(name, g =>
+			{
+				g.AddComponent<Rigidbody2D>();
+				g.AddComponent<BoxCollider2D>();
+				PickUp p = g.AddComponent<PickUp>();
+				p.id = id;
+				p.ilosc = 6;
+				Dotyk(g, 1 << Play.Run.Gracz, true);
+			});
+		}
+
+		/// <summary>A prisoner: bound until the hero touches its uwolnij trigger.</summary>
+		static void Wiezien(GameObject g)
+		{
+			Wiezien w = g.AddComponent<Wiezien>();
+			g.AddComponent<Rigidbody2D>();
+			w.Anim = g.AddComponent<Animator>();
+			w.Kobieta = true;
+			w.Kolory = new[] { Color.red }; w.KolorySpodnie = new[] { Color.blue }; w.KoloryWlosy = new[] { Color.yellow };
+			w.Ubrania = new[] { Obj<tk2dSprite>("Ubranie", g.transform) };
+			w.UbraniaSpodnie = new[] { Obj<tk2dSprite>("Spodnie", g.transform) };
+			w.Wlosy = new[] { Obj<tk2dSprite>("Wlosy", g.transform) };
+			w.Oczka = Obj("Oczka", g.transform);
+			w.uwiezonyObj = new[] { Obj("Liny", g.transform) };
+			w.WolnyObj = new[] { Obj("Wolny", g.transform) };
+			GameObject u = Obj("uwolnij", g.transform);
+			u.AddComponent<BoxCollider2D>().isTrigger = true;
+			u.AddComponent<uwolnijW>().skrWiez = w;
+			Dotyk(u, 1 << Play.Run.Gracz, false);
+		}
+
+		/// <summary>A boss part the shots hit (layer 13 or 26), passing damage to its EnemyBoss.</summary>
+		static BossKollider Czesc(Transform p, string name, EnemyBoss e, int layer, float x = 0, float y = 0)
+		{
+			GameObject g = Obj(name, p, x, y);
+			g.layer = layer;
+			g.AddComponent<Rigidbody2D>().isKinematic = true;
+			g.AddComponent<BoxCollider2D>().isTrigger = true;
+			BossKollider k = g.AddComponent<BossKollider>();
+			k.EnemyBossSkr = e;
+			return k;
+		}
+
+		static Latanie Lot(GameObject g, float speed)
+		{
+			g.AddComponent<Rigidbody2D>();
+			Latanie l = g.AddComponent<Latanie>();
+			l.speed = speed;
+			l.FlyIn = Clip("FlyIn"); l.FlyOut = Clip("FlyOut"); l.Ha = Clip("Ha");
+			return l;
+		}
+
+		/// <summary>The aircraft (Bossy[0]): drops paratroopers and fires at its target.</summary>
+		static Transform Samolot()
+		{
+			return Prefab("Samolot", g =>
+			{
+				Latanie l = Lot(g, 1500);
+				l.Desantowiec = true;
+				l.SpamerPoz = Obj("SpamerPoz", g.transform, 0, -1).transform;
+				FlyFire f = g.AddComponent<FlyFire>();
+				f.LatanieSkr = l;
+				f.FireAlart = Obj("FireAlart", g.transform);
+				f.Lufa = Obj("Lufa", g.transform, 1, -0.5f).transform;
+				f.Kula = Prefab("RakietaSamolotu");
+				f.FireAlarm = Clip("FireAlarm");
+			});
+		}
+
+		/// <summary>The helicopter (Bossy[1]): breaks in two steps, debris at zero life.</summary>
+		static Transform Helikopter()
+		{
+			return Prefab("Helikopter", g =>
+			{
+				Lot(g, 1000);
+				EnemyBoss e = g.AddComponent<EnemyBoss>();
+				Helikopter h = g.AddComponent<Helikopter>();
+				h.EnemyBossSkr = e;
+				h.DoWylaczenia = Objs("HeliCaly", g.transform, 2);
+				h.DoWlaczenia = new[] { Off(Obj("HeliRozbity0", g.transform)), Off(Obj("HeliRozbity1", g.transform)) };
+				h.HeliOdlamki = Prefab("HeliOdlamki");
+				Czesc(g.transform, "HeliKadlub", e, 13);
+			});
+		}
+
+		/// <summary>The mega boss: a flying saucer whose hull breaks (KorpusBoss), with two guns of their own life.</summary>
+		static void MegaBoss(GameObject g)
+		{
+			Latanie l = Lot(g, 800);
+			l.MegaBoss = true;
+			EnemyBoss e = g.AddComponent<EnemyBoss>();
+			e.MegaBoss = true;
+			e.Life = 300;
+			e.liczbaBoom = 3;
+			e.RodzajExplo = 1;
+			e.Ufo = Obj("Ufo", g.transform, 0, 1).transform;
+			e.MegaBossOdlamki = Prefab("MegaBossOdlamki");
+			MegaBoss mb = g.AddComponent<MegaBoss>();
+			mb.EnemyBossSkr = e;
+			mb.MbUFoOFlamki = e.MegaBossOdlamki;
+			KorpusBoss k = Obj<KorpusBoss>("Korpus", g.transform);
+			k.EnemyBossSkr = e;
+			k.DoWylaczenia = Objs("KorpusCaly", k.transform, 3);
+			k.DoWlaczenia = new[] { Off(Obj("KorpusRozbity0", k.transform)), Off(Obj("KorpusRozbity1", k.transform)), Off(Obj("KorpusRozbity2", k.transform)) };
+			k.Odlamki = Prefab("KorpusOdlamki", o => o.AddComponent<Rigidbody2D>());
+			Czesc(g.transform, "MegaKadlub", e, 13);
+			BossKollider dl = Czesc(g.transform, "DzialoL", null, 26, -2, -1);
+			BossKollider dr = Czesc(g.transform, "DzialoP", null, 26, 2, -1);
+			dl.MegaBoss = dr.MegaBoss = true;
+			dl.MegaBossSkr = dr.MegaBossSkr = mb;
+			dl.Life = dr.Life = 50;
+			dr.mRight = true;
+			dl.BratniObiekt = dr.gameObject;
+			dr.BratniObiekt = dl.gameObject;
+			e.CZesci = new[] { dl.gameObject, dr.gameObject };
+		}
+
+		/// <summary>A boss that counts as a mega boss through ZabijWszystko, which blows up its Elementy.</summary>
+		static EnemyBoss Glowny(GameObject kabina)
+		{
+			EnemyBoss e = kabina.AddComponent<EnemyBoss>();
+			e.Glowny = true;
+			e.Life = 200;
+			e.ZabijWszystkoSkr = kabina.AddComponent<ZabijWszystko>();
+			e.ZabijWszystkoSkr.MegaBoss = true;
+			return e;
+		}
+
+		/// <summary>The transporter: flies in like the aircraft; its wings blow off when its cabin dies.</summary>
+		static void Transporter(GameObject g)
+		{
+			Lot(g, 800);
+			EnemyBoss e = Glowny(Obj("Kabina", g.transform));
+			Czesc(e.transform, "KabinaKadlub", e, 13);
+			e.ZabijWszystkoSkr.Elementy = new[] { Czesc(g.transform, "SkrzydloL", e, 13, -2, 0).gameObject, Czesc(g.transform, "SkrzydloP", e, 13, 2, 0).gameObject };
+		}
+
+		/// <summary>The mech: walks on IK feet, aims its neck and fires rockets from Cele; dies with its cabin.</summary>
+		static void Mech(GameObject g)
+		{
+			MechBoss m = g.AddComponent<MechBoss>();
+			m.Rig = g.AddComponent<Rigidbody2D>();
+			m.Anim = g.AddComponent<Animator>();
+			m.Puppet = g.AddComponent<Puppet2D_GlobalControl>();
+			m.Szyjka = Obj("Szyjka", g.transform, 0, 3).transform;
+			m.Pozycje = new[] { Obj("PozycjaDol", g.transform, 0, 1).transform, Obj("PozycjaGora", g.transform, 0, 6).transform };
+			m.Cele = new[] { Obj("Cel0", m.Szyjka, -1, 0).transform, Obj("Cel1", m.Szyjka, -1, 0.5f).transform, Obj("Cel2", m.Szyjka, -3, 0).transform };
+			m.CeleLight = new[] { Off(Obj("Swiatlo0", m.Szyjka)).transform, Off(Obj("Swiatlo1", m.Szyjka)).transform, Off(Obj("Swiatlo2", m.Szyjka)).transform };
+			m.Kula = Prefab("RakietaMecha");
+			m.MechSound = Clip("MechSound"); m.FireAlarm = Clip("FireAlarm");
+			IKFeet ik = g.AddComponent<IKFeet>();
+			ik.LayerCelWidzi = Play.Run.MaskaZiemi;
+			ik.Feet = new[] { Obj("StopaL", g.transform, -2, -1).transform, Obj("StopaP", g.transform, 2, -1).transform };
+			ik.RealFeat = new[] { Obj("NogaL", g.transform, -2, -1).transform, Obj("NogaP", g.transform, 2, -1).transform };
+			ik.IKPoint = new[] { Obj("IKL", g.transform, -2, 5).transform, Obj("IKP", g.transform, 2, 5).transform };
+			EnemyBoss e = Glowny(Obj("MechKabina", m.Szyjka));
+			e.ZabijWszystkoSkr.Elementy = new[] { g };
+			Czesc(e.transform, "MechKadlub", e, 13);
+		}
+
+		/// <summary>King Kong: walks in to its platforms, jumps between them and fires from face and arms.</summary>
+		static void Malpa(GameObject g)
+		{
+			KinkKong k = g.AddComponent<KinkKong>();
+			k.trans = g.transform;
+			k.Anim = g.AddComponent<Animator>();
+			k.Szyja = Obj("Szyja", g.transform, 0, 3).transform;
+			k.AnimMorda = Obj<Animator>("Morda", k.Szyja);
+			k.Kula = Prefab("KulaMalpy");
+			k.GunFace = new[] { Off(Obj("GunFace0", k.Szyja)).transform, Off(Obj("GunFace1", k.Szyja)).transform };
+			k.GubReka = new[] { Off(Obj("GunReka0", g.transform)).transform, Off(Obj("GunReka1", g.transform)).transform };
+			EnemyBoss e = g.AddComponent<EnemyBoss>();
+			k.EnemyBossSkr = e;
+			e.MegaBoss = true;
+			e.Malpa = true;
+			e.Life = 300;
+			e.liczbaBoom = 2;
+			e.MalpaObj = g.transform;
+			e.Ufo = k.Szyja;
+			e.MalpieCale = Objs("MalpaCala", g.transform, 7);
+			e.MalpieRozwalone = new GameObject[7];
+			for (int i = 0; i < 7; i++) e.MalpieRozwalone[i] = Off(Obj("MalpaRozwalona" + i, g.transform));
+			KongAnim ka = Obj<KongAnim>("KongAnim", g.transform);
+			ka.AnimMorda = k.AnimMorda;
+			ka.KongSkrypt = k;
+			Czesc(g.transform, "MalpaTors", e, 13, 0, 1);
+		}
+
+		/// <summary>
+		/// The base, in its own coordinates (Baza moves itself to LewelSpawn.NewStart): the yard where
+		/// the car stops at StartBAza, with the cage, the prisoner cell, the soldiers, the spider and the
+		/// locked door (DrzwiWgore) up to the roof at 8, which holds the diamond, the parachute exit
+		/// and the lift (StartDrzwi) up to the tower at 12; the aircraft's targets above. The car
+		/// drives through the yard again when the base is taken.
+		/// </summary>
+		static void Build()
+		{
+			Baza b = Obj<Baza>("Baza");
+			Transform t = b.transform;
+			Ziemia(t, "ZiemiaBazy", 0, 0, 80, 1);
+			Ziemia(t, "Wieza", 36, 12, 12, 0.3f);
+			Ziemia(t, "SciankaWiezy", 35, 15, 1, 3);
+			Ziemia(t, "Dach", 40, 8, 40, 0.3f);
+			Ziemia(t, "SciankaL", -1, 14, 1, 14);
+			Ziemia(t, "SciankaP", 80, 14, 1, 14);
+			b.Koniec = Obj("Koniec", t, 80, 0).transform;
+			b.PlaySpamPoz = Obj("PlaySpamPoz", t, 15, 0.6f).transform;
+			b.CelSrodek = Obj("CelSrodek", t, 40, 14).transform;
+			b.CelL = Punkty(t, "CelL", 20, 14, 26, 16);
+			b.CelR = Punkty(t, "CelR", 54, 14, 60, 16);
+			b.CelWidziL = Punkty(t, "CelWidziL", 30, 12);
+			b.CelWidziR = Punkty(t, "CelWidziR", 50, 12);
+			b.CelDesant = Punkty(t, "CelDesant", 32, 1.5f, 40, 1.5f);
+			b.MalaCelL = Punkty(t, "MalaCelL", 10, 1, 6, 5);
+			b.MalaCelR = Punkty(t, "MalaCelR", 70, 1, 74, 9);
+			b.WrogSpam = Punkty(t, "WrogSpam", 28, 0.5f, 36, 0.5f, 44, 0.5f);
+			b.SpamWiezniow = Punkty(t, "SpamWiezniow", 24, 0.6f);
+			b.MaskaWidzi = Wrogowie;
+
+			Wyzwalacz<StartBAza>(t, "StartBAza", 8, 2, 1, 4).BazaSkr = b;
+			StartDrzwi sd = Wyzwalacz<StartDrzwi>(t, "StartDrzwi", 44, 8.9f, 1, 1.6f);
+			sd.drzwiL = Obj("DrzwiL", sd.transform, -0.5f, 0).transform;
+			sd.drzwiR = Obj("DrzwiP", sd.transform, 0.5f, 0).transform;
+			sd.drzwiGoraL = Obj("DrzwiGoraL", t, 43.5f, 12.9f).transform;
+			sd.drzwiGoraR = Obj("DrzwiGoraP", t, 44.5f, 12.9f).transform;
+			sd.drzwiLSpr = sd.drzwiL.gameObject.AddComponent<tk2dSprite>();
+			sd.drzwiRSpr = sd.drzwiR.gameObject.AddComponent<tk2dSprite>();
+			sd.drzwiGoraLSpr = sd.drzwiGoraL.gameObject.AddComponent<tk2dSprite>();
+			sd.drzwiGoraRSpr = sd.drzwiGoraR.gameObject.AddComponent<tk2dSprite>();
+			sd.celGora = Obj("celGora", t, 44, 12.9f).transform;
+
+			GameObject kratka = Obj("Kratka", t, 20, 0.6f);
+			kratka.AddComponent<BoxCollider2D>();
+			kratka.AddComponent<Kratka>();
+			Dotyk(kratka, 1 << Play.Run.Gracz, true);
+
+			DrzwiWgore d = Wyzwalacz<DrzwiWgore>(t, "DrzwiWgore", 52, 0.6f, 1, 1.6f);
+			d.drzwi = Obj("Drzwi", d.transform).transform;
+			d.drzwiSpr = d.drzwi.gameObject.AddComponent<tk2dSprite>();
+			d.SwiatloRed = Obj("SwiatloRed", d.transform, 0, 1);
+			d.SwiatloGreen = Off(Obj("SwiatloGreen", d.transform, 0, 1));
+			d.DorSwiatlo = Off(Obj("DorSwiatlo", d.transform));
+			d.celinDorr = d.transform;
+			d.cel = Obj("celDach", t, 50, 8.9f).transform;
+
+			Wyzwalacz<Diament>(t, "Diament", 74, 8.9f, 1, 1).BazaSkr = b;
+			Wyzwalacz<otwSpadacz>(t, "otwSpadacz", 79, 8.9f, 1, 2);
+
+			GameObject pajak = Obj("PajakBaza", t, 58, 1);
+			EnemyBoss pe = pajak.AddComponent<EnemyBoss>();
+			pajak.AddComponent<PajakBaza>().EnemySkr = pe;
+			Czesc(pajak.transform, "PajakCialo", pe, 13);
+		}
+
+		static void Ziemia(Transform p, string name, float x, float y, float dlugosc, float grubosc)
+		{
+			GameObject g = Obj(name, p, x, y);
+			g.layer = Play.Run.Ziemia;
+			BoxCollider2D b = g.AddComponent<BoxCollider2D>();
+			b.size = new Vector2(dlugosc, grubosc);
+			b.offset = new Vector2(dlugosc / 2, -grubosc / 2);
+		}
+
+		static Transform[] Punkty(Transform p, string name, params float[] xy)
+		{
+			Transform[] t = new Transform[xy.Length / 2];
+			for (int i = 0; i < t.Length; i++) t[i] = Obj(name + i, p, xy[2 * i], xy[2 * i + 1]).transform;
+			return t;
+		}
+
+		/// <summary>A trigger that the hero (or the car) sets off by touching it.</summary>
+		static T Wyzwalacz<T>(Transform p, string name, float x, float y, float w, float h) where T : Component
+		{
+			GameObject g = Obj(name, p, x, y);
+			BoxCollider2D b = g.AddComponent<BoxCollider2D>();
+			b.size = new Vector2(w, h);
+			b.isTrigger = true;
+			Dotyk(g, 1 << Play.Run.Gracz, false);
+			return g.AddComponent<T>();
+		}
+
+		static void Dotyk(GameObject g, int maska, bool kolizja)
+		{
+			Dotyk d = g.AddComponent<Dotyk>();
+			d.Maska = maska;
+			d.Kolizja = kolizja;
+		}
+
+		static void Klip(GameObject g, string parametr, float czas, bool raz, params string[] zdarzenia)
+		{
+			Klip k = g.AddComponent<Klip>();
+			k.Anim = g.GetComponent<Animator>();
+			k.Parametr = parametr;
+			k.Czas = czas;
+			k.Raz = raz;
+			k.Zdarzenia = zdarzenia;
+		}
+	}
+
+	/// <summary>
+	/// The start's contacts (the engine stand-in detects none): once each time a collider on the
+	/// mask comes to overlap this object's own enabled collider, both get OnTriggerEnter2D, or
+	/// OnCollisionEnter2D for a solid object, through the host's part.
+	/// </summary>
+	public class Dotyk : MonoBehaviour
+	{
+		public int Maska;
+		public bool Kolizja;
+		readonly List<Collider2D> styka = new List<Collider2D>();
+
+		void Update()
+		{
+			Collider2D ja = GetComponent<Collider2D>();
+			if (!ja.enabled) { styka.Clear(); return; }
+			foreach (Collider2D c in FindObjectsOfType<Collider2D>())
+			{
+				if (((1 << c.gameObject.layer) & Maska) == 0) continue;
+				if (!c.bounds.Intersects(ja.bounds)) { styka.Remove(c); continue; }
+				if (styka.Contains(c)) continue;
+				styka.Add(c);
+				if (Kolizja) Host.Collide(gameObject, c.gameObject, Vector2.zero);
+				else Host.Trigger(gameObject, c.gameObject);
+				if (!gameObject.activeInHierarchy) return;
+			}
+		}
+	}
+
+	/// <summary>
+	/// The start's animation clips (the engine stand-in fires no events): once the animator's bool
+	/// has been on for Czas seconds, its clip's events go to the animated object, once, or every
+	/// Czas seconds while the bool stays on.
+	/// </summary>
+	public class Klip : MonoBehaviour
+	{
+		public Animator Anim;
+		public string Parametr;
+		public string[] Zdarzenia;
+		public float Czas;
+		public bool Raz;
+		float czas;
+		bool bylo;
+
+		void Update()
+		{
+			if (!Anim.GetBool(Parametr)) { czas = 0; bylo = false; return; }
+			if (bylo) return;
+			czas += Time.deltaTime;
+			if (czas < Czas) return;
+			czas = 0;
+			bylo = Raz;
+			foreach (string z in Zdarzenia) Host.AnimationEvent(gameObject, z);
+		}
+	}
+}

@@ -1,0 +1,263 @@
+using System.Linq;
+using PathologicalGames;
+using Play;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+	public class BazaTests
+	{
+		/// <summary>
+		/// Scene 1 on a level, with store weapon upgrades (UpgrateItems index, level) bought first,
+		/// run until LewelSpawn has loaded the base and the car has driven into StartBAza.
+		/// </summary>
+		static void DoBazy(int lewel = 0, int bron = -1, int poziom = 0)
+		{
+			Host.Reset();
+			PlayerPrefs.SetInt("LewelAchieved", lewel);
+			PlayerPrefs.SetString("DetalicznyItems", "2" + string.Concat(Enumerable.Repeat(",0", 39)));
+			Scenes.Register();
+			Host.LoadScene(1);
+			if (bron >= 0)
+			{
+				int[] u = Load.LoadIntArray("UpgrateItems");
+				u[bron] = poziom;
+				Save.SaveIntArray("UpgrateItems", u);
+				Host.LoadScene(1);
+			}
+			Host.Frame();
+			LewelSpawn.instance.odlegloscDoBazy = 50;
+			for (int i = 0; i < 300 && (Baza.instance == null || Host.Named("StartBAza")); i++)
+			{
+				Host.Run(0.1f);
+				Host.Click(Host.Named("btnZamknijTut1"));
+			}
+			Assert.False(Host.Named("StartBAza"));
+		}
+
+		static void Czekaj(System.Func<bool> warunek, float sekundy)
+		{
+			for (float t = 0; t < sekundy && !warunek(); t += 0.1f) Host.Run(0.1f);
+			Assert.True(warunek());
+		}
+
+		static GameObject Bohater { get { return PlayerClass.instance.gameObject; } }
+
+		/// <summary>A railgun shot from the hero's fire clip, delivered to a target.</summary>
+		static void Strzal(Component cel)
+		{
+			Host.AnimationEvent(PlayerClass.instance.Anim.gameObject, "Fire9");
+			Host.Trigger(Object.FindObjectOfType<Pocisk1>().gameObject, cel.gameObject);
+		}
+
+		[Fact]
+		public void B1_reaching_the_base_stops_the_car_and_the_hero_gets_out()
+		{
+			DoBazy();
+			Assert.True(CarControler.instance.NewCarContSkr.Stop);
+			Assert.False(PoolManager.Pools.ContainsKey("L"));
+			Assert.Empty(LewelSpawn.instance.DomyZespanowane);
+			Assert.Equal("Audio/Muzyka/Sound Tricks - Secret Agent", AudioManager.instance.MusicSource.clip.name);
+			Assert.All(Master.instance.Preloadry, p => Assert.False(p.gameObject.activeSelf));
+			Assert.False(LewelSpawn.instance.GodzilaSkr.gameObject.activeSelf);
+			Assert.Equal(LewelSpawn.instance.BazaZespamowana, Baza.instance.transform);
+			Assert.Equal(3, Baza.instance.WrogieWbazie.Count);
+			Assert.True(Baza.instance.WrogieWbazie[2].GetComponent<Wrog>().Key);
+
+			Host.Run(3f);
+			Assert.False(Master.instance.JestemSamochodem);
+			Assert.True(Master.instance.Bohater.activeSelf);
+			Assert.Equal(Bohater.transform, Master.instance.Player);
+			Assert.False(CarControler.instance.Kontener.gameObject.activeSelf);
+			Assert.True(Master.instance.BazaBronUI.gameObject.activeSelf);
+			Czekaj(() => Object.FindObjectOfType<Latanie>() != null, 8);
+			Assert.False(Master.instance.UtitlesCarUi.gameObject.activeSelf);
+			Assert.Empty(Host.Errors);
+		}
+
+		[Fact]
+		public void B2_hero_on_foot_turns_fires_changes_weapons_throws_and_jumps()
+		{
+			DoBazy();
+			Host.Run(3f);
+			PlayerClass p = PlayerClass.instance;
+			Host.Swipe("left"); Host.Run(0.2f);
+			Assert.Equal(-1, p.kierunek);
+			Assert.Equal(180f, p.Anim.transform.localEulerAngles.y, 1);
+			Host.Swipe("right"); Host.Run(0.2f);
+			Assert.Equal(1, p.kierunek);
+
+			Czekaj(() => p.WidzizR, 5);
+			Assert.True(p.Anim.GetBool("Fire"));
+			Czekaj(() => Baza.instance.WrogieWbazie.Any(w => w.GetComponent<Wrog>().LifeTemp < 100), 3);
+			GunControler gun = Bohater.GetComponentInChildren<GunControler>();
+			Host.Run(0.6f);
+			Host.Trigger(Bohater.GetComponentInChildren<Wykrywacz>().gameObject, Baza.instance.WrogieWbazie[0].gameObject);
+			Assert.True(gun.naladuj);
+			Assert.False(gun.Celowniki[0].activeSelf);
+
+			Czekaj(() => Object.FindObjectOfType<PickUp>() != null, 8);
+			Host.Collide(Object.FindObjectOfType<PickUp>().gameObject, Bohater, Vector2.zero);
+			Assert.Equal(1, Master.instance.WybranaBron);
+			Assert.Equal(1, p.RodzajBroni);
+			Assert.Equal(0, Baza.instance.iloscZespBonusow);
+			Host.AnimationEvent(p.Anim.gameObject, "Fire1");
+			Assert.True(Master.instance.Ammo[1] < 3);
+			Assert.Equal(Master.instance.Ammo[1].ToString(), Master.instance.AmmoLabel[1].text);
+			Assert.NotNull(Object.FindObjectOfType<Uska>());
+			Assert.True(Host.Click(Host.Named("btnZmianaBroni")));
+			Assert.Equal(0, Master.instance.WybranaBron);
+
+			Host.Click(Host.Named("HolderUtit_Baza"));
+			Assert.NotNull(Object.FindObjectOfType<Granat_Ludek>());
+			Assert.StartsWith("1,", PlayerPrefs.GetString("DetalicznyItems"));
+			Host.Run(1.1f);
+			Assert.Null(Object.FindObjectOfType<Granat_Ludek>());
+
+			Host.Swipe("up"); Host.Run(0.15f);
+			Assert.Equal(p.JumpVel, p.GetComponent<Rigidbody2D>().velocity.y);
+			// The stand-in has no gravity: the hero is put back on the ground.
+			p.GetComponent<Rigidbody2D>().velocity = Vector2.zero;
+			p.transform.position = new Vector3(p.transform.position.x, 0.6f, 0);
+			Host.Run(0.3f);
+			Assert.True(p.grounded);
+			Host.Swipe("down"); Host.Run(0.4f);
+			Assert.Equal(-12f, p.GetComponent<Rigidbody2D>().velocity.y);
+			Assert.True(p.Anim.GetBool("hitJump"));
+			Assert.Empty(Host.Errors);
+		}
+
+		[Fact]
+		public void B3_base_soldiers_aircraft_and_bosses_fight_and_fall()
+		{
+			DoBazy(89, 10, 7);
+			Host.Errors.Clear(); // the city's segments of the higher levels are R1's
+			Baza b = Baza.instance;
+			EnemyBoss pajak = Object.FindObjectOfType<PajakBaza>().EnemySkr;
+			Assert.True(b.MegaBoss);
+			Host.Run(3f);
+			Assert.Equal(9, PlayerClass.instance.RodzajBroni);
+			Czekaj(() => b.IloscMegaBosow > 0, 8);
+			Assert.Empty(b.WrogieWbazie.Where(w => w.GetComponent<Wrog>().LifeTemp < 100));
+			Assert.NotNull(Host.Named("PasekMegaBoss(Clone)"));
+			Czekaj(() => b.DesantEnemy > 0, 15);
+			Assert.Contains(Object.FindObjectsOfType<Wrog>(), w => w.Desantownik && w.Wwiezy);
+
+			Helikopter h = Object.FindObjectOfType<Helikopter>();
+			int helikoptery = b.HeikopterkiNaScenie;
+			Strzal(h.GetComponentInChildren<BossKollider>());
+			Assert.Equal(helikoptery - 1, b.HeikopterkiNaScenie);
+			Assert.False(h.gameObject.activeSelf);
+
+			EnemyBoss ufo = Object.FindObjectOfType<MegaBoss>().EnemyBossSkr;
+			Strzal(ufo.GetComponentsInChildren<BossKollider>().First(k => !k.MegaBoss));
+			Assert.True(ufo.myPrel.gameObject.activeSelf);
+			Assert.Equal(0f, ufo.myPrel.GetComponent<UISprite>().fillAmount);
+			Assert.Equal(1, ufo.GetComponentInChildren<KorpusBoss>().rozw);
+			ZabijWszystko transporter = Object.FindObjectsOfType<ZabijWszystko>().First(z => z.GetComponent<EnemyBoss>().Glowny);
+			Strzal(transporter.GetComponentInChildren<BossKollider>());
+			Assert.Equal(2, b.IloscMegaBosow);
+			Host.Run(0.3f);
+			Assert.All(transporter.Elementy, e => Assert.False(e.activeSelf));
+
+			KongAnim kong = Object.FindObjectOfType<KongAnim>();
+			Host.AnimationEvent(kong.gameObject, "FaceAtak");
+			Host.Run(0.1f);
+			Assert.Contains(AudioManager.instance.Audio2, a => a.GetComponent<AudioSource>().clip != null && a.GetComponent<AudioSource>().clip.name == "Troll01_Attack_05");
+			Strzal(kong.KongSkrypt.GetComponentInChildren<BossKollider>());
+			Czekaj(() => !ufo.gameObject.activeSelf && b.IloscMegaBosow == 0, 5);
+			Czekaj(() => Object.FindObjectOfType<key>() != null, 2);
+			Czekaj(() => !kong.KongSkrypt.gameObject.activeSelf, 30);
+			Assert.Equal(1, StoreManager.instance.PokonGorril);
+
+			Assert.False(pajak.gameObject.activeSelf);
+			Assert.Empty(Host.Errors);
+		}
+
+		[Fact]
+		public void B4_freed_prisoners_are_counted_and_drop_coins()
+		{
+			DoBazy();
+			Host.Run(3f);
+			GameObject kratka = Host.Named("Kratka");
+			Host.Collide(kratka, Bohater, Vector2.zero);
+			Assert.False(kratka.activeSelf);
+			Wiezien z = Object.FindObjectsOfType<Wiezien>().First(w => w.transform.position == kratka.transform.position);
+			Wiezien zCeli = Object.FindObjectsOfType<Wiezien>().First(w => w != z);
+			Assert.NotEqual(0f, zCeli.transform.localEulerAngles.z);
+			Host.Trigger(z.GetComponentInChildren<uwolnijW>().gameObject, Bohater);
+			Host.Trigger(zCeli.GetComponentInChildren<uwolnijW>().gameObject, Bohater);
+			Assert.Equal(2, StoreManager.instance.IleUratowLadies);
+			Assert.True(z.uwolniony);
+			Assert.Equal(0f, zCeli.transform.localEulerAngles.z);
+			Host.Trigger(z.GetComponentInChildren<uwolnijW>().gameObject, Bohater);
+			Assert.Equal(2, StoreManager.instance.IleUratowLadies);
+			Host.Run(3.3f);
+			Assert.False(z.gameObject.activeSelf);
+			Assert.Equal(2, Object.FindObjectsOfType<Transform>().Count(t => t.name.StartsWith("Coin20")));
+			Assert.Empty(Host.Errors);
+		}
+
+		[Fact]
+		public void B5_the_key_opens_the_door_up_and_the_lift_rides()
+		{
+			DoBazy(0, 10, 7);
+			Host.Run(3f);
+			DrzwiWgore d = DrzwiWgore.instance;
+			Assert.False(d.kolider.enabled);
+			Czekaj(() => d.Odblokowane, 12);
+			Assert.True(d.SwiatloGreen.activeSelf);
+			Assert.False(Object.FindObjectOfType<key>());
+			Czekaj(() => d.jest, 5);
+			Assert.True(PlayerClass.instance.Stop);
+			Czekaj(() => !PlayerClass.instance.Stop, 2);
+			Assert.Equal(d.cel.position.y, Bohater.transform.position.y, 1);
+			Assert.Equal(1, PlayerClass.instance.kierunek);
+
+			StartDrzwi lift = Object.FindObjectOfType<StartDrzwi>();
+			Host.Trigger(lift.gameObject, Bohater);
+			Assert.True(Host.Click(Host.Named("btnZamknijTut3")));
+			Assert.Equal(1, PlayerPrefs.GetInt("Tut3new"));
+			Host.Run(1.5f);
+			Assert.Equal(lift.celGora.position.y, Bohater.transform.position.y, 1);
+			Assert.Equal(-1, PlayerClass.instance.kierunek);
+			Assert.False(lift.Otwieram);
+			Host.Trigger(lift.gameObject, Bohater);
+			Host.Run(0.1f);
+			Assert.False(Host.Named("btnZamknijTut3"));
+			Assert.Empty(Host.Errors);
+		}
+
+		[Fact]
+		public void B6_the_diamond_takes_the_base_and_the_parachute_brings_the_next_level()
+		{
+			DoBazy();
+			Host.Run(3f);
+			Czekaj(() => Object.FindObjectOfType<Latanie>() != null, 8);
+			Latanie samolot = Object.FindObjectOfType<Latanie>();
+			EnemyBoss pajak = Object.FindObjectOfType<PajakBaza>().EnemySkr;
+			Host.Trigger(Host.Named("Diament"), Bohater);
+			Assert.True(Baza.instance.JestZdobyta);
+			Assert.True(samolot.Koniec);
+			Assert.False(pajak.gameObject.activeSelf);
+			Assert.True(StoreManager.instance.AchivZdobyte[1]);
+
+			Host.Trigger(Host.Named("otwSpadacz"), Bohater);
+			Assert.True(PlayerClass.instance.SpadochronObj.activeSelf);
+			Assert.Equal(0, PlayerClass.instance.kierunek);
+			Host.Run(3.2f);
+			Assert.False(Master.instance.Bohater.activeSelf);
+			Assert.True(Master.instance.JestemSamochodem);
+			Assert.True(CarControler.instance.Kontener.gameObject.activeSelf);
+			Assert.Equal(1, Org.instance.LewelAchieved);
+			Assert.True(PoolManager.Pools.ContainsKey("L"));
+			int karty = Object.FindObjectsOfType<Transform>().Count(t => t.name == "KartaLewel(Clone)");
+			Host.Run(1.1f);
+			Assert.Equal(karty + 1, Object.FindObjectsOfType<Transform>().Count(t => t.name == "KartaLewel(Clone)"));
+			Czekaj(() => LewelSpawn.instance.BazaZespamowana == null, 15);
+			Assert.False(PoolManager.Pools.ContainsKey("Baza"));
+			Assert.Empty(Host.Errors);
+		}
+	}
+}
