@@ -9,8 +9,8 @@ namespace Game.Tests
 	public class BazaTests
 	{
 		/// <summary>
-		/// Scene 1 on a level, with store weapon upgrades (UpgrateItems index, level) bought first,
-		/// run until LewelSpawn has loaded the base and the car has driven into StartBAza.
+		/// Scene 1 on a level, with two grenades and a store weapon upgrade (UpgrateItems index, level)
+		/// bought first, run until LewelSpawn has loaded the base and the car has driven into StartBAza.
 		/// </summary>
 		static void DoBazy(int lewel = 0, int bron = -1, int poziom = 0)
 		{
@@ -27,7 +27,8 @@ namespace Game.Tests
 				Host.LoadScene(1);
 			}
 			Host.Frame();
-			LewelSpawn.instance.odlegloscDoBazy = 50;
+			LewelSpawn.instance.odlegloscDoBazy = 50; // the base comes as early as on level 0
+
 			for (int i = 0; i < 300 && (Baza.instance == null || Host.Named("StartBAza")); i++)
 			{
 				Host.Run(0.1f);
@@ -139,10 +140,11 @@ namespace Game.Tests
 			Host.Run(3f);
 			Assert.Equal(9, PlayerClass.instance.RodzajBroni);
 			Czekaj(() => b.IloscMegaBosow > 0, 8);
-			Assert.Empty(b.WrogieWbazie.Where(w => w.GetComponent<Wrog>().LifeTemp < 100));
+			Assert.DoesNotContain(b.WrogieWbazie, w => w.GetComponent<Wrog>().LifeTemp < 100);
 			Assert.NotNull(Host.Named("PasekMegaBoss(Clone)"));
 			Czekaj(() => b.DesantEnemy > 0, 15);
 			Assert.Contains(Object.FindObjectsOfType<Wrog>(), w => w.Desantownik && w.Wwiezy);
+			Czekaj(() => Object.FindObjectsOfType<Transform>().Any(t => t.name.StartsWith("RakietaSamolotu")), 15);
 
 			Helikopter h = Object.FindObjectOfType<Helikopter>();
 			int helikoptery = b.HeikopterkiNaScenie;
