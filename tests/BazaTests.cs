@@ -28,7 +28,6 @@ namespace Game.Tests
 			}
 			Host.Frame();
 			LewelSpawn.instance.odlegloscDoBazy = 50; // the base comes as early as on level 0
-
 			for (int i = 0; i < 300 && (Baza.instance == null || Host.Named("StartBAza")); i++)
 			{
 				Host.Run(0.1f);
