@@ -53,7 +53,6 @@ namespace Play
 			Resource("MBOdRobo", g => g.AddComponent<Rigidbody2D>());
 			Resource("Interface/PasekMegaBoss");
 			m.Wiezien = Prefab("Wiezien", Wiezien);
-			m.Coin20 = Prefab("Coin20");
 			if (m.Bonus1.GetComponent<Bonus_1>().Aim == null) m.Bonus1 = Prefab("Bonus1", Bonus);
 			m.PartikleOdlamki = m.PartikleOdlamki ?? Prefab("Odlamki");
 			m.PartikleBomba = m.PartikleBomba ?? Prefab("PartikleBomba");
