@@ -1,5 +1,6 @@
-// The start's city for scene 1: the segment prefabs LewelSpawn lays (Home buildings, gaps, droga roads),
-// the floors, roofs, windows and furniture they spawn by Resources path or reference, and the enemies.
+// The start's city for scene 1: the segment prefabs LewelSpawn lays (Home buildings, the gap with its
+// MiedzyDomami fillers, droga roads), the floors, roofs, walls, windows, furniture and background pieces
+// they spawn by Resources path or reference, the enemies, and the background plans behind the run.
 using System.Collections.Generic;
 using UnityEngine;
 using static Play.Budowa;
@@ -15,22 +16,37 @@ namespace Play
 		public static void Build(LewelSpawn ls)
 		{
 			Resource("Miasto/Pietro", g => Pietro(g, 2));
-			Resource("Miasto/Dach", g => Pietro(g, 1));
-			Resource("Droga/Droga", g => g.AddComponent<droga>());
-			Transform[] okna = { Prefab("Okno0"), Prefab("Okno1") };
-
-			ls.DomyPref = new List<Transform>();
-			for (int i = 0; i < 4; i++) ls.DomyPref.Add(Dom("Dom" + i, okna, i == 3));
-			ls.DrogaPref = new List<Transform> { Droga("Droga0"), Droga("Droga1"), Droga("Droga2") };
-			ls.DrogaBezd = new List<Transform>();
-			for (int i = 0; i < 6; i++) ls.DrogaBezd.Add(Droga("Bezdroza" + i));
-			ls.CosPref = new List<Transform> { Droga("Cos0") };
-			ls.Meble = new[] { Prefab("Mebel0"), Prefab("Mebel1"), Prefab("Mebel2") };
-			ls.MebleMiasto = ls.Meble;
+			Resource("Miasto/Dach0", g => Dach(g, 1));
+			Resource("Miasto/Dach1", g => Dach(g, 2));
+			Resource("Miasto/Sciana", g => g.AddComponent<SpriteRenderer>());
+			Resource("Tlo/Miasto0", Paralaksa);
+			Resource("Tlo/Miasto1", Paralaksa);
+			Transform[] okna = { Prefab("Okno0", g => g.AddComponent<SpriteRenderer>()), Prefab("Okno1", g => g.AddComponent<SpriteRenderer>()) };
+			Transform podwojne = Prefab("PietroPodwojne", g => Pietro(g, 2));
+			Transform rest = Prefab("PietroRest", g =>
+			{
+				Pietro(g, 1);
+				DaszekRest d = g.AddComponent<DaszekRest>();
+				d.Kolory = new[] { Color.red, Color.green, Color.yellow };
+				d.Daszki = new[] { Obj<tk2dSprite>("Daszek0", g.transform, 4, 2.5f), Obj<tk2dSprite>("Daszek1", g.transform, 14, 2.5f) };
+			});
+			ls.Meble = new[] { Mebel("Mebel0"), Mebel("Mebel1"), Mebel("Mebel2") };
+			ls.MebleMiasto = new[] { Mebel("Lawka"), Mebel("Latarnia") };
 			Transform wrog = Wrog("Wrog");
 			ls.Wrogowie = new[] { wrog, wrog, wrog, wrog, wrog, wrog };
 			ls.WrogoiweBaza = new[] { wrog };
 			ls.Ufos = new[] { "Ufo0", "Ufo1" };
+			Resource("Droga/Jezdnia0", g => Droga(g, new[] { 12f }, new[] { 4f }));
+			Resource("Droga/Jezdnia1", g => Droga(g, new float[0], new[] { 4f, 16f }));
+
+			ls.DomyPref = new List<Transform>();
+			for (int i = 0; i < 3; i++)
+				ls.DomyPref.Add(Dom("Dom" + i, okna, i > 0 ? podwojne : null, i > 0 ? rest : null, i == 2, wrog));
+			ls.DomyPref.Add(Przerwa("Dom3"));
+			ls.DrogaPref = new List<Transform> { DrogaSeg("Droga0"), DrogaSeg("Droga1"), DrogaSeg("Droga2") };
+			ls.DrogaBezd = new List<Transform>();
+			for (int i = 0; i < 6; i++) ls.DrogaBezd.Add(DrogaSeg("Bezdroza" + i));
+			ls.CosPref = new List<Transform> { DrogaSeg("Cos0") };
 			Kolce = Prefab("Kolce", g =>
 			{
 				Kolce k = g.AddComponent<Kolce>();
@@ -38,63 +54,170 @@ namespace Play
 				k.TrigerKol.AddComponent<BoxCollider2D>().isTrigger = true;
 				k.TrigerKol.AddComponent<KolTriger>().KolceSkr = k;
 			});
+			Tlo(ls);
 		}
 
 		/// <summary>A segment: its ground, and the Begin/Srodek/Center/Koniec points LewelSpawn chains.</summary>
-		static Home Segment(GameObject g)
+		static Home Segment(GameObject g, float ziemia = Dlugosc)
 		{
 			Home h = g.AddComponent<Home>();
 			h.Begin = Obj("Begin", g.transform).transform;
 			h.Srodek = Obj("Srodek", g.transform, Dlugosc / 2).transform;
 			h.Center = Obj("Center", g.transform, Dlugosc / 2).transform;
 			h.Koniec = Obj("Koniec", g.transform, Dlugosc).transform;
-			GameObject ziemia = Obj("Ziemia", g.transform);
-			ziemia.layer = Run.Ziemia;
-			BoxCollider2D b = ziemia.AddComponent<BoxCollider2D>();
-			b.size = new Vector2(Dlugosc, 1);
-			b.offset = new Vector2(Dlugosc / 2, -0.5f);
+			Grunt(g, ziemia, 1);
 			return h;
 		}
 
-		static Transform Dom(string name, Transform[] okna, bool przerwa)
+		/// <summary>A solid strip the car stands on: the ground layer, its top at the object's y.</summary>
+		static void Grunt(GameObject g, float dlugosc, float grubosc)
+		{
+			GameObject ziemia = Obj("Ziemia", g.transform);
+			ziemia.layer = Run.Ziemia;
+			BoxCollider2D b = ziemia.AddComponent<BoxCollider2D>();
+			b.size = new Vector2(dlugosc, grubosc);
+			b.offset = new Vector2(dlugosc / 2, -grubosc / 2);
+		}
+
+		/// <summary>A building: floors from PietroStr (single, double or restaurant), walls, windows, a roof, furniture and enemies.</summary>
+		static Transform Dom(string name, Transform[] okna, Transform podwojne, Transform rest, bool restauracja, Transform wrog)
 		{
 			return Prefab(name, g =>
 			{
 				Home h = Segment(g);
 				h.PietroStr = new[] { "Miasto/Pietro" };
-				h.DachStr = new[] { "Miasto/Dach" };
+				h.DachStr = new[] { "Miasto/Dach0", "Miasto/Dach1" };
+				h.Sciana = new[] { "Miasto/Sciana" };
 				h.CzyOkna = okna;
 				h.WysokoscPietra = 3;
-				h.Przerwa = przerwa;
-				if (przerwa)
-				{
-					h.MiedzyPrzerwami10 = new[] { Obj("Przerwa10", g.transform).transform };
-					h.MiedzyPrzerwami20 = new[] { Obj("Przerwa20", g.transform).transform };
-					h.MiedzyPrzerwami30 = new[] { Obj("Przerwa30", g.transform).transform };
-					h.MiedzyPrzerwami50 = new[] { Obj("Przerwa50", g.transform).transform };
-				}
+				if (podwojne != null) { h.PodwojnePietr0 = new[] { podwojne }; h.PietrRest = new[] { rest }; }
+				h.Restauracja = restauracja;
+				// On the ground floor, a trigger that sends a soldier to the building's far end when the car comes in.
+				TrigerSpamer t = Obj<TrigerSpamer>("TrigerSpamer", g.transform, 2, 1);
+				t.gameObject.AddComponent<BoxCollider2D>().isTrigger = true;
+				t.Target = Obj("Target", g.transform, 18, 0.5f).transform;
+				t.ToCoSpamowac = new[] { wrog };
+				t.SkrHome = h;
+				h.TrigerSpamery = new[] { t.transform };
 			});
 		}
 
-		static Transform Droga(string name)
+		/// <summary>The gap between buildings: LewelSpawn stretches it to 10..50 and Home wakes the filler of that length.</summary>
+		static Transform Przerwa(string name)
+		{
+			return Prefab(name, g =>
+			{
+				Home h = Segment(g, 50);
+				h.Przerwa = true;
+				h.TloBgStr = new[] { "Tlo/Miasto0", "Tlo/Miasto1" };
+				h.MiedzyPrzerwami10 = new[] { Miedzy(h, 10) };
+				h.MiedzyPrzerwami20 = new[] { Miedzy(h, 20) };
+				h.MiedzyPrzerwami30 = new[] { Miedzy(h, 30) };
+				h.MiedzyPrzerwami50 = new[] { Miedzy(h, 50) };
+			});
+		}
+
+		/// <summary>A gap filler: a soldier point and street furniture points spread over its length.</summary>
+		static Transform Miedzy(Home h, int dlugosc)
+		{
+			MiedzyDomami m = Obj<MiedzyDomami>("Przerwa" + dlugosc, h.transform);
+			m.HomeSkr = h;
+			m.WrogSpamer = new[] { Obj("WrogSpamer", m.transform, dlugosc / 2f, 0.5f).transform };
+			m.SpamMebleM = new[] { Obj("SpamMebleM", m.transform, 3, 0).transform };
+			return m.transform;
+		}
+
+		/// <summary>A road segment: Home lays one of the droga pieces; it brings its background piece.</summary>
+		static Transform DrogaSeg(string name)
 		{
 			return Prefab(name, g =>
 			{
 				Home h = Segment(g);
 				h.Rodzaje = 1;
 				h.JestemDrogą = true;
-				h.PietroStr = new[] { "Droga/Droga" };
+				h.PietroStr = new[] { "Droga/Jezdnia0", "Droga/Jezdnia1" };
+				h.TloBgStr = new[] { "Tlo/Miasto0", "Tlo/Miasto1" };
 			});
 		}
 
+		/// <summary>A droga piece: its soldier and street furniture spawn points.</summary>
+		static void Droga(GameObject g, float[] wrogowie, float[] meble)
+		{
+			droga d = g.AddComponent<droga>();
+			d.WrogSpamer = new Transform[wrogowie.Length];
+			for (int i = 0; i < wrogowie.Length; i++) d.WrogSpamer[i] = Obj("WrogSpamer" + i, g.transform, wrogowie[i], 0.5f).transform;
+			d.SpamMebleM = new Transform[meble.Length];
+			for (int i = 0; i < meble.Length; i++) d.SpamMebleM[i] = Obj("SpamMebleM" + i, g.transform, meble[i], 0).transform;
+		}
+
+		/// <summary>A floor (or roof): a solid slab on the ground layer with its enemy points.</summary>
 		static void Pietro(GameObject g, int punkty)
 		{
 			pietro p = g.AddComponent<pietro>();
 			p.WrogSpam = new Transform[punkty];
 			for (int i = 0; i < punkty; i++) p.WrogSpam[i] = Obj("WrogSpam" + i, g.transform, 6 + 8 * i, 0.5f).transform;
-			BoxCollider2D b = g.AddComponent<BoxCollider2D>();
-			b.size = new Vector2(Dlugosc, 0.3f);
-			b.offset = new Vector2(Dlugosc / 2, 0);
+			Grunt(g, Dlugosc, 0.3f);
+		}
+
+		/// <summary>A roof: a floor whose chimney takes one of its slots each time it is spawned.</summary>
+		static void Dach(GameObject g, int punkty)
+		{
+			Pietro(g, punkty);
+			Dach d = g.AddComponent<Dach>();
+			d.KontKomin = new[] { Obj("Komin0", g.transform, 3, 1).transform, Obj("Komin1", g.transform, 10, 1).transform, Obj("Komin2", g.transform, 17, 1).transform };
+			d.Kominki = Obj("Kominki", g.transform, 3, 1).transform;
+		}
+
+		/// <summary>Furniture: Meble puts its loose parts (each with a body) back in place on every spawn.</summary>
+		static Transform Mebel(string name)
+		{
+			return Prefab(name, g =>
+			{
+				g.AddComponent<Meble>();
+				Obj("Czesc0", g.transform, 0, 0.5f).AddComponent<Rigidbody2D>();
+				Obj("Czesc1", g.transform, 0.6f, 0.3f).AddComponent<Rigidbody2D>();
+			});
+		}
+
+		/// <summary>A background piece in pool "Tlo": ParalaksaMini moves it slower than the camera; bg tints its sprites.</summary>
+		static void Paralaksa(GameObject g)
+		{
+			g.AddComponent<ParalaksaMini>().liczba = 4;
+			g.AddComponent<bg>();
+			foreach (string s in new[] { "a", "b", "c" }) Obj<tk2dSprite>(s, g.transform);
+		}
+
+		/// <summary>
+		/// The background behind the run: the colour sets bg draws from, a far plan following the camera
+		/// at half its speed and a ground strip, both rows of pieces that PoolTlo moves ahead, and clouds.
+		/// </summary>
+		static void Tlo(LewelSpawn ls)
+		{
+			Color[] zestaw = { new Color(0.8f, 0.5f, 0.4f), new Color(0.5f, 0.6f, 0.8f), new Color(0.6f, 0.7f, 0.5f) };
+			Master m = ls.skrMaster;
+			m.ColorZestaw0 = m.ColorZestaw1 = m.ColorZestaw2 = m.ColorZestaw3 = zestaw;
+			m.ColorZestaw4 = m.ColorZestaw5 = m.ColorZestaw6 = m.ColorZestaw7 = m.MeksykKolory = zestaw;
+			Transform cam = ls.WorldCam.transform.root;
+
+			PlanParalaksa plan = Obj<PlanParalaksa>("PlanParalaksa", null, 0, 4);
+			plan.liczba = 2;
+			plan.target = cam;
+			plan.Cel = Obj("Cel", plan.transform, 34, 0).transform;
+			plan.PoolTloSkr = Rzad("PlanDalszy", plan.transform, 0);
+
+			poolingZiemia z = Obj<poolingZiemia>("poolingZiemia", cam);
+			z.cel = Obj("CelZiemi", null, 34, 0).transform;
+			z.PoolTloSkr = Rzad("ZiemiaTlo", null, -1);
+
+			for (int i = 0; i < 2; i++) Obj<chmurki>("Chmurka" + i, cam, -6 + 10 * i, 4).speed = -0.5f;
+		}
+
+		/// <summary>A row of three background pieces, 34 wide, under a PoolTlo.</summary>
+		static PoolTlo Rzad(string name, Transform parent, float y)
+		{
+			PoolTlo p = Obj<PoolTlo>(name, parent, 0, y);
+			for (int i = 0; i < 3; i++) Obj<SpriteRenderer>(name + i, p.transform, 34 * i, 0);
+			return p;
 		}
 
 		/// <summary>A road soldier: Wrog with its eyes, gun, bullet and body.</summary>

@@ -51,6 +51,7 @@ namespace Play
 			Master m = Obj<Master>("Master");
 			LewelSpawn ls = Obj<LewelSpawn>("LewelSpawn");
 			TouchKontrol touch = Obj<TouchKontrol>("TouchKontrol");
+			touch.gameObject.AddComponent<EasyTouch>();
 			touch.Kam = uiCam;
 			touch.OrgSkr = m;
 			touch.btnL = Obj("btnL", hud);
@@ -154,7 +155,8 @@ namespace Play
 			});
 			ls.DlugosciPrzerwMDomami = new[] { 10, 20, 30, 50 };
 			LewelSpawn.Kategoria[] k = { LewelSpawn.Kategoria.Miasto, LewelSpawn.Kategoria.Droga, LewelSpawn.Kategoria.Bezdroza, LewelSpawn.Kategoria.Cos };
-			ls.Kominaca0 = k; ls.Kominaca1 = k; ls.Kominaca2 = k; ls.Kominaca3 = k; ls.Kominaca4 = k; ls.Kominaca5 = k;
+			LewelSpawn.Kategoria[] d = { LewelSpawn.Kategoria.Droga, LewelSpawn.Kategoria.Miasto, LewelSpawn.Kategoria.Cos, LewelSpawn.Kategoria.Bezdroza };
+			ls.Kominaca0 = k; ls.Kominaca1 = d; ls.Kominaca2 = k; ls.Kominaca3 = d; ls.Kominaca4 = k; ls.Kominaca5 = d;
 			ls.CarPlayerStr = new string[9];
 			for (int i = 0; i < 9; i++) ls.CarPlayerStr[i] = "Pojazdy/Auto" + i;
 			Auta();
@@ -182,14 +184,15 @@ namespace Play
 		/// <summary>The player's cars under the Resources paths LewelSpawn loads them from.</summary>
 		static void Auta()
 		{
-			for (int i = 0; i < 9; i++) Host.Resource("Pojazdy/Auto" + i, Auto("Auto" + i).gameObject);
+			for (int i = 0; i < 9; i++) Host.Resource("Pojazdy/Auto" + i, Auto("Auto" + i, i == 4).gameObject);
 		}
 
 		/// <summary>
 		/// A car: its root holds the body (CarControler, NewCarControll, CarController2D on a Rigidbody2D)
-		/// and the two wheels, each its own body, as CarControler reads them.
+		/// and the two wheels, each its own body, as CarControler reads them. Car 4 is the jet (Odrzutowiec):
+		/// NewCarControll takes its wheels off and Odrzutowiec flies the body.
 		/// </summary>
-		public static Transform Auto(string name)
+		public static Transform Auto(string name, bool odrzutowiec = false)
 		{
 			return Prefab(name, root =>
 			{
@@ -214,6 +217,7 @@ namespace Play
 				nc.GroundCheck = new[] { Obj("GroundCheck0", body.transform, 1.2f, -0.6f).transform, Obj("GroundCheck1", body.transform, -1.2f, -0.6f).transform };
 				nc.Rozwalacz = Off(Obj("Rozwalacz", body.transform));
 				nc.RozwalaczKill = Off(Obj("RozwalaczKill", body.transform));
+				nc.MaxSpeedGaz = 16;
 				nc.PartikleNitro = Obj<ParticleSystem>("PartikleNitro", body.transform);
 				nc.PartikleNitro.gameObject.AddComponent<AudioSource>();
 				nc.NitroAudio = nc.PartikleNitro.GetComponent<AudioSource>();
@@ -222,10 +226,11 @@ namespace Play
 				cc.trans = body.transform;
 				cc.CArControl2dSkr = c2d;
 				cc.NewCarContSkr = nc;
-				cc.Anim = body.AddComponent<Animator>();
 				cc.carSprity = Obj("carSprity", body.transform);
+				cc.Anim = cc.carSprity.AddComponent<Animator>();
 				cc.Kontener = Off(Obj("Kontener", body.transform)).transform;
 				cc.InCar = Obj("InCar", body.transform).transform;
+				cc.InCar.gameObject.AddComponent<KontCar>().target = body.transform;
 				cc.OutPoz = Obj("OutPoz", body.transform, -1, 0).transform;
 				cc.PozKol1 = Obj("PozKol1", body.transform, 1.2f, -0.5f).transform;
 				cc.PozKol2 = Obj("PozKol2", body.transform, -1.2f, -0.5f).transform;
@@ -238,9 +243,26 @@ namespace Play
 				cc.RozwalaczDolCrash = Off(Obj("RozwalaczDolCrash", body.transform));
 				cc.Zgniatacz = Off(Obj("2", body.transform));
 				cc.HiterItemsow = Obj("HiterItemsow", body.transform);
+				cc.HiterItemsow.AddComponent<CircleCollider2D>().isTrigger = true;
+				cc.HiterItemsow.AddComponent<HitCarTriger>();
 				cc.OponaAudio = Obj<AudioSource>("OponaAudio", body.transform);
 				cc.OponaAudio.mute = true;
 				cc.AudioStartEngine = Clip("StartEngine");
+				foreach (Transform k in new[] { c2d.FrontWheelObj, c2d.BackWheelObj })
+				{
+					kolo kl = k.gameObject.AddComponent<kolo>();
+					kl.Rig = rig;
+					kl.CarSkr = cc;
+					kl.Part = Obj<ParticleSystem>("Dym", k);
+				}
+				if (!odrzutowiec) return;
+				rig.mass = 5;
+				Odrzutowiec o = body.AddComponent<Odrzutowiec>();
+				o.Anim = Obj<Animator>("Skrzydla", body.transform);
+				o.Przod = Obj("Przod", body.transform, 1.5f, 0).transform;
+				o.Tyl = Obj("Tyl", body.transform, -1.5f, 0).transform;
+				o.whatIsWall = MaskaZiemi;
+				o.Rozkladanie = Clip("Rozkladanie");
 			}).transform;
 		}
 
@@ -250,6 +272,7 @@ namespace Play
 			k.layer = Gracz;
 			k.AddComponent<Rigidbody2D>();
 			k.AddComponent<CircleCollider2D>();
+			k.AddComponent<AudioSource>();
 			return k.transform;
 		}
 

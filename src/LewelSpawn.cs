@@ -401,7 +401,7 @@ public class LewelSpawn : MonoBehaviour
                     if (Master.instance.idWybraneTlo != 3 && !GodzilaSkr.gameObject.activeSelf)
                     {
                         Master.instance.idTloLewelu = 3;
-                        Master.instance.ZmianaTlaF(1,0.3f);
+                        Master.instance.ZmianaTlaF(3,0.3f);
                     }
                     Trudonosc += 100 / DlugoscKategoriLewelu[0];
                 }

@@ -1,5 +1,7 @@
 // Replaces CarController2D, the project's car controller asset: drives the car body's Rigidbody2D
 // and spins its wheels from vertical (throttle -1..1), space (brake), Acceleration and MaxSpeed.
+// As its wheel joints would, it keeps the car on what lies under the wheels (the body, with no wheel
+// out): off it the body falls with Physics2D.gravity, on it the body stops falling and levels.
 using UnityEngine;
 
 public class CarController2D : MonoBehaviour
@@ -92,8 +94,12 @@ public class CarController2D : MonoBehaviour
 		float startX = v.x;
 		v.x = Push(FrontWheel, FrontWheelObj, v.x, dt);
 		v.x = Push(BackWheel, BackWheelObj, v.x, dt);
+		bool ground = OnGround();
+		if (!ground) v += Physics2D.gravity * b.gravityScale * dt;
+		else if (v.y < 0f) v.y = 0f;
 		b.velocity = v;
 		Level(b);
+		if (ground) b.angularVelocity = -Mathf.DeltaAngle(0f, AngleMy) * 10f;
 		Roll(FrontWheel, FrontWheelObj, b, dt);
 		Roll(BackWheel, BackWheelObj, b, dt);
 	}
@@ -124,6 +130,27 @@ public class CarController2D : MonoBehaviour
 			wheel.CurWheelTorque = 0f;
 		wheel.VectorForce = new Vector2((nx - vx) / dt, 0f);
 		return nx;
+	}
+
+	bool OnGround()
+	{
+		bool wheels = false;
+		foreach (Transform w in new[] { FrontWheelObj, BackWheelObj })
+		{
+			if (w == null || !w.gameObject.activeInHierarchy) continue;
+			wheels = true;
+			CircleCollider2D c = w.GetComponent<CircleCollider2D>();
+			if (Solid(w.position, c != null ? c.radius : WheelRadius)) return true;
+		}
+		return !wheels && Solid(transform.position, WheelRadius);
+	}
+
+	// Anything solid, outside this car, within r of p.
+	bool Solid(Vector2 p, float r)
+	{
+		foreach (Collider2D c in Physics2D.OverlapCircleAll(p, r))
+			if (!c.isTrigger && c.transform.root != transform.root) return true;
+		return false;
 	}
 
 	// Turns a tilted body back toward the edge of the level zone.
