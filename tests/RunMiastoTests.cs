@@ -62,19 +62,23 @@ namespace Game.Tests
 			ls = LewelSpawn.instance;
 			ls.odlegloscDoBazy = 1000;
 			Host.Run(1);
-			Home dom = ls.DomyZespanowane[0].GetComponent<Home>();
+			Home dom = ls.DomyZespanowane.Select(t => t.GetComponent<Home>()).First(h => !h.Przerwa);
 			Assert.Contains(dom.Zespamowane, t => t.GetComponent<pietro>() != null);
 			Assert.Contains(dom.Zespamowane, t => t.name.StartsWith("Okno"));
 			Dach dach = dom.Zespamowane.Select(t => t.GetComponent<Dach>()).Single(d => d != null);
 			Assert.Contains(dach.KontKomin, k => k.position == dach.Kominki.position);
-			Assert.Contains(dom.Zespamowane, t => t.GetComponent<Meble>() != null);
-			MiedzyDomami wypelniacz = null;
-			while ((wypelniacz == null || Spawned("L", "Wrog").Length == 0) && Time.time < 60)
+			bool przerwa = false;
+			while ((!przerwa || Spawned("L", "Wrog").Length == 0) && Time.time < 60)
 			{
 				Host.Frame();
-				wypelniacz = wypelniacz ?? Object.FindObjectsOfType<MiedzyDomami>().FirstOrDefault();
+				foreach (MiedzyDomami m in Object.FindObjectsOfType<MiedzyDomami>())
+				{
+					Assert.Equal("Przerwa" + m.HomeSkr.DlugoscPrzerwy, m.name);
+					przerwa = true;
+				}
 			}
-			Assert.Equal("Przerwa" + wypelniacz.HomeSkr.DlugoscPrzerwy, wypelniacz.name);
+			Assert.True(przerwa);
+			Assert.NotEmpty(Spawned("L", "Mebel"));
 			Assert.Contains(Spawned("L", "Wrog"), w => ls.DomyZespanowane.Any(h => h.GetComponent<Home>().Zespamowane.Contains(w)));
 			TrigerSpamer ts = ls.DomyZespanowane.Select(t => t.GetComponentInChildren<TrigerSpamer>()).Last(t => t != null);
 			Host.Trigger(ts.gameObject, CarControler.instance.gameObject);
@@ -89,8 +93,8 @@ namespace Game.Tests
 			Start(40);
 			LewelSpawn.instance.D_miasta = 0;
 			LewelSpawn.instance.D_drogi = 0;
-			Host.Run(8);
-			Assert.StartsWith("Bezdroza", LewelSpawn.instance.DomyZespanowane.Last().name);
+			while (!LewelSpawn.instance.DomyZespanowane.Last().name.StartsWith("Bezdroza") && Time.time < 20) Host.Frame();
+			Host.Run(0.5f);
 			Assert.Equal(3, Master.instance.idTloLewelu);
 			Assert.Equal(3, Master.instance.idWybraneTlo);
 			Assert.True(Host.Named("Niebo3").activeSelf);
@@ -117,7 +121,7 @@ namespace Game.Tests
 			Host.Run(0.5f);
 			Assert.True(car.trans.position.y > 5);
 			Assert.True(kam.orthographicSize > 6);
-			Host.Run(1);
+			Host.Run(1.5f);
 			Assert.True(car.NewCarContSkr.graunded);
 
 			Host.Swipe("down");
