@@ -23,7 +23,7 @@ namespace Play
 		{
 			for (int i = 0; i < ls.CarPlayerStr.Length; i++)
 			{
-				GameObject car = ((GameObject)Resources.Load(ls.CarPlayerStr[i], typeof(GameObject))).transform.Find("Car").gameObject;
+				GameObject car = ((GameObject)Resources.Load(ls.CarPlayerStr[i], typeof(GameObject))).GetComponentInChildren<CarControler>().Anim.gameObject;
 				car.AddComponent<AnimPrzakaznik>();
 				Klip(car, "out", 1, true, "SpamujBohatera");
 			}
