@@ -167,6 +167,7 @@ namespace Play
 			Auta();
 			Miasto.Build(ls);
 			ls.GodzilaSkr = Godzilla(m);
+			RunPrzeszkody.Build(m, ls);
 		}
 
 		static void Holder(Transform t, out int[] ile, out GameObject[] ikonki, out UILabel label)
