@@ -58,6 +58,8 @@ namespace Play
 			for (int i = 0; i < 3; i++) ls.BazaTut[i] = Prefab("BazaTut" + i, g => g.AddComponent<UIBazaTut>().Kont = Obj("Kont", g.transform).transform);
 			Wrogowie(m, ls);
 			Godzilla(ls.GodzilaSkr);
+			// Swipes (the ground pound, escaping the UFO's beam) reach the car through EasyTouch.
+			if (Object.FindObjectOfType<EasyTouch>() == null) Obj<EasyTouch>("EasyTouch");
 		}
 
 		static Transform Efekt(string name, string pula = "P", float czas = 2)
@@ -130,6 +132,7 @@ namespace Play
 				Trigger(cc.RozwalaczDolCrash, 1.5f).AddComponent<rozwDol>();
 				Trigger(cc.Zgniatacz, 1).AddComponent<Zgniatacz>().PlayerSkr = cc;
 				cc.Zgniatacz.layer = Hiter;
+				cc.Zgniatacz.SetActive(true);
 				cc.gameObject.AddComponent<RozwalajCegly>();
 				cc.gameObject.AddComponent<Rozwa>();
 				cc.carSprKola = Off(Obj("carSprKola", cc.carSprity.transform));

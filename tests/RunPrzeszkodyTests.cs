@@ -1,0 +1,172 @@
+using System.Linq;
+using PathologicalGames;
+using Play;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+	public class RunPrzeszkodyTests
+	{
+		/// <summary>Scene 1 straight away, the first-run tutorial already seen.</summary>
+		static void Gra()
+		{
+			PlayerPrefs.SetInt("Tut1", 1);
+			Scenes.Register();
+			Host.LoadScene(1);
+			Host.Run(1.5f);
+		}
+
+		static GameObject Auto { get { return CarControler.instance.gameObject; } }
+
+		/// <summary>A piece the level pools in "L", placed ahead of the car as a segment's spawn point would.</summary>
+		static Transform Postaw(Transform prefab, float dx, float dy = 0)
+		{
+			return PoolManager.Pools["L"].Spawn(prefab, CarControler.instance.trans.position + new Vector3(dx, dy, 0), Quaternion.identity);
+		}
+
+		static Transform Wybuch()
+		{
+			return PoolManager.Pools["P"].Spawn(Master.instance.Bomba, CarControler.instance.trans.position, Quaternion.identity);
+		}
+
+		[Fact]
+		public void R3_props_cars_trucks_and_the_ground_pound_break_for_coins_and_counters()
+		{
+			Host.Reset();
+			PlayerPrefs.SetInt("DaubleCoin", 1);
+			Gra();
+			LewelSpawn ls = LewelSpawn.instance;
+			StoreManager sm = StoreManager.instance;
+
+			// A crate flies off when the car hits it and blows up two seconds later.
+			Transform paczka = Postaw(ls.MebleMiasto[0], 3);
+			Host.Collide(paczka.gameObject, Auto, new Vector2(10, 0));
+			Assert.False(paczka.GetComponent<Rigidbody2D>().isKinematic);
+			Assert.Equal(1, sm.DONATS);
+			// A barrel crushed from above by the car's crusher (a hitter named after its damage) explodes.
+			Transform beczka = Postaw(ls.MebleMiasto[2], 4, -1);
+			Host.Run(1.1f);
+			Host.Trigger(beczka.gameObject, CarControler.instance.Zgniatacz);
+			Assert.False(beczka.gameObject.activeSelf);
+			Assert.Equal(1, sm.TNTbarrels);
+			Host.Run(1.2f);
+			Assert.False(paczka.gameObject.activeSelf);
+
+			// A traffic car breaks part by part: a bonus each, then it counts as smashed.
+			Transform auto = Postaw(ls.CarScigacze[0], -3);
+			Host.Run(0.1f);
+			int wynik = Org.Score;
+			foreach (czujCar c in auto.GetComponentsInChildren<czujCar>()) Host.Trigger(c.gameObject, Auto);
+			Assert.Equal(wynik + 3, Org.Score);
+			Assert.Equal(1, sm.SmashedCars);
+			Assert.True(Host.Named("Bonus1001").GetComponent<Bonus_1>().liczba0[1].activeSelf);
+			// A blast breaks the truck's trailer part by part; driven into, the truck blows up.
+			Transform truck = Postaw(ls.Truck[0], 6);
+			PrzyczepaKola przyczepa = truck.GetComponentInChildren<PrzyczepaKola>();
+			Host.Trigger(przyczepa.CZujki[0].gameObject, Wybuch().gameObject);
+			Assert.True(przyczepa.CZesciRozw[0].activeSelf);
+			Assert.Equal(wynik + 8, Org.Score);
+			Host.Trigger(truck.gameObject, Auto);
+			Host.Run(0.7f);
+			Assert.False(truck.Find("Kabina").gameObject.activeSelf);
+			Assert.NotNull(Host.Named("Wrak001"));
+
+			// The ground pound's wave shatters glass.
+			Transform szyba = Postaw(RunPrzeszkody.Szyba, 2);
+			Host.Swipe("down");
+			Host.Run(0.2f);
+			Host.Trigger(Host.Named("wDol001"), szyba.gameObject);
+			Assert.False(szyba.gameObject.activeSelf);
+
+			// A coin is worth 20, doubled by the doubler, and flies to the counter.
+			Transform coin = PoolManager.Pools["P"].Spawn(Master.instance.Coin20, CarControler.instance.trans.position, Quaternion.identity);
+			Host.Collide(coin.gameObject, Auto, Vector2.zero);
+			Assert.Equal(40, Master.instance.Coins);
+			Assert.Equal("40", Master.instance.CoinsLeb[0].text);
+			Assert.NotNull(Host.Named("MonetaUI001"));
+
+			// Two soldiers knocked down in a row make a combo, paid as a bonus when it runs out.
+			Transform[] wrogowie = { Postaw(ls.Wrogowie[0], 5), Postaw(ls.Wrogowie[0], 6) };
+			Host.Frame();
+			foreach (Transform w in wrogowie) Host.Collide(w.gameObject, Auto, new Vector2(10, 0));
+			Assert.Equal("2", Master.instance.ComboHitSkr.Liczba.text);
+			wynik = Org.Score;
+			Host.Run(1.5f);
+			Assert.Equal(wynik + 8, Org.Score);
+
+			// The run's end saves the counters.
+			Host.Key(KeyCode.Escape);
+			Host.Frame();
+			Host.Key(KeyCode.Escape);
+			Host.Run(1.5f);
+			Assert.Equal(1, Load.LoadInt("SmashedCars"));
+			Assert.Equal(1, Load.LoadInt("TNTbarrels"));
+			Assert.Equal(2, Load.LoadInt("IlZabWrogow"));
+			Assert.Empty(Host.Errors);
+		}
+
+		/// <summary>The newest instance of a pooled prefab ("KulaEn001", "KulaEn002", ...).</summary>
+		static GameObject Ostatni(string nazwa)
+		{
+			return Object.FindObjectsOfType<Transform>().Where(t => t.name.StartsWith(nazwa) && t.gameObject.activeInHierarchy).OrderBy(t => t.name).Last().gameObject;
+		}
+
+		/// <summary>Life lost to one contact of the newest bullet with the car.</summary>
+		static float Trafienie()
+		{
+			float zycie = Master.instance.Life;
+			Host.Trigger(Ostatni("KulaEn"), Auto);
+			return zycie - Master.instance.Life;
+		}
+
+		[Fact]
+		public void R4_road_enemies_attack_and_hurt_the_car_and_break_under_it()
+		{
+			Host.Reset();
+			Gra();
+			LewelSpawn ls = LewelSpawn.instance;
+
+			// A soldier sees the car, fires (its animation's SpamujKule) and hits; rammed, he goes down.
+			Wrog wrog = Postaw(ls.Wrogowie[0], 4, -0.3f).GetComponent<Wrog>();
+			Host.Run(1.3f);
+			Assert.Equal("Atak", wrog.Anim.States[0]);
+			Host.AnimationEvent(wrog.gameObject, "SpamujKule");
+			Assert.Equal(0.25f, Trafienie());
+			Host.Collide(wrog.gameObject, Auto, new Vector2(10, 0));
+			Assert.True(wrog.zbity);
+			// The laser soldier burns the car every 25 frames on target; a blast splatters him.
+			Wrog laser = Postaw(ls.Wrogowie[3], 8, -0.3f).GetComponent<Wrog>();
+			float zycie = Master.instance.Life;
+			Host.Run(0.5f);
+			Assert.Equal(zycie - 0.15f, Master.instance.Life, 3);
+			Host.Trigger(laser.gameObject, Wybuch().gameObject);
+			Assert.False(laser.gameObject.activeSelf);
+
+			// The gun car opens fire when its detector sees the car; its middle part broken, the gunner is gone.
+			CarAtak atak = Postaw(ls.CarScigacze[2], 3).GetComponent<CarAtak>();
+			Host.Trigger(atak.WykrSkt.gameObject, Auto);
+			Host.Run(0.9f);
+			Assert.Equal(1f, Trafienie());
+			Host.Trigger(atak.GetComponentsInChildren<czujCar>()[1].gameObject, Auto);
+			Assert.False(atak.Anim.gameObject.activeSelf);
+			// The chaser starts driving when its detector sees the car.
+			CarSciga scigacz = Postaw(ls.CarScigacze[1], 3).GetComponent<CarSciga>();
+			Host.Trigger(scigacz.WykrSkr.gameObject, Auto);
+			Assert.Equal(1f, scigacz.CarSkr.vertical);
+			// A rocket trap launches as the car passes; the rocket costs a life.
+			Transform rakieta = Postaw(RunPrzeszkody.Rakieta, 1);
+			Host.Trigger(rakieta.gameObject, Auto);
+			zycie = Master.instance.Life;
+			Host.Trigger(rakieta.Find("Rak").gameObject, Auto);
+			Host.Run(0.05f);
+			Assert.Equal(zycie - 1, Master.instance.Life);
+			// Spikes cost a life a second.
+			zycie = Master.instance.Life;
+			Host.Trigger(Postaw(Miasto.Kolce, 0).Find("KolTriger").gameObject, Auto);
+			Assert.Equal(zycie - 1, Master.instance.Life);
+
+			Assert.Empty(Host.Errors);
+		}
+	}
+}
