@@ -121,11 +121,12 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void R4_road_enemies_attack_and_hurt_the_car_and_break_under_it()
+		public void R4_soldiers_and_enemy_cars_shoot_the_car_and_go_down_under_it()
 		{
 			Host.Reset();
 			Gra();
 			LewelSpawn ls = LewelSpawn.instance;
+			float zycie;
 
 			// A soldier sees the car, fires (its animation's SpamujKule) and hits; rammed, he goes down.
 			Wrog wrog = Postaw(ls.Wrogowie[0], 4, -0.3f).GetComponent<Wrog>();
@@ -135,16 +136,17 @@ namespace Game.Tests
 			Assert.Equal(0.25f, Trafienie());
 			Host.Collide(wrog.gameObject, Auto, new Vector2(10, 0));
 			Assert.True(wrog.zbity);
+
 			// The laser soldier burns the car every 25 frames on target; a blast splatters him.
 			Wrog laser = Postaw(ls.Wrogowie[3], 8, -0.3f).GetComponent<Wrog>();
-			float zycie = Master.instance.Life;
+			zycie = Master.instance.Life;
 			Host.Run(0.5f);
 			Assert.Equal(zycie - 0.15f, Master.instance.Life, 3);
 			Host.Trigger(laser.gameObject, Wybuch().gameObject);
 			Assert.False(laser.gameObject.activeSelf);
 
 			// The gun car opens fire when its detector sees the car; its middle part broken, the gunner is gone.
-			CarAtak atak = Postaw(ls.CarScigacze[2], 3).GetComponent<CarAtak>();
+			CarAtak atak = Postaw(ls.CarScigacze[2], -3).GetComponent<CarAtak>();
 			Host.Trigger(atak.WykrSkt.gameObject, Auto);
 			Host.Run(0.9f);
 			Assert.Equal(1f, Trafienie());
@@ -154,10 +156,61 @@ namespace Game.Tests
 			CarSciga scigacz = Postaw(ls.CarScigacze[1], 3).GetComponent<CarSciga>();
 			Host.Trigger(scigacz.WykrSkr.gameObject, Auto);
 			Assert.Equal(1f, scigacz.CarSkr.vertical);
-			// A rocket trap launches as the car passes; the rocket costs a life.
+			Assert.Empty(Host.Errors);
+		}
+
+		[Fact]
+		public void R4_ufo_beam_and_dragon_hurt_the_car_and_break_under_it()
+		{
+			Host.Reset();
+			Gra();
+
+			// A UFO's beam lifts the car: four swipes down break free, else reaching the saucer costs a life.
+			float zycie = Master.instance.Life;
+			UfoRay ufo = Postaw(Resources.Load<Transform>("Ufo0"), 0.3f, 4).GetComponent<UfoRay>();
+			Host.Run(0.1f);
+			Assert.True(ufo.Wciagam);
+			for (int i = 0; i < 4; i++) { Host.Swipe("down"); Host.Run(0.1f); }
+			Assert.False(ufo.Wciagam);
+			Assert.Equal(zycie, Master.instance.Life);
+			Postaw(Resources.Load<Transform>("Ufo0"), 0.3f, 4);
+			Host.Run(0.5f);
+			Assert.Equal(zycie - 1, Master.instance.Life);
+			// Rammed fast (nitro), a UFO breaks.
+			Assert.True(Host.Click(Host.Named("btnPowerUpowy")));
+			Host.Run(0.6f);
+			Host.Collide(ufo.gameObject, Auto, new Vector2(20, 0));
+			Assert.False(ufo.gameObject.activeSelf);
+
+			// The dragon fires on its animation's Strzalll; the car knocks its head off and breaks its body.
+			smok smok = Postaw(Resources.Load<Transform>("Pojazdy/SmokKont"), 6).GetComponent<smok>();
+			Host.AnimationEvent(smok.Anim.gameObject, "Strzalll");
+			Assert.Equal(1f, Trafienie());
+			Host.Trigger(smok.Czujki[1], Auto);
+			Host.Trigger(smok.Czujki[0], Auto);
+			Assert.False(smok.Glowa.activeSelf);
+			Assert.True(smok.ElementyRozw[0].gameObject.activeSelf);
+			Assert.Empty(Host.Errors);
+		}
+
+		[Fact]
+		public void R4_spider_mech_rockets_spikes_and_the_monster_hurt_the_car()
+		{
+			Host.Reset();
+			Gra();
+
+			// The spider mech aims and fires when the car is near; hit hard, a leg breaks and it slows.
+			Tlow_Pajak pajak = Postaw(Resources.Load<Transform>("Pojazdy/Pajak"), 12).GetComponent<Tlow_Pajak>();
+			Host.Run(2.5f);
+			Assert.Equal(1f, Trafienie());
+			Host.Collide(pajak.CZesci[0], Auto, new Vector2(25, 0));
+			Assert.False(pajak.CZesci[0].activeSelf);
+			Assert.Equal(-2f / 1.5f, pajak.speed, 3);
+
+			// A rocket trap launches as the car passes; the rocket throws the car and costs a life.
 			Transform rakieta = Postaw(RunPrzeszkody.Rakieta, 1);
 			Host.Trigger(rakieta.gameObject, Auto);
-			zycie = Master.instance.Life;
+			float zycie = Master.instance.Life;
 			Host.Trigger(rakieta.Find("Rak").gameObject, Auto);
 			Host.Run(0.05f);
 			Assert.Equal(zycie - 1, Master.instance.Life);
@@ -166,6 +219,12 @@ namespace Game.Tests
 			Host.Trigger(Postaw(Miasto.Kolce, 0).Find("KolTriger").gameObject, Auto);
 			Assert.Equal(zycie - 1, Master.instance.Life);
 
+			// Stalled (braking back), the car is chased by the monster, caught in its mouth and eaten.
+			Godzilla gz = LewelSpawn.instance.GodzilaSkr;
+			for (int i = 0; i < 30 && !gz.Lapacz.activeSelf; i++) { Host.Swipe("left"); Host.Run(0.45f); }
+			Host.Trigger(gz.Lapacz, Auto);
+			Host.AnimationEvent(gz.AnimSczeki.gameObject, "Koniec");
+			Assert.True(Master.instance.JestemMartwy);
 			Assert.Empty(Host.Errors);
 		}
 	}
