@@ -227,5 +227,113 @@ namespace Game.Tests
 			Assert.True(Master.instance.JestemMartwy);
 			Assert.Empty(Host.Errors);
 		}
+
+		/// <summary>A save from the store: single-use items (1 nitro, 2 air strike) and base items (DetalicznyItems).</summary>
+		static void Zapis(bool[] jednorazowe, int bazowe)
+		{
+			Save.SaveBoolArray("SingleUseIrems", jednorazowe);
+			Save.SaveIntArray("UpgrateItems", new int[40]);
+			Save.SaveBoolArray("UnlockablesItems", new bool[40]);
+			Save.SaveBoolArray("AchivZdobyte", new bool[40]);
+			int[] equip = new int[40];
+			equip[10] = 2;
+			Save.SaveIntArray("EquipItems", equip);
+			int[] detaliczne = new int[40];
+			detaliczne[0] = bazowe;
+			Save.SaveIntArray("DetalicznyItems", detaliczne);
+		}
+
+		[Fact]
+		public void R6_power_up_button_and_item_holders_fire_nitro_and_the_air_strike()
+		{
+			Host.Reset();
+			bool[] jednorazowe = new bool[40];
+			jednorazowe[1] = jednorazowe[2] = true;
+			Zapis(jednorazowe, 2);
+			Save.SaveBool("Tut2", true);
+			Gra();
+
+			// The bought nitro fills the bar; the holders show the air strike and the two base items.
+			Assert.Equal(1f, Master.instance.NitroPrel.fillAmount);
+			Assert.Equal(1, StoreManager.instance.NitroCount);
+			Assert.True(HolderUtitles.instance.Ikonki[0].activeSelf);
+			Assert.True(HolderUtit_Baza.instance.Ikonki[0].activeSelf);
+			Assert.Equal("2", HolderUtit_Baza.instance.Ile.text);
+			// A swipe right burns nitro while the finger is down.
+			Host.Swipe("right");
+			Host.Run(0.1f);
+			Assert.True(Master.instance.Nitro < 100);
+			// The power-up button's nitro: the killing smasher on and a higher top speed for a second.
+			Assert.True(Host.Click(Host.Named("btnPowerUpowy")));
+			Assert.True(CarControler.instance.RozwalaczKill.activeSelf);
+			Host.Run(0.6f);
+			Assert.True(CarControler.instance.Rig.velocity.x > 15);
+			Host.Run(0.5f);
+			Assert.False(CarControler.instance.RozwalaczKill.activeSelf);
+
+			// Pressing the holder calls the air strike and uses the item up: seven rockets come down,
+			// one reaching the ground blows up what is there.
+			Host.Click(HolderUtitles.instance.gameObject);
+			Assert.False(HolderUtitles.instance.gameObject.activeSelf);
+			Assert.Equal(1, StoreManager.instance.AreStrikeCount);
+			Host.Run(0.75f);
+			Assert.NotNull(Host.Named("StrikeRocket007"));
+			GameObject teren = new GameObject("Teren");
+			teren.layer = RunPrzeszkody.Teren;
+			teren.AddComponent<BoxCollider2D>();
+			Host.Trigger(Host.Named("StrikeRocket001"), teren);
+			Transform paczka = Postaw(RunPrzeszkody.Paczka, 2);
+			Host.Trigger(paczka.gameObject, Ostatni("Bomba"));
+			Assert.False(paczka.GetComponent<Rigidbody2D>().isKinematic);
+			Host.Run(2.5f);
+			Assert.Null(Host.Named("AirStrike001"));
+			Assert.Empty(Host.Errors);
+		}
+
+		[Fact]
+		public void R8_tutorials_show_once_and_an_achievement_pops_up_in_the_chosen_language()
+		{
+			Host.Reset();
+			bool[] jednorazowe = new bool[40];
+			jednorazowe[1] = true;
+			Zapis(jednorazowe, 0);
+			PlayerPrefs.SetInt("WybranyJezyk", 1);
+			Scenes.Register();
+			Host.LoadScene(1);
+			Host.Run(0.1f);
+
+			// The first nitro brings the second tutorial, two seconds into the first run the first one,
+			// slowing time until it is closed; both are saved as seen.
+			Assert.True(Host.Click(Host.Named("btnZamknijTut2")));
+			Host.Run(2f);
+			Assert.Equal(0.1f, Time.timeScale, 3);
+			Assert.True(Host.Click(Host.Named("btnZamknijTut1")));
+			Host.Frame();
+			Assert.Equal(1f, Time.timeScale);
+			Assert.Null(Host.Named("WindowTut1(Clone)"));
+			Assert.True(Load.LoadBool("Tut1") && Load.LoadBool("Tut2"));
+
+			// The second soldier knocked down reaches achievement 0: its title pops up in Chinese, and it is saved.
+			Transform[] wrogowie = { Postaw(LewelSpawn.instance.Wrogowie[0], 5), Postaw(LewelSpawn.instance.Wrogowie[0], 6) };
+			Host.Frame();
+			foreach (Transform w in wrogowie) Host.Collide(w.gameObject, Auto, new Vector2(10, 0));
+			Host.Run(0.05f);
+			Assert.Equal(Org.instance.Teksty[112], Host.Named("AchivKont001").GetComponent<AchivKont>().Tytul.text);
+			Assert.Equal("易如反掌", Org.instance.Teksty[112]);
+			Assert.True(Load.LoadBoolArray("AchivZdobyte")[0]);
+			Host.Run(3.1f);
+			Assert.Null(Host.Named("AchivKont001"));
+
+			// A base tutorial marker follows its target over the UI and hides while the camera is zoomed out.
+			UIBazaTut znacznik = PoolManager.Pools["UI"].Spawn(LewelSpawn.instance.BazaTut[2], Vector3.zero, Quaternion.identity).GetComponent<UIBazaTut>();
+			znacznik.Target = CarControler.instance.trans;
+			Host.Frame();
+			Vector3 cel = Master.instance.UICAm.ViewportToWorldPoint(Master.instance.WorldCam.WorldToViewportPoint(znacznik.Target.position + Vector3.right));
+			Assert.Equal(cel.x, znacznik.transform.position.x, 3);
+			CameraT.instance.Przyblizenie = 14;
+			Host.Run(1f);
+			Assert.False(znacznik.Kont.gameObject.activeSelf);
+			Assert.Empty(Host.Errors);
+		}
 	}
 }
