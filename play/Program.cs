@@ -12,6 +12,7 @@ namespace Play
 			Host.Reset();
 			Host.PrefsFile = System.IO.Path.GetFullPath("prefs.txt");
 			Scenes.Register();
+			RunPrzeszkody.KontaktyWStarcie = true;
 			Host.LoadScene(0);
 			Host.Frame();
 			string line;

@@ -1,6 +1,7 @@
 // The start's road obstacles for scene 1: what the car smashes (props, glass, crates, traffic cars, trucks,
 // trailers), the road enemies with their bullets and rockets, the effects, coins and pop-ups they spawn,
 // the power-ups and the tutorial markers, built from the game's own components (art is left out).
+using System.Collections.Generic;
 using UnityEngine;
 using static Play.Budowa;
 
@@ -14,6 +15,8 @@ namespace Play
 		public static Transform Paczka, PaczkaNagroda, Beczka, Latarnia, Szyba, Okno, Rakieta, Ciezarowka;
 		/// <summary>The enemies' bullet (KulaEn): its look, speed and damage follow LewelSpawn.RodzajAmmo.</summary>
 		public static Transform Kula;
+		/// <summary>Set by the console start only: its run gets the car's contacts (KontaktyAuta).</summary>
+		public static bool KontaktyWStarcie;
 
 		public static void Build(Master m, LewelSpawn ls)
 		{
@@ -60,6 +63,7 @@ namespace Play
 			Godzilla(ls.GodzilaSkr);
 			// Swipes (the ground pound, escaping the UFO's beam) reach the car through EasyTouch.
 			if (Object.FindObjectOfType<EasyTouch>() == null) Obj<EasyTouch>("EasyTouch");
+			if (KontaktyWStarcie) Obj<KontaktyAuta>("KontaktyAuta");
 		}
 
 		static Transform Efekt(string name, string pula = "P", float czas = 2)
@@ -460,6 +464,37 @@ namespace Play
 			a.GodzilaSkr = gz;
 			a.MechSound = Clip("StopaMech");
 			Trigger(gz.Rozwalacz, 3).AddComponent<RozwalaczSufity>();
+		}
+	}
+
+	/// <summary>
+	/// The console start's contacts for the player's car, the host's part the physics stand-in leaves out:
+	/// each fixed step, every collider of the car that begins to overlap another's bounds gets an Enter,
+	/// a trigger if either side is one, else a collision at the car's speed. Tests deliver their own.
+	/// </summary>
+	public class KontaktyAuta : MonoBehaviour
+	{
+		HashSet<(Collider2D, Collider2D)> dotyk = new HashSet<(Collider2D, Collider2D)>();
+
+		void FixedUpdate()
+		{
+			if (CarControler.instance == null) return;
+			Transform auto = CarControler.instance.transform.parent;
+			Collider2D[] moje = auto.GetComponentsInChildren<Collider2D>();
+			HashSet<(Collider2D, Collider2D)> teraz = new HashSet<(Collider2D, Collider2D)>();
+			foreach (Collider2D c in Object.FindObjectsOfType<Collider2D>())
+			{
+				if (c.transform.IsChildOf(auto)) continue;
+				foreach (Collider2D m in moje)
+				{
+					if (!m.enabled || !m.gameObject.activeInHierarchy || !c.gameObject.activeInHierarchy || !m.bounds.Intersects(c.bounds)) continue;
+					teraz.Add((m, c));
+					if (dotyk.Contains((m, c))) continue;
+					if (m.isTrigger || c.isTrigger) Host.Trigger(m.gameObject, c.gameObject);
+					else Host.Collide(m.gameObject, c.gameObject, m.attachedRigidbody != null ? m.attachedRigidbody.velocity : Vector2.zero);
+				}
+			}
+			dotyk = teraz;
 		}
 	}
 }
