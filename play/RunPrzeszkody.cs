@@ -10,7 +10,7 @@ namespace Play
 	public static class RunPrzeszkody
 	{
 		/// <summary>Layers the scripts read: blasts 9, bricks 17, coins 18, hitters 20, props 21, soldiers 22, glass 23, terrain 28.</summary>
-		public const int Wybuch = 9, Cegly = 17, Hiter = 20, Rzeczy = 21, Szklo = 23, Teren = 28;
+		public const int Wybuch = 9, Hiter = 20, Rzeczy = 21, Szklo = 23, Teren = 28;
 		/// <summary>Pieces the segments place: crates, a barrel, a street lamp in parts, glass, a window, a rocket trap, a truck.</summary>
 		public static Transform Paczka, PaczkaNagroda, Beczka, Latarnia, Szyba, Okno, Rakieta, Ciezarowka;
 		/// <summary>The enemies' bullet (KulaEn): its look, speed and damage follow LewelSpawn.RodzajAmmo.</summary>

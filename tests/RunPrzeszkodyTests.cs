@@ -72,6 +72,17 @@ namespace Game.Tests
 			Assert.False(truck.Find("Kabina").gameObject.activeSelf);
 			Assert.NotNull(Host.Named("Wrak001"));
 
+			// A blast shatters a window; a street lamp crushed in its middle breaks from there up.
+			Transform okno = Postaw(RunPrzeszkody.Okno, 2);
+			Host.Trigger(okno.gameObject, Wybuch().gameObject);
+			Assert.False(okno.gameObject.activeSelf);
+			Transform lampa = Postaw(RunPrzeszkody.Latarnia, 3, -2);
+			Host.Run(1.1f);
+			Host.Trigger(lampa.GetChild(1).gameObject, CarControler.instance.Zgniatacz);
+			Host.Run(0.1f);
+			Assert.True(lampa.GetChild(0).gameObject.activeSelf);
+			Assert.False(lampa.GetChild(2).gameObject.activeSelf);
+
 			// The ground pound's wave shatters glass.
 			Transform szyba = Postaw(RunPrzeszkody.Szyba, 2);
 			Host.Swipe("down");
@@ -79,7 +90,7 @@ namespace Game.Tests
 			Host.Trigger(Host.Named("wDol001"), szyba.gameObject);
 			Assert.False(szyba.gameObject.activeSelf);
 
-			// A coin is worth 20, doubled by the doubler, and flies to the counter.
+			// A coin is worth 20, doubled by the doubler, and sends its coin effect to the UI.
 			Transform coin = PoolManager.Pools["P"].Spawn(Master.instance.Coin20, CarControler.instance.trans.position, Quaternion.identity);
 			Host.Collide(coin.gameObject, Auto, Vector2.zero);
 			Assert.Equal(40, Master.instance.Coins);
