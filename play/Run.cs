@@ -169,6 +169,7 @@ namespace Play
 			Auta();
 			Miasto.Build(ls);
 			ls.GodzilaSkr = Godzilla(m);
+			RunPrzeszkody.Build(m, ls);
 			Bazy.Run(m, ls);
 		}
 

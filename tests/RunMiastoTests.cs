@@ -41,7 +41,7 @@ namespace Game.Tests
 			Home droga = ls.DomyZespanowane[0].GetComponent<Home>();
 			Assert.True(droga.JestemDrogą);
 			Assert.Contains(droga.Zespamowane, t => t.GetComponent<droga>() != null);
-			Assert.NotEmpty(Spawned("L", "Lawka").Concat(Spawned("L", "Latarnia")));
+			Assert.NotEmpty(ls.MebleMiasto.SelectMany(m => Spawned("L", m.name)));
 			ParalaksaMini tlo = Spawned("Tlo", "Miasto")[0].GetComponent<ParalaksaMini>();
 			Assert.Contains(tlo, ls.TloBg);
 			Assert.Contains(tlo.GetComponentInChildren<tk2dSprite>().color, Master.instance.ColorZestaw7);

@@ -98,8 +98,8 @@ namespace UnityEngine
 				Time.inFixed = true;
 				foreach (MonoBehaviour mb in Live()) if (mb.fixedUpdate != null) Guard(mb.fixedUpdate);
 				Physics2D.Step(Time.fixedDeltaTime);
-				Time.inFixed = false;
 				Resume(c => c.wait is WaitForFixedUpdate);
+				Time.inFixed = false;
 			}
 			foreach (MonoBehaviour mb in Live()) if (mb.update != null) Guard(mb.update);
 			RunInvokes();
