@@ -40,6 +40,7 @@ namespace Play
 			m.Bohater = Off((GameObject)Object.Instantiate(ls.BohaterPlayer.gameObject));
 			m.Bohater.name = "Bohater";
 			Button("btnZmianaBroni", m.BazaBronUI, m, "ZmianaBroni");
+			Button<ButonFire>("ButonFire", m.BazaBronUI);
 
 			m.Key = Prefab("Klucz", g =>
 			{
@@ -51,7 +52,7 @@ namespace Play
 			m.PickUpThings = new[] { PickUp("PickUpBron1", 1) };
 			m.MBOdlamki = Prefab("MBOdlamki", g => g.AddComponent<Rigidbody2D>());
 			Resource("MBOdRobo", g => g.AddComponent<Rigidbody2D>());
-			Resource("Interface/PasekMegaBoss");
+			Resource("Interface/PasekMegaBoss", g => g.AddComponent<Pasek>());
 			m.Wiezien = Prefab("Wiezien", Wiezien);
 			if (m.Bonus1.GetComponent<Bonus_1>().Aim == null) m.Bonus1 = Prefab("Bonus1", Bonus);
 			m.PartikleOdlamki = m.PartikleOdlamki ?? Prefab("Odlamki");

@@ -127,7 +127,11 @@ namespace Play
 			// Pools: "P" particles and effects, "UI" pop-ups, "Tlo" background, "M" menu effects. "L" is
 			// made by LewelSpawn from PoolLewel.
 			Pool("P"); Pool("UI"); Pool("Tlo"); Pool("M");
-			m.Rip = Prefab("Rip");
+			m.Rip = Prefab("Rip", g =>
+			{
+				g.AddComponent<Rigidbody2D>();
+				g.AddComponent<nagrobek>();
+			});
 			m.Particle_Blyskawica = Prefab("Blyskawica", g => g.AddComponent<ParticleSystem>());
 			m.PartikleDymPuff = Prefab("DymPuff", g => g.AddComponent<ParticleSystem>());
 			m.Bomba = Prefab("Bomba");
@@ -194,6 +198,16 @@ namespace Play
 		static void Auta()
 		{
 			for (int i = 0; i < 9; i++) Host.Resource("Pojazdy/Auto" + i, Auto("Auto" + i, i == 4).gameObject);
+			// Car 6 is the tank: its barrel fires shells (HolderUtitles item 1 -> CarControler.FireCzolg).
+			CarControler czolg = Resources.Load<GameObject>("Pojazdy/Auto6").GetComponentInChildren<CarControler>();
+			czolg.LufaCzolg = Obj("LufaCzolg", czolg.transform, 1.5f, 0.6f).transform;
+			czolg.CzolgPocisk = Prefab("CzolgPocisk", g =>
+			{
+				g.AddComponent<Rigidbody2D>();
+				g.AddComponent<CircleCollider2D>();
+				g.AddComponent<czolgPocisk>();
+			});
+			czolg.pociskAudio = Clip("CzolgStrzal");
 		}
 
 		/// <summary>

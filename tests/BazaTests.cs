@@ -96,6 +96,9 @@ namespace Game.Tests
 			Host.Trigger(Bohater.GetComponentInChildren<Wykrywacz>().gameObject, Baza.instance.WrogieWbazie[0].gameObject);
 			Assert.True(gun.naladuj);
 			Assert.False(gun.Celowniki[0].activeSelf);
+			Host.Run(0.6f);
+			Assert.True(Host.Click(Host.Named("ButonFire")));
+			Assert.True(gun.naladuj);
 
 			Czekaj(() => Object.FindObjectOfType<PickUp>() != null, 8);
 			Host.Collide(Object.FindObjectOfType<PickUp>().gameObject, Bohater, Vector2.zero);

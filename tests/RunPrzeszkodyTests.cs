@@ -241,15 +241,31 @@ namespace Game.Tests
 			Assert.Empty(Host.Errors);
 		}
 
+		[Fact]
+		public void R6_tank_car_fires_its_shells_from_the_holder()
+		{
+			Host.Reset();
+			Zapis(new bool[40], 0, 15);
+			Gra();
+			Assert.Equal(20, HolderUtitles.instance.IleTegoMam[1]);
+			Assert.True(Host.Click(HolderUtitles.instance.gameObject));
+			Transform pocisk = Ostatni("CzolgPocisk").transform;
+			Assert.True(pocisk.GetComponent<Rigidbody2D>().velocity.x > 0);
+			Assert.Equal(19, HolderUtitles.instance.IleTegoMam[1]);
+			Host.Collide(pocisk.gameObject, Postaw(RunPrzeszkody.Paczka, 5).gameObject, Vector2.zero);
+			Assert.False(pocisk.gameObject.activeSelf);
+			Assert.Empty(Host.Errors);
+		}
+
 		/// <summary>A save from the store: single-use items (1 nitro, 2 air strike) and base items (DetalicznyItems).</summary>
-		static void Zapis(bool[] jednorazowe, int bazowe)
+		static void Zapis(bool[] jednorazowe, int bazowe, int auto = 10)
 		{
 			Save.SaveBoolArray("SingleUseIrems", jednorazowe);
 			Save.SaveIntArray("UpgrateItems", new int[40]);
 			Save.SaveBoolArray("UnlockablesItems", new bool[40]);
 			Save.SaveBoolArray("AchivZdobyte", new bool[40]);
 			int[] equip = new int[40];
-			equip[10] = 2;
+			equip[auto] = 2;
 			Save.SaveIntArray("EquipItems", equip);
 			int[] detaliczne = new int[40];
 			detaliczne[0] = bazowe;

@@ -71,6 +71,7 @@ namespace Game.Tests
 			Uderz();
 			Host.Run(1.2f);
 			Assert.True(Master.instance.JestemMartwy);
+			Assert.Equal(15f, Master.instance.Player.GetComponent<Rigidbody2D>().velocity.y);
 			Assert.NotNull(Revive.instance);
 
 			Assert.True(Click("Revieve(Clone)"));

@@ -52,9 +52,9 @@ namespace UnityEngine
 			Collider2D c2 = go.GetComponent<Collider2D>();
 			Collider c3 = go.GetComponent<Collider>();
 			if ((c2 != null || c3 != null) && !(c2 != null && c2.enabled) && !(c3 != null && c3.enabled)) return false;
-			Send(go, "OnPress", true, true);
+			bool got = Send(go, "OnPress", true, true);
 			Send(go, "OnPress", false, true);
-			return Send(go, "OnClick", null, true);
+			return Send(go, "OnClick", null, true) | got;
 		}
 
 		/// <summary>Finds an active object by name anywhere in the scene (Find by path first).</summary>
