@@ -492,6 +492,7 @@ namespace Play
 	public class Klip : MonoBehaviour
 	{
 		public Animator Anim;
+		public Animation Animacja;
 		public string Parametr;
 		public string[] Zdarzenia;
 		public float Czas;
@@ -499,9 +500,21 @@ namespace Play
 		float czas;
 		bool bylo;
 
+		/// <summary>A legacy Animation's clip: its event fires Czas seconds after each Play.</summary>
+		public static void Animacji(Animation a, float czas, string zdarzenie)
+		{
+			Klip k = a.gameObject.AddComponent<Klip>();
+			k.Animacja = a;
+			k.Czas = czas;
+			k.Raz = true;
+			k.Zdarzenia = new[] { zdarzenie };
+		}
+
+		void OnEnable() { czas = 0; bylo = false; }
+
 		void Update()
 		{
-			if (!Anim.GetBool(Parametr)) { czas = 0; bylo = false; return; }
+			if (Animacja != null ? !Animacja.isPlaying : !Anim.GetBool(Parametr)) { czas = 0; bylo = false; return; }
 			if (bylo) return;
 			czas += Time.deltaTime;
 			if (czas < Czas) return;

@@ -33,6 +33,8 @@ namespace Play
 				b.liczba2 = Objs("Cyfra", b.Miejsca[2].transform, 10);
 				b.SpritCoin = Obj("SpritCoin", g.transform).transform;
 				b.Coin = m.CoinParticle.GetComponent<CoinParticle>().Coin;
+				Klip.Animacji(b.Aim, 0.4f, "SpamujMonetke");
+				Klip.Animacji(b.Aim, 1f, "Koniec");
 			});
 			Kula = Prefab("KulaEn", g =>
 			{
@@ -114,7 +116,7 @@ namespace Play
 			m.CoinParticle = Prefab("CoinParticle", g =>
 			{
 				g.AddComponent<ParticleSystem>();
-				g.AddComponent<CoinParticle>().Coin = Efekt("MonetaUI", "UI", 0.5f);
+				g.AddComponent<CoinParticle>().Coin = Prefab("MonetaUI", c => c.AddComponent<MonetaUI>());
 				g.AddComponent<DespawnujPoCzasie>().Czas = 1;
 			});
 			m.wDol = Prefab("wDol", g =>

@@ -90,12 +90,16 @@ namespace Game.Tests
 			Host.Trigger(Host.Named("wDol001"), szyba.gameObject);
 			Assert.False(szyba.gameObject.activeSelf);
 
-			// A coin is worth 20, doubled by the doubler, and sends its coin effect to the UI.
+			// The smash bonuses' coins have flown to the counter; a coin is worth 20, doubled by the
+			// doubler, and sends one more coin flying over the UI.
+			int monety = Master.instance.Coins;
+			Assert.True(monety > 0);
 			Transform coin = PoolManager.Pools["P"].Spawn(Master.instance.Coin20, CarControler.instance.trans.position, Quaternion.identity);
 			Host.Collide(coin.gameObject, Auto, Vector2.zero);
-			Assert.Equal(40, Master.instance.Coins);
-			Assert.Equal("40", Master.instance.CoinsLeb[0].text);
-			Assert.NotNull(Host.Named("MonetaUI001"));
+			Assert.Equal(monety + 40, Master.instance.Coins);
+			Assert.Equal((monety + 40).ToString(), Master.instance.CoinsLeb[0].text);
+			Host.Run(0.7f);
+			Assert.Equal(monety + 42, Master.instance.Coins);
 
 			// Two soldiers knocked down in a row make a combo, paid as a bonus when it runs out.
 			Transform[] wrogowie = { Postaw(ls.Wrogowie[0], 5), Postaw(ls.Wrogowie[0], 6) };

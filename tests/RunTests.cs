@@ -179,14 +179,14 @@ namespace Game.Tests
 
 			Assert.Equal(0, Application.loadedLevel);
 			Assert.Equal(1, IntManager.instance.PodStrona);
-			Assert.Equal(1020, Org.instance.TotalCoins);
-			Assert.Equal(1020, Load.LoadInt("TotalCoins"));
+			Assert.Equal(1021, Org.instance.TotalCoins);
+			Assert.Equal(1021, Load.LoadInt("TotalCoins"));
 			Host.Run(5f);
 			Assert.True(Org.DystansAchieved > 10);
 			Assert.Equal(Org.DystansAchieved, Load.LoadInt("DystansAchievedRek"));
-			Assert.Equal("20", IntManager.instance.KasaLabel.text);
-			Assert.Equal("1020", IntManager.instance.TotalCoinsLabel.text);
-			Assert.Equal(20, Load.LoadInt("ScoreRek"));
+			Assert.Equal("21", IntManager.instance.KasaLabel.text);
+			Assert.Equal("1021", IntManager.instance.TotalCoinsLabel.text);
+			Assert.Equal(21, Load.LoadInt("ScoreRek"));
 			Assert.Empty(Host.Errors);
 		}
 	}
