@@ -27,7 +27,6 @@ namespace Play
 				car.AddComponent<AnimPrzakaznik>();
 				Klip(car, "out", 1, true, "SpamujBohatera");
 			}
-			if (Object.FindObjectOfType<EasyTouch>() == null) Obj<EasyTouch>("EasyTouch");
 			Transform pocisk = Prefab("Pocisk", g =>
 			{
 				Pocisk1 p = g.AddComponent<Pocisk1>();
@@ -54,11 +53,6 @@ namespace Play
 			Resource("MBOdRobo", g => g.AddComponent<Rigidbody2D>());
 			Resource("Interface/PasekMegaBoss", g => g.AddComponent<Pasek>());
 			m.Wiezien = Prefab("Wiezien", Wiezien);
-			if (m.Bonus1.GetComponent<Bonus_1>().Aim == null) m.Bonus1 = Prefab("Bonus1", Bonus);
-			m.PartikleOdlamki = m.PartikleOdlamki ?? Prefab("Odlamki");
-			m.PartikleBomba = m.PartikleBomba ?? Prefab("PartikleBomba");
-			m.PartikleBigKrew = m.PartikleBigKrew ?? Prefab("BigKrew");
-			m.CoinParticle = m.CoinParticle ?? Prefab("CoinParticle");
 
 			ls.WrogoiweBaza = new[] { Miasto.Wrog("WrogBaza") };
 			ls.Wiezniowie = new[] { m.Wiezien };
@@ -142,19 +136,6 @@ namespace Play
 		}
 
 		/// <summary>The score pop-up a kill pays out: three rows of ten digits and the coin sprite.</summary>
-		static void Bonus(GameObject g)
-		{
-			Bonus_1 b = g.AddComponent<Bonus_1>();
-			b.trans = g.transform;
-			b.Aim = g.AddComponent<Animation>();
-			b.Miejsca = Objs("Miejsce", g.transform, 3);
-			b.liczba0 = Objs("Cyfra0_", b.Miejsca[0].transform, 10);
-			b.liczba1 = Objs("Cyfra1_", b.Miejsca[1].transform, 10);
-			b.liczba2 = Objs("Cyfra2_", b.Miejsca[2].transform, 10);
-			b.SpritCoin = Obj("SpritCoin", g.transform).transform;
-			b.Coin = Prefab("BonusCoin");
-		}
-
 		static Transform PickUp(string name, int id)
 		{
 			return Prefab(name, g =>

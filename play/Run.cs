@@ -134,19 +134,11 @@ namespace Play
 			});
 			m.Particle_Blyskawica = Prefab("Blyskawica", g => g.AddComponent<ParticleSystem>());
 			m.PartikleDymPuff = Prefab("DymPuff", g => g.AddComponent<ParticleSystem>());
-			m.Bomba = Prefab("Bomba");
-			m.CoinParticle = Prefab("CoinParticle", g => g.AddComponent<ParticleSystem>());
 			m.Coin20 = Prefab("Coin20", g =>
 			{
 				g.AddComponent<Rigidbody2D>();
 				g.AddComponent<CircleCollider2D>();
 				g.AddComponent<MONETKA>().Spritewe = g.AddComponent<tk2dSprite>();
-			});
-			m.wDol = Prefab("wDol");
-			m.Bonus1 = Prefab("Bonus1", g =>
-			{
-				Bonus_1 b = g.AddComponent<Bonus_1>();
-				b.trans = g.transform;
 			});
 
 			ls.skrMaster = m;

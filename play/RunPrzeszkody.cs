@@ -64,8 +64,6 @@ namespace Play
 			for (int i = 0; i < 3; i++) ls.BazaTut[i] = Prefab("BazaTut" + i, g => g.AddComponent<UIBazaTut>().Kont = Obj("Kont", g.transform).transform);
 			Wrogowie(m, ls);
 			Godzilla(ls.GodzilaSkr);
-			// Swipes (the ground pound, escaping the UFO's beam) reach the car through EasyTouch.
-			if (Object.FindObjectOfType<EasyTouch>() == null) Obj<EasyTouch>("EasyTouch");
 			if (KontaktyWStarcie) Obj<KontaktyAuta>("KontaktyAuta");
 		}
 
