@@ -251,6 +251,7 @@ namespace Game.Tests
 			Host.Reset();
 			Zapis(new bool[40], 0, 15);
 			Gra();
+			Assert.Equal("Auto6(Clone)", CarControler.instance.transform.parent.name);
 			Assert.Equal(20, HolderUtitles.instance.IleTegoMam[1]);
 			Assert.True(Host.Click(HolderUtitles.instance.gameObject));
 			Transform pocisk = Ostatni("CzolgPocisk").transform;
