@@ -263,7 +263,7 @@ namespace Game.Tests
 		}
 
 		/// <summary>A save from the store: single-use items (1 nitro, 2 air strike) and base items (DetalicznyItems).</summary>
-		static void Zapis(bool[] jednorazowe, int bazowe, int auto = 10)
+		internal static void Zapis(bool[] jednorazowe, int bazowe, int auto = 10)
 		{
 			Save.SaveBoolArray("SingleUseIrems", jednorazowe);
 			Save.SaveIntArray("UpgrateItems", new int[40]);

@@ -116,13 +116,7 @@ namespace Game.Tests
 			bool[] items = new bool[40];
 			items[0] = true;
 			items[3] = true;
-			Save.SaveBoolArray("SingleUseIrems", items);
-			Save.SaveIntArray("UpgrateItems", new int[40]);
-			Save.SaveBoolArray("UnlockablesItems", new bool[40]);
-			Save.SaveBoolArray("AchivZdobyte", new bool[40]);
-			int[] equip = new int[40];
-			equip[10] = 2;
-			Save.SaveIntArray("EquipItems", equip);
+			RunPrzeszkodyTests.Zapis(items, 0);
 			PlayerPrefs.SetInt("Tut1", 1);
 			Scenes.Register();
 			Host.LoadScene(1);
