@@ -1,7 +1,7 @@
 // The start's enemy bases: the builder of the base scenes "b0".."b16" that LewelSpawn loads additively
 // (the Baza root with its targets and spawn points, the StartBAza trigger, lift, doors, cage, spider,
 // diamond and parachute exit), and what scene 1 holds for them (the hero, the base's prefabs and the
-// bosses by Resources path). Also the start's stand-ins for contacts and animation-clip events.
+// bosses by Resources path). Also the start's stand-in for animation-clip events.
 using System.Collections.Generic;
 using UnityEngine;
 using static Play.Budowa;
@@ -31,9 +31,9 @@ namespace Play
 			{
 				Pocisk1 p = g.AddComponent<Pocisk1>();
 				p.Rig = g.AddComponent<Rigidbody2D>();
+				p.Rig.gravityScale = 0;
 				g.AddComponent<BoxCollider2D>().isTrigger = true;
 				p.PociskiSPr = Objs("PociskSprite", g.transform, 8);
-				Dotyk(g, Wrogowie, false);
 			});
 			ls.BohaterPlayer = Prefab("Bohater", g => Bohater(g, pocisk));
 			m.Bohater = Off((GameObject)Object.Instantiate(ls.BohaterPlayer.gameObject));
@@ -46,7 +46,7 @@ namespace Play
 				g.AddComponent<Rigidbody2D>();
 				g.AddComponent<BoxCollider2D>().isTrigger = true;
 				g.AddComponent<key>();
-				Dotyk(g, 1 << Play.Run.Gracz, false);
+				Obj<BoxCollider2D>("Podstawa", g.transform).size = new Vector2(0.5f, 1);
 			});
 			m.PickUpThings = new[] { PickUp("PickUpBron1", 1) };
 			m.MBOdlamki = Prefab("MBOdlamki", g => g.AddComponent<Rigidbody2D>());
@@ -82,8 +82,8 @@ namespace Play
 			g.layer = Play.Run.Gracz;
 			PlayerClass p = g.AddComponent<PlayerClass>();
 			p.trans = g.transform;
-			g.AddComponent<Rigidbody2D>();
-			g.AddComponent<BoxCollider2D>().size = new Vector2(0.8f, 1.6f);
+			g.AddComponent<Rigidbody2D>().gravityScale = 4;
+			g.AddComponent<BoxCollider2D>().size = new Vector2(0.8f, 1.8f);
 			g.AddComponent<AudioSource>();
 			p.MaxSpeed = 5; p.ForceSpeed = 50; p.JumpVel = 15;
 			p.whatIsGround = Play.Run.MaskaZiemi;
@@ -132,7 +132,6 @@ namespace Play
 			w.AddComponent<BoxCollider2D>().size = new Vector2(16, 3);
 			w.GetComponent<BoxCollider2D>().isTrigger = true;
 			w.AddComponent<Wykrywacz>();
-			Dotyk(w, 1 << 22, false);
 		}
 
 		/// <summary>The score pop-up a kill pays out: three rows of ten digits and the coin sprite.</summary>
@@ -145,7 +144,6 @@ namespace Play
 				PickUp p = g.AddComponent<PickUp>();
 				p.id = id;
 				p.ilosc = 6;
-				Dotyk(g, 1 << Play.Run.Gracz, true);
 			});
 		}
 
@@ -154,6 +152,7 @@ namespace Play
 		{
 			Wiezien w = g.AddComponent<Wiezien>();
 			g.AddComponent<Rigidbody2D>();
+			g.AddComponent<BoxCollider2D>().size = new Vector2(0.8f, 1.6f);
 			w.Anim = g.AddComponent<Animator>();
 			w.Kobieta = true;
 			w.Kolory = new[] { Color.red }; w.KolorySpodnie = new[] { Color.blue }; w.KoloryWlosy = new[] { Color.yellow };
@@ -166,7 +165,6 @@ namespace Play
 			GameObject u = Obj("uwolnij", g.transform);
 			u.AddComponent<BoxCollider2D>().isTrigger = true;
 			u.AddComponent<uwolnijW>().skrWiez = w;
-			Dotyk(u, 1 << Play.Run.Gracz, false);
 		}
 
 		/// <summary>A boss part the shots hit (layer 13 or 26), passing damage to its EnemyBoss.</summary>
@@ -183,7 +181,7 @@ namespace Play
 
 		static Latanie Lot(GameObject g, float speed)
 		{
-			g.AddComponent<Rigidbody2D>();
+			g.AddComponent<Rigidbody2D>().gravityScale = 0;
 			Latanie l = g.AddComponent<Latanie>();
 			l.speed = speed;
 			l.FlyIn = Clip("FlyIn"); l.FlyOut = Clip("FlyOut"); l.Ha = Clip("Ha");
@@ -280,6 +278,7 @@ namespace Play
 		{
 			MechBoss m = g.AddComponent<MechBoss>();
 			m.Rig = g.AddComponent<Rigidbody2D>();
+			g.AddComponent<BoxCollider2D>().size = new Vector2(4, 2);
 			m.Anim = g.AddComponent<Animator>();
 			m.Puppet = g.AddComponent<Puppet2D_GlobalControl>();
 			m.Szyjka = Obj("Szyjka", g.transform, 0, 3).transform;
@@ -372,7 +371,6 @@ namespace Play
 			GameObject kratka = Obj("Kratka", t, 20, 0.6f);
 			kratka.AddComponent<BoxCollider2D>();
 			kratka.AddComponent<Kratka>();
-			Dotyk(kratka, 1 << Play.Run.Gracz, true);
 
 			DrzwiWgore d = Wyzwalacz<DrzwiWgore>(t, "DrzwiWgore", 52, 0.6f, 1, 1.6f);
 			d.drzwi = Obj("Drzwi", d.transform).transform;
@@ -415,15 +413,7 @@ namespace Play
 			BoxCollider2D b = g.AddComponent<BoxCollider2D>();
 			b.size = new Vector2(w, h);
 			b.isTrigger = true;
-			Dotyk(g, 1 << Play.Run.Gracz, false);
 			return g.AddComponent<T>();
-		}
-
-		static void Dotyk(GameObject g, int maska, bool kolizja)
-		{
-			Dotyk d = g.AddComponent<Dotyk>();
-			d.Maska = maska;
-			d.Kolizja = kolizja;
 		}
 
 		static void Klip(GameObject g, string parametr, float czas, bool raz, params string[] zdarzenia)
@@ -434,34 +424,6 @@ namespace Play
 			k.Czas = czas;
 			k.Raz = raz;
 			k.Zdarzenia = zdarzenia;
-		}
-	}
-
-	/// <summary>
-	/// The start's contacts (the engine stand-in detects none): once each time a collider on the
-	/// mask comes to overlap this object's own enabled collider, both get OnTriggerEnter2D, or
-	/// OnCollisionEnter2D for a solid object, through the host's part.
-	/// </summary>
-	public class Dotyk : MonoBehaviour
-	{
-		public int Maska;
-		public bool Kolizja;
-		readonly List<Collider2D> styka = new List<Collider2D>();
-
-		void Update()
-		{
-			Collider2D ja = GetComponent<Collider2D>();
-			if (!ja.enabled) { styka.Clear(); return; }
-			foreach (Collider2D c in FindObjectsOfType<Collider2D>())
-			{
-				if (((1 << c.gameObject.layer) & Maska) == 0) continue;
-				if (!c.bounds.Intersects(ja.bounds)) { styka.Remove(c); continue; }
-				if (styka.Contains(c)) continue;
-				styka.Add(c);
-				if (Kolizja) Host.Collide(gameObject, c.gameObject, Vector2.zero);
-				else Host.Trigger(gameObject, c.gameObject);
-				if (!gameObject.activeInHierarchy) return;
-			}
 		}
 	}
 

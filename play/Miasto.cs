@@ -174,8 +174,11 @@ namespace Play
 			return Prefab(name, g =>
 			{
 				g.AddComponent<Meble>();
-				Obj("Czesc0", g.transform, 0, 0.5f).AddComponent<Rigidbody2D>();
-				Obj("Czesc1", g.transform, 0.6f, 0.3f).AddComponent<Rigidbody2D>();
+				foreach (GameObject c in new[] { Obj("Czesc0", g.transform, 0, 0.5f), Obj("Czesc1", g.transform, 0.6f, 0.3f) })
+				{
+					c.AddComponent<Rigidbody2D>();
+					c.AddComponent<BoxCollider2D>().size = new Vector2(0.6f, 0.6f);
+				}
 			});
 		}
 
@@ -221,7 +224,7 @@ namespace Play
 		}
 
 		/// <summary>A road soldier: Wrog with its eyes, gun, bullet and body.</summary>
-		public static Transform Wrog(string name)
+		public static Transform Wrog(string name, System.Action<Wrog> dalej = null)
 		{
 			return Prefab(name, g =>
 			{
@@ -239,6 +242,7 @@ namespace Play
 				w.Gun1_FireSprit = Off(Obj("Gun1_FireSprit", w.Lufa));
 				w.KrewKont = Obj("KrewKont", g.transform).transform;
 				w.Kula = Prefab("KulaEn");
+				if (dalej != null) dalej(w);
 			});
 		}
 	}

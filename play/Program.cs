@@ -12,7 +12,6 @@ namespace Play
 			Host.Reset();
 			Host.PrefsFile = System.IO.Path.GetFullPath("prefs.txt");
 			Scenes.Register();
-			RunPrzeszkody.KontaktyWStarcie = true;
 			Host.LoadScene(0);
 			Host.Frame();
 			string line;

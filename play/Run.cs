@@ -20,6 +20,7 @@ namespace Play
 
 			// World camera: CameraT moves its root and shakes the child kont that holds the camera.
 			CameraT camT = Obj<CameraT>("CameraT", null, 0, 0);
+			camT.xSmooth = 10;
 			camT.kont = Obj("kont", camT.transform, 7.6f, 0).transform;
 			Camera cam = Obj<Camera>("Main Camera", camT.kont);
 			cam.tag = "MainCamera";
@@ -130,6 +131,7 @@ namespace Play
 			m.Rip = Prefab("Rip", g =>
 			{
 				g.AddComponent<Rigidbody2D>();
+				g.AddComponent<BoxCollider2D>();
 				g.AddComponent<nagrobek>();
 			});
 			m.Particle_Blyskawica = Prefab("Blyskawica", g => g.AddComponent<ParticleSystem>());
@@ -189,25 +191,22 @@ namespace Play
 		/// <summary>The player's cars under the Resources paths LewelSpawn loads them from.</summary>
 		static void Auta()
 		{
-			for (int i = 0; i < 9; i++) Host.Resource("Pojazdy/Auto" + i, Auto("Auto" + i, i == 4).gameObject);
-			// Car 6 is the tank: its barrel fires shells (HolderUtitles item 1 -> CarControler.FireCzolg).
-			CarControler czolg = Resources.Load<GameObject>("Pojazdy/Auto6").GetComponentInChildren<CarControler>();
-			czolg.LufaCzolg = Obj("LufaCzolg", czolg.transform, 1.5f, 0.6f).transform;
-			czolg.CzolgPocisk = Prefab("CzolgPocisk", g =>
+			Transform pocisk = Prefab("CzolgPocisk", g =>
 			{
 				g.AddComponent<Rigidbody2D>();
 				g.AddComponent<CircleCollider2D>();
 				g.AddComponent<czolgPocisk>();
 			});
-			czolg.pociskAudio = Clip("CzolgStrzal");
+			for (int i = 0; i < 9; i++) Host.Resource("Pojazdy/Auto" + i, Auto("Auto" + i, i == 4, i == 6 ? pocisk : null).gameObject);
 		}
 
 		/// <summary>
 		/// A car: its root holds the body (CarControler, NewCarControll, CarController2D on a Rigidbody2D)
 		/// and the two wheels, each its own body, as CarControler reads them. Car 4 is the jet (Odrzutowiec):
-		/// NewCarControll takes its wheels off and Odrzutowiec flies the body.
+		/// NewCarControll takes its wheels off and Odrzutowiec flies the body. Car 6 is the tank: its barrel
+		/// fires shells (HolderUtitles item 1 -> CarControler.FireCzolg).
 		/// </summary>
-		public static Transform Auto(string name, bool odrzutowiec = false)
+		public static Transform Auto(string name, bool odrzutowiec = false, Transform czolgPocisk = null)
 		{
 			return Prefab(name, root =>
 			{
@@ -243,6 +242,7 @@ namespace Play
 				cc.NewCarContSkr = nc;
 				cc.carSprity = Obj("carSprity", body.transform);
 				cc.Anim = cc.carSprity.AddComponent<Animator>();
+				cc.carSprKola = Off(Obj("carSprKola", cc.carSprity.transform));
 				cc.Kontener = Off(Obj("Kontener", body.transform)).transform;
 				cc.InCar = Obj("InCar", body.transform).transform;
 				cc.InCar.gameObject.AddComponent<KontCar>().target = body.transform;
@@ -269,6 +269,12 @@ namespace Play
 					kl.Rig = rig;
 					kl.CarSkr = cc;
 					kl.Part = Obj<ParticleSystem>("Dym", k);
+				}
+				if (czolgPocisk != null)
+				{
+					cc.LufaCzolg = Obj("LufaCzolg", body.transform, 1.5f, 0.6f).transform;
+					cc.CzolgPocisk = czolgPocisk;
+					cc.pociskAudio = Clip("CzolgStrzal");
 				}
 				if (!odrzutowiec) return;
 				rig.mass = 5;

@@ -1,7 +1,6 @@
 // The start's road obstacles for scene 1: what the car smashes (props, glass, crates, traffic cars, trucks,
 // trailers), the road enemies with their bullets and rockets, the effects, coins and pop-ups they spawn,
 // the power-ups and the tutorial markers, built from the game's own components (art is left out).
-using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using static Play.Budowa;
@@ -16,8 +15,6 @@ namespace Play
 		public static Transform Paczka, PaczkaNagroda, Beczka, Latarnia, Szyba, Okno, Rakieta, Ciezarowka;
 		/// <summary>The enemies' bullet (KulaEn): its look, speed and damage follow LewelSpawn.RodzajAmmo.</summary>
 		public static Transform Kula;
-		/// <summary>Set by the console start only: its run gets the car's contacts (KontaktyAuta).</summary>
-		public static bool KontaktyWStarcie;
 
 		public static void Build(Master m, LewelSpawn ls)
 		{
@@ -40,6 +37,7 @@ namespace Play
 			{
 				KulaEn k = g.AddComponent<KulaEn>();
 				k.Rig = g.AddComponent<Rigidbody2D>();
+				k.Rig.gravityScale = 0;
 				g.AddComponent<CircleCollider2D>().isTrigger = true;
 				k.Naboje = Objs("Naboj", g.transform, 3);
 				k.Ricoshet = Clip("Ricoshet");
@@ -64,7 +62,6 @@ namespace Play
 			for (int i = 0; i < 3; i++) ls.BazaTut[i] = Prefab("BazaTut" + i, g => g.AddComponent<UIBazaTut>().Kont = Obj("Kont", g.transform).transform);
 			Wrogowie(m, ls);
 			Godzilla(ls.GodzilaSkr);
-			if (KontaktyWStarcie) Obj<KontaktyAuta>("KontaktyAuta");
 		}
 
 		static Transform Efekt(string name, string pula = "P", float czas = 2)
@@ -96,6 +93,7 @@ namespace Play
 				g.layer = Wybuch;
 				Bomba b = g.AddComponent<Bomba>();
 				b.StartSize = 0.2f; b.EndSize = 4; b.timee = 0.4f;
+				g.AddComponent<Rigidbody2D>().isKinematic = true;
 				g.AddComponent<CircleCollider2D>().isTrigger = true;
 				g.AddComponent<SpriteRenderer>();
 				b.jesliWidSkr = g.AddComponent<JesliWidoczny>();
@@ -121,6 +119,7 @@ namespace Play
 			{
 				wDolRozp w = g.AddComponent<wDolRozp>();
 				w.StartSize = 0.5f; w.timee = 0.3f;
+				g.AddComponent<Rigidbody2D>().isKinematic = true;
 				g.AddComponent<CircleCollider2D>().isTrigger = true;
 			});
 			m.ColorZestawCar = new[] { Color.red, Color.blue, Color.yellow, Color.white };
@@ -140,7 +139,6 @@ namespace Play
 				cc.Zgniatacz.SetActive(true);
 				cc.gameObject.AddComponent<RozwalajCegly>();
 				cc.gameObject.AddComponent<Rozwa>();
-				cc.carSprKola = Off(Obj("carSprKola", cc.carSprity.transform));
 			}
 
 			Paczka = Prefab("Paczka", g => Paczek(g, 0));
@@ -280,7 +278,7 @@ namespace Play
 					CarAtak a = g.AddComponent<CarAtak>();
 					a.CarSkr = Auto(g, false, 0);
 					a.WykrSkt = Wykrywacz(g, -10);
-					a.Anim = Obj<Animator>("Strzelec", a.CarSkr.carRig.transform, 0, 0.8f);
+					a.Anim = Obj<Animator>("Strzelec", a.CarSkr.carRig.transform, 0, 0.2f);
 					a.Cel = Obj("Lufa", a.Anim.transform, -1, 0).transform;
 					a.Pocisk = Kula;
 				}),
@@ -297,6 +295,7 @@ namespace Play
 				t.SkrwakiPczyczepa = wrak;
 				PrzyczepaKola p = przyczepa.AddComponent<PrzyczepaKola>();
 				przyczepa.AddComponent<Rigidbody2D>();
+				przyczepa.AddComponent<BoxCollider2D>().size = new Vector2(4, 1);
 				p.KolaPoz = new[] { Kolo("KoloP0", przyczepa.transform, 1.5f), Kolo("KoloP1", przyczepa.transform, -1.5f) };
 				p.StartPoz = new Vector3[2];
 				p.RotPoz = new Vector3[2];
@@ -334,6 +333,7 @@ namespace Play
 		{
 			UfoRay u = g.AddComponent<UfoRay>();
 			u.Rig = g.AddComponent<Rigidbody2D>();
+			u.Rig.gravityScale = 0;
 			u.BoxKol = g.AddComponent<BoxCollider2D>();
 			u.BoxKol.size = new Vector2(3, 1);
 			u.JestemUfo = ufo;
@@ -386,6 +386,7 @@ namespace Play
 		{
 			smok s = g.AddComponent<smok>();
 			g.AddComponent<Rigidbody2D>();
+			g.AddComponent<BoxCollider2D>().size = new Vector2(3, 1);
 			s.ElementCale = new Transform[3];
 			s.ElementyRozw = new Transform[3];
 			s.Czujki = new GameObject[3];
@@ -420,36 +421,40 @@ namespace Play
 			ls.Wrogowie = new Transform[6];
 			for (int i = 0; i < 6; i++)
 			{
-				ls.Wrogowie[i] = Miasto.Wrog("Wrog" + i);
-				Wrog w = ls.Wrogowie[i].GetComponent<Wrog>();
-				w.Kula = Kula;
-				w.KulaSound = Clip("KulaSound");
-				w.RodzajAmmo = i % 3;
-				w.Nagroda = 1 + i;
-				w.LiveRevive = i == 4 ? 1 : 0;
-				for (int e = 0; e < 2; e++)
-				{
-					BoxCollider2D b = w.Oczka[e].AddComponent<BoxCollider2D>();
-					b.isTrigger = true;
-					b.size = new Vector2(10, 1);
-					b.offset = new Vector2(e == 0 ? -5 : 5, 0);
-					WrogOczka o = w.Oczka[e].AddComponent<WrogOczka>();
-					o.WrogSkr = w;
-					o.IamRight = e == 1;
-				}
-				Trigger(w.impaktHiter, 1).AddComponent<impaktEnemy>();
-				Trigger(Obj("Czujnik", w.transform, 0, 1), 0.4f).AddComponent<WrogCzujnik>().WrogSkr = w;
-				if (i != 3) continue;
-				w.SpecialWeapon = true;
-				w.Laser = true;
-				w.Waponskr = Obj<wapon>("Laser", w.transform, -0.5f, 0.3f);
-				w.Waponskr.Linia = Obj<tk2dSprite>("Linia", w.Waponskr.transform);
-				w.Waponskr.Glow = Obj("Glow", w.Waponskr.transform).transform;
-				w.Waponskr.Cel = Obj("Cel", w.Waponskr.transform).transform;
-				w.Waponskr.Cel.localEulerAngles = new Vector3(0, 0, 180);
-				w.Waponskr.LayerCelWidzi = 1 << Run.Gracz;
-				w.Waponskr.KolSkrawkow = Color.red;
+				int n = i;
+				ls.Wrogowie[i] = Miasto.Wrog("Wrog" + i, w => Wrog(w, n));
 			}
+		}
+
+		static void Wrog(Wrog w, int i)
+		{
+			w.Kula = Kula;
+			w.KulaSound = Clip("KulaSound");
+			w.RodzajAmmo = i % 3;
+			w.Nagroda = 1 + i;
+			w.LiveRevive = i == 4 ? 1 : 0;
+			for (int e = 0; e < 2; e++)
+			{
+				BoxCollider2D b = w.Oczka[e].AddComponent<BoxCollider2D>();
+				b.isTrigger = true;
+				b.size = new Vector2(10, 1);
+				b.offset = new Vector2(e == 0 ? -5 : 5, 0);
+				WrogOczka o = w.Oczka[e].AddComponent<WrogOczka>();
+				o.WrogSkr = w;
+				o.IamRight = e == 1;
+			}
+			Trigger(w.impaktHiter, 1).AddComponent<impaktEnemy>();
+			Trigger(Obj("Czujnik", w.transform, 0, 1), 0.4f).AddComponent<WrogCzujnik>().WrogSkr = w;
+			if (i != 3) return;
+			w.SpecialWeapon = true;
+			w.Laser = true;
+			w.Waponskr = Obj<wapon>("Laser", w.transform, -0.5f, 0.3f);
+			w.Waponskr.Linia = Obj<tk2dSprite>("Linia", w.Waponskr.transform);
+			w.Waponskr.Glow = Obj("Glow", w.Waponskr.transform).transform;
+			w.Waponskr.Cel = Obj("Cel", w.Waponskr.transform).transform;
+			w.Waponskr.Cel.localEulerAngles = new Vector3(0, 0, 180);
+			w.Waponskr.LayerCelWidzi = 1 << Run.Gracz;
+			w.Waponskr.KolSkrawkow = Color.red;
 		}
 
 		/// <summary>The chase monster's parts: its mouth (Lapacz), jaws (skeSczeki, GlowaRozpier), steps, smasher.</summary>
@@ -465,37 +470,6 @@ namespace Play
 			a.GodzilaSkr = gz;
 			a.MechSound = Clip("StopaMech");
 			Trigger(gz.Rozwalacz, 3).AddComponent<RozwalaczSufity>();
-		}
-	}
-
-	/// <summary>
-	/// The console start's contacts for the player's car, the host's part the physics stand-in leaves out:
-	/// each fixed step, every collider of the car that begins to overlap another's bounds gets an Enter,
-	/// a trigger if either side is one, else a collision at the car's speed. Tests deliver their own.
-	/// </summary>
-	public class KontaktyAuta : MonoBehaviour
-	{
-		HashSet<(Collider2D, Collider2D)> dotyk = new HashSet<(Collider2D, Collider2D)>();
-
-		void FixedUpdate()
-		{
-			if (CarControler.instance == null) return;
-			Transform auto = CarControler.instance.transform.parent;
-			Collider2D[] moje = auto.GetComponentsInChildren<Collider2D>();
-			HashSet<(Collider2D, Collider2D)> teraz = new HashSet<(Collider2D, Collider2D)>();
-			foreach (Collider2D c in Object.FindObjectsOfType<Collider2D>())
-			{
-				if (c.transform.IsChildOf(auto)) continue;
-				foreach (Collider2D m in moje)
-				{
-					if (!m.enabled || !m.gameObject.activeInHierarchy || !c.gameObject.activeInHierarchy || !m.bounds.Intersects(c.bounds)) continue;
-					teraz.Add((m, c));
-					if (dotyk.Contains((m, c))) continue;
-					if (m.isTrigger || c.isTrigger) Host.Trigger(m.gameObject, c.gameObject);
-					else Host.Collide(m.gameObject, c.gameObject, m.attachedRigidbody != null ? m.attachedRigidbody.velocity : Vector2.zero);
-				}
-			}
-			dotyk = teraz;
 		}
 	}
 }

@@ -118,16 +118,18 @@ namespace Game.Tests
 			Host.Run(1.1f);
 			Assert.Null(Object.FindObjectOfType<Granat_Ludek>());
 
+			float y = Bohater.transform.position.y;
 			Host.Swipe("up"); Host.Run(0.15f);
-			Assert.Equal(p.JumpVel, p.GetComponent<Rigidbody2D>().velocity.y);
-			// The stand-in has no gravity: the hero is put back on the ground.
-			p.GetComponent<Rigidbody2D>().velocity = Vector2.zero;
-			p.transform.position = new Vector3(p.transform.position.x, 0.6f, 0);
-			Host.Run(0.3f);
-			Assert.True(p.grounded);
+			Assert.False(p.grounded);
+			Assert.True(Bohater.transform.position.y > y + 1);
+			Czekaj(() => p.grounded, 4);
+			Assert.Equal(y, Bohater.transform.position.y, 2);
 			Host.Swipe("down"); Host.Run(0.4f);
-			Assert.Equal(-12f, p.GetComponent<Rigidbody2D>().velocity.y);
+			Assert.NotNull(Object.FindObjectOfType<wDolRozp>());
 			Assert.True(p.Anim.GetBool("hitJump"));
+			Host.Run(0.5f);
+			Assert.True(p.grounded);
+			Assert.Equal(y, Bohater.transform.position.y, 2);
 			Assert.Empty(Host.Errors);
 		}
 

@@ -80,9 +80,13 @@ namespace Game.Tests
 			Assert.True(przerwa);
 			Assert.NotEmpty(Spawned("L", "Mebel"));
 			Assert.Contains(Spawned("L", "Wrog"), w => ls.DomyZespanowane.Any(h => h.GetComponent<Home>().Zespamowane.Contains(w)));
-			TrigerSpamer ts = ls.DomyZespanowane.Select(t => t.GetComponentInChildren<TrigerSpamer>()).Last(t => t != null);
-			Host.Trigger(ts.gameObject, CarControler.instance.gameObject);
-			Assert.False(ts.gameObject.activeSelf);
+			// The car sets a building's TrigerSpamer off, which sends a soldier to the building's far end.
+			TrigerSpamer ts = null;
+			while (ts == null && Time.time < 90)
+			{
+				Host.Frame();
+				ts = ls.DomyZespanowane.Select(t => t.GetComponentInChildren<TrigerSpamer>(true)).FirstOrDefault(t => t != null && !t.gameObject.activeSelf);
+			}
 			Assert.Equal(ts.Target.position, ts.SkrHome.Zespamowane.Last().position);
 			Assert.Empty(Host.Errors);
 		}

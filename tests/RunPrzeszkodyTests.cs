@@ -25,9 +25,11 @@ namespace Game.Tests
 			return PoolManager.Pools["L"].Spawn(prefab, CarControler.instance.trans.position + new Vector3(dx, dy, 0), Quaternion.identity);
 		}
 
-		static Transform Wybuch()
+		/// <summary>A blast (as a barrel or a rocket spawns it) on a target, given a moment to reach it.</summary>
+		static void Wybuch(Transform cel)
 		{
-			return PoolManager.Pools["P"].Spawn(Master.instance.Bomba, CarControler.instance.trans.position, Quaternion.identity);
+			PoolManager.Pools["P"].Spawn(Master.instance.Bomba, cel.position, Quaternion.identity);
+			Host.Run(0.05f);
 		}
 
 		[Fact]
@@ -37,6 +39,7 @@ namespace Game.Tests
 			PlayerPrefs.SetInt("DaubleCoin", 1);
 			Gra();
 			LewelSpawn ls = LewelSpawn.instance;
+			ls.odlegloscDoBazy = 1000;
 			StoreManager sm = StoreManager.instance;
 
 			// A crate flies off when the car hits it and blows up two seconds later.
@@ -53,28 +56,29 @@ namespace Game.Tests
 			Host.Run(1.2f);
 			Assert.False(paczka.gameObject.activeSelf);
 
-			// A traffic car breaks part by part: a bonus each, then it counts as smashed.
-			Transform auto = Postaw(ls.CarScigacze[0], -3);
-			Host.Run(0.1f);
+			// A traffic car ahead breaks part by part as the car drives through: a bonus each, then it counts as smashed.
 			int wynik = Org.Score;
-			foreach (czujCar c in auto.GetComponentsInChildren<czujCar>()) Host.Trigger(c.gameObject, Auto);
+			Postaw(ls.CarScigacze[0], 8);
+			for (int i = 0; i < 120 && sm.SmashedCars == 0; i++) Host.Frame();
 			Assert.Equal(wynik + 3, Org.Score);
 			Assert.Equal(1, sm.SmashedCars);
 			Assert.True(Host.Named("Bonus1001").GetComponent<Bonus_1>().liczba0[1].activeSelf);
 			// A blast breaks the truck's trailer part by part; driven into, the truck blows up.
 			Transform truck = Postaw(ls.Truck[0], 6);
 			PrzyczepaKola przyczepa = truck.GetComponentInChildren<PrzyczepaKola>();
-			Host.Trigger(przyczepa.CZujki[0].gameObject, Wybuch().gameObject);
+			Host.Run(0.1f);
+			wynik = Org.Score;
+			Wybuch(przyczepa.CZujki[0]);
 			Assert.True(przyczepa.CZesciRozw[0].activeSelf);
-			Assert.Equal(wynik + 8, Org.Score);
+			Assert.Equal(wynik + 5, Org.Score);
 			Host.Trigger(truck.gameObject, Auto);
-			Host.Run(0.7f);
+			Host.Run(3f); // the blast may slow the time down
 			Assert.False(truck.Find("Kabina").gameObject.activeSelf);
 			Assert.NotNull(Host.Named("Wrak001"));
 
 			// A blast shatters a window; a street lamp crushed in its middle breaks from there up.
 			Transform okno = Postaw(RunPrzeszkody.Okno, 2);
-			Host.Trigger(okno.gameObject, Wybuch().gameObject);
+			Wybuch(okno);
 			Assert.False(okno.gameObject.activeSelf);
 			Transform lampa = Postaw(RunPrzeszkody.Latarnia, 3, -2);
 			Host.Run(1.1f);
@@ -92,32 +96,35 @@ namespace Game.Tests
 
 			// The smash bonuses' coins have flown to the counter; a coin is worth 20, doubled by the
 			// doubler, and sends one more coin flying over the UI.
+			Host.Run(1f);
 			int monety = Master.instance.Coins;
 			Assert.True(monety > 0);
 			Transform coin = PoolManager.Pools["P"].Spawn(Master.instance.Coin20, CarControler.instance.trans.position, Quaternion.identity);
 			Host.Collide(coin.gameObject, Auto, Vector2.zero);
 			Assert.Equal(monety + 40, Master.instance.Coins);
 			Assert.Equal((monety + 40).ToString(), Master.instance.CoinsLeb[0].text);
+			Assert.NotNull(Object.FindObjectOfType<MonetaUI>());
 			Host.Run(0.7f);
-			Assert.Equal(monety + 42, Master.instance.Coins);
+			Assert.True(Master.instance.Coins >= monety + 42); // the run goes on smashing
 
-			// Two soldiers knocked down in a row make a combo, paid as a bonus when it runs out.
-			Transform[] wrogowie = { Postaw(ls.Wrogowie[0], 5), Postaw(ls.Wrogowie[0], 6) };
-			Host.Frame();
-			foreach (Transform w in wrogowie) Host.Collide(w.gameObject, Auto, new Vector2(10, 0));
-			Assert.Equal("2", Master.instance.ComboHitSkr.Liczba.text);
+			// Soldiers run over in a row make a combo, paid (4 coins a hit) as a bonus when it runs out.
+			Postaw(ls.Wrogowie[0], 5); Postaw(ls.Wrogowie[0], 6);
+			for (int i = 0; i < 120 && Master.instance.HitsTemp < 2; i++) Host.Frame();
+			for (int i = 0; i < 300 && Master.instance.HitsTemp > 0; i++) Host.Frame();
+			int hity = int.Parse(Master.instance.ComboHitSkr.Liczba.text);
+			Assert.True(hity >= 2);
 			wynik = Org.Score;
 			Host.Run(1.5f);
-			Assert.Equal(wynik + 8, Org.Score);
+			Assert.Equal(wynik + 4 * hity, Org.Score);
 
 			// The run's end saves the counters.
+			int[] liczniki = { sm.SmashedCars, sm.TNTbarrels, sm.IlZabWrogow };
+			Assert.True(sm.IlZabWrogow >= 2);
 			Host.Key(KeyCode.Escape);
 			Host.Frame();
 			Host.Key(KeyCode.Escape);
 			Host.Run(1.5f);
-			Assert.Equal(1, Load.LoadInt("SmashedCars"));
-			Assert.Equal(1, Load.LoadInt("TNTbarrels"));
-			Assert.Equal(2, Load.LoadInt("IlZabWrogow"));
+			Assert.Equal(liczniki, new[] { Load.LoadInt("SmashedCars"), Load.LoadInt("TNTbarrels"), Load.LoadInt("IlZabWrogow") });
 			Assert.Empty(Host.Errors);
 		}
 
@@ -141,35 +148,38 @@ namespace Game.Tests
 			Host.Reset();
 			Gra();
 			LewelSpawn ls = LewelSpawn.instance;
+			ls.odlegloscDoBazy = 1000;
 			float zycie;
 
 			// A soldier sees the car, fires (its animation's SpamujKule) and hits; rammed, he goes down.
-			Wrog wrog = Postaw(ls.Wrogowie[0], 4, -0.3f).GetComponent<Wrog>();
-			Host.Run(1.3f);
+			Wrog wrog = Postaw(ls.Wrogowie[0], 14, -0.3f).GetComponent<Wrog>();
+			for (int i = 0; i < 60 && wrog.Anim.States[0] != "Atak"; i++) Host.Frame();
 			Assert.Equal("Atak", wrog.Anim.States[0]);
 			Host.AnimationEvent(wrog.gameObject, "SpamujKule");
 			Assert.Equal(0.25f, Trafienie());
-			Host.Collide(wrog.gameObject, Auto, new Vector2(10, 0));
+			Host.Run(1.5f);
 			Assert.True(wrog.zbity);
 
 			// The laser soldier burns the car every 25 frames on target; a blast splatters him.
-			Wrog laser = Postaw(ls.Wrogowie[3], 8, -0.3f).GetComponent<Wrog>();
+			Wrog laser = Postaw(ls.Wrogowie[3], 20, -0.3f).GetComponent<Wrog>();
 			zycie = Master.instance.Life;
-			Host.Run(0.5f);
+			for (int i = 0; i < 90 && Master.instance.Life == zycie; i++) Host.Frame();
 			Assert.Equal(zycie - 0.15f, Master.instance.Life, 3);
-			Host.Trigger(laser.gameObject, Wybuch().gameObject);
+			Wybuch(laser.transform);
 			Assert.False(laser.gameObject.activeSelf);
+			// The laser's pull threw the car forward; it slows back to its speed.
+			for (int i = 0; i < 600 && CarControler.instance.Rig.velocity.x > 11; i++) Host.Frame();
 
-			// The gun car opens fire when its detector sees the car; its middle part broken, the gunner is gone.
-			CarAtak atak = Postaw(ls.CarScigacze[2], -3).GetComponent<CarAtak>();
-			Host.Trigger(atak.WykrSkt.gameObject, Auto);
-			Host.Run(0.9f);
-			Assert.Equal(1f, Trafienie());
+			// The gun car ahead opens fire when its detector sees the car; its middle part broken, the gunner is gone.
+			CarAtak atak = Postaw(ls.CarScigacze[2], 16).GetComponent<CarAtak>();
+			zycie = Master.instance.Life;
+			for (int i = 0; i < 120 && Master.instance.Life == zycie; i++) Host.Frame();
+			Assert.Equal(zycie - 1, Master.instance.Life);
 			Host.Trigger(atak.GetComponentsInChildren<czujCar>()[1].gameObject, Auto);
 			Assert.False(atak.Anim.gameObject.activeSelf);
 			// The chaser starts driving when its detector sees the car.
 			CarSciga scigacz = Postaw(ls.CarScigacze[1], 3).GetComponent<CarSciga>();
-			Host.Trigger(scigacz.WykrSkr.gameObject, Auto);
+			Host.Run(0.1f);
 			Assert.Equal(1f, scigacz.CarSkr.vertical);
 			Assert.Empty(Host.Errors);
 		}

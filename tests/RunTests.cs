@@ -69,9 +69,10 @@ namespace Game.Tests
 			Master.instance.Life = 1;
 			Host.Run(1.1f);
 			Uderz();
+			float y = Master.instance.Player.position.y;
 			Host.Run(1.2f);
 			Assert.True(Master.instance.JestemMartwy);
-			Assert.Equal(15f, Master.instance.Player.GetComponent<Rigidbody2D>().velocity.y);
+			Assert.True(Master.instance.Player.position.y > y + 2); // thrown up
 			Assert.NotNull(Revive.instance);
 
 			Assert.True(Click("Revieve(Clone)"));
@@ -162,10 +163,11 @@ namespace Game.Tests
 		public void M13_results_add_the_run_to_the_totals()
 		{
 			Gra(1000);
-			Transform coin = PoolManager.Pools["P"].Spawn(Master.instance.Coin20, CarControler.instance.trans.position, Quaternion.identity);
-			Host.Collide(coin.gameObject, CarControler.instance.gameObject, Vector2.zero);
+			PoolManager.Pools["P"].Spawn(Master.instance.Coin20, CarControler.instance.trans.position, Quaternion.identity);
+			Host.Run(0.05f);
 			Assert.Equal(20, Master.instance.Coins);
 			Host.Run(2f);
+			int monety = Master.instance.Coins;
 			Host.Key(KeyCode.Escape);
 			Host.Frame();
 			Host.Key(KeyCode.Escape);
@@ -173,14 +175,14 @@ namespace Game.Tests
 
 			Assert.Equal(0, Application.loadedLevel);
 			Assert.Equal(1, IntManager.instance.PodStrona);
-			Assert.Equal(1021, Org.instance.TotalCoins);
-			Assert.Equal(1021, Load.LoadInt("TotalCoins"));
+			Assert.Equal(1000 + monety, Org.instance.TotalCoins);
+			Assert.Equal(1000 + monety, Load.LoadInt("TotalCoins"));
 			Host.Run(5f);
 			Assert.True(Org.DystansAchieved > 10);
 			Assert.Equal(Org.DystansAchieved, Load.LoadInt("DystansAchievedRek"));
-			Assert.Equal("21", IntManager.instance.KasaLabel.text);
-			Assert.Equal("1021", IntManager.instance.TotalCoinsLabel.text);
-			Assert.Equal(21, Load.LoadInt("ScoreRek"));
+			Assert.Equal(monety.ToString(), IntManager.instance.KasaLabel.text);
+			Assert.Equal((1000 + monety).ToString(), IntManager.instance.TotalCoinsLabel.text);
+			Assert.Equal(monety, Load.LoadInt("ScoreRek"));
 			Assert.Empty(Host.Errors);
 		}
 	}

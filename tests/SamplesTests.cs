@@ -379,6 +379,7 @@ namespace Game.Tests
 				car.gameObject.AddComponent<Rigidbody2D>();
 				car.gameObject.AddComponent<BoxCollider2D>();
 				car.SpeedX = 100; car.MaxSpeedX = 6; car.JumpSpeed = 5;
+				On<BoxCollider2D>("ground", 0, -1).size = new Vector2(100, 1);
 			});
 			Host.Run(0.25f);
 			Assert.Equal(180f, prop.localEulerAngles.y, 1);
@@ -397,9 +398,10 @@ namespace Game.Tests
 			Assert.Equal(6f, car.GetComponent<Rigidbody2D>().velocity.x);
 			Assert.True(Vector3.Dot(looker.up, new Vector3(10, 3, 0).normalized) > 0.95f);
 
+			Assert.Equal(0f, car.transform.position.y, 3);
 			Host.Swipe("up");
 			Host.Run(0.1f);
-			Assert.Equal(5f, car.GetComponent<Rigidbody2D>().velocity.y);
+			Assert.True(car.transform.position.y > 0.2f);
 			Host.Run(1.1f);
 			Assert.True(bullet == null);
 			Near(Master.instance.Player.position, coin.position, 0.5f);

@@ -1,7 +1,8 @@
 // Replaces CarController2D, the project's car controller asset: drives the car body's Rigidbody2D
 // and spins its wheels from vertical (throttle -1..1), space (brake), Acceleration and MaxSpeed.
 // As its wheel joints would, it keeps the car on what lies under the wheels (the body, with no wheel
-// out): off it the body falls with Physics2D.gravity, on it the body stops falling and levels.
+// out): off it the body falls with the physics' gravity, on it the body is held up and levels; the body
+// and its wheels never touch each other.
 using UnityEngine;
 
 public class CarController2D : MonoBehaviour
@@ -19,6 +20,8 @@ public class CarController2D : MonoBehaviour
 		public float WheelStoredForce;
 		// Set by Break, cleared after the next fixed step.
 		internal bool braked;
+		// Where the wheel hangs, in the body's space (its joint's anchor).
+		internal Vector3 anchor;
 	}
 
 	[System.Serializable]
@@ -72,6 +75,23 @@ public class CarController2D : MonoBehaviour
 			b.angularVelocity += force;
 	}
 
+	void Start()
+	{
+		Hang(FrontWheel, FrontWheelObj);
+		Hang(BackWheel, BackWheelObj);
+	}
+
+	// As a wheel joint: the wheel keeps its anchor on the body, and the two never touch.
+	void Hang(Wheel wheel, Transform w)
+	{
+		if (w == null)
+			return;
+		wheel.anchor = transform.InverseTransformPoint(w.position);
+		foreach (Collider2D a in GetComponentsInChildren<Collider2D>(true))
+			foreach (Collider2D k in w.GetComponentsInChildren<Collider2D>(true))
+				Physics2D.IgnoreCollision(a, k);
+	}
+
 	Rigidbody2D Body()
 	{
 		if (body == null)
@@ -95,8 +115,12 @@ public class CarController2D : MonoBehaviour
 		v.x = Push(FrontWheel, FrontWheelObj, v.x, dt);
 		v.x = Push(BackWheel, BackWheelObj, v.x, dt);
 		bool ground = OnGround();
-		if (!ground) v += Physics2D.gravity * b.gravityScale * dt;
-		else if (v.y < 0f) v.y = 0f;
+		if (ground)
+		{
+			// Held up against the gravity that the physics step adds.
+			if (v.y < 0f) v.y = 0f;
+			v -= Physics2D.gravity * b.gravityScale * dt;
+		}
 		b.velocity = v;
 		Level(b);
 		if (ground) b.angularVelocity = -Mathf.DeltaAngle(0f, AngleMy) * 10f;
@@ -176,9 +200,12 @@ public class CarController2D : MonoBehaviour
 		if (obj == null || !obj.gameObject.activeInHierarchy)
 			return;
 		obj.Rotate(0f, 0f, wheel.WheelStoredForce * dt);
-		// A wheel body outside the car body's hierarchy is carried along at the body's speed.
+		// A wheel body outside the car body's hierarchy is carried along at its anchor, at the body's speed.
 		Rigidbody2D wb = obj.GetComponent<Rigidbody2D>();
 		if (wb != null && !wb.isKinematic && !obj.IsChildOf(b.transform))
+		{
+			obj.position = b.transform.TransformPoint(wheel.anchor);
 			wb.velocity = b.velocity;
+		}
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's player loop, and the host's part that drives it (frames, scenes, resources, input, contacts).
+// Stand-in for the Unity engine's player loop, and the host's part that drives it (frames, scenes, resources, input).
 // No game script calls Host: the start (play/) and the tests do.
 using System;
 using System.Collections;
@@ -56,7 +56,7 @@ namespace UnityEngine
 					foreach (Type t in a.GetTypes())
 						foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
 							if (!f.IsLiteral && !f.IsInitOnly && !t.ContainsGenericParameters) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-			Time.Reset(); Input.Reset(); PlayerPrefs.Reset(); Application.Reset(); Handheld.PlayedMovies.Clear(); GuiTexts.Clear(); Random.seed = 1;
+			Time.Reset(); Input.Reset(); PlayerPrefs.Reset(); Physics2D.Reset(); Application.Reset(); Handheld.PlayedMovies.Clear(); GuiTexts.Clear(); Random.seed = 1;
 			AudioListener.volume = 1;
 			if (Resetting != null) Resetting();
 		}

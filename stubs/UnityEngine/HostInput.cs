@@ -64,17 +64,17 @@ namespace UnityEngine
 		}
 
 		/// <summary>A trigger contact: OnTrigger{phase}2D to both sides, each with the other's collider.</summary>
-		public static void Trigger(GameObject a, GameObject b, string phase = "Enter")
+		public static void Trigger(GameObject a, GameObject b, string phase = "Enter") { Trigger(a, a.GetComponent<Collider2D>(), b, b.GetComponent<Collider2D>(), phase); }
+		internal static void Trigger(GameObject a, Collider2D ca, GameObject b, Collider2D cb, string phase = "Enter")
 		{
-			Collider2D ca = a.GetComponent<Collider2D>(), cb = b.GetComponent<Collider2D>();
 			Send(a, "OnTrigger" + phase + "2D", cb, true);
 			Send(b, "OnTrigger" + phase + "2D", ca, true);
 		}
 
 		/// <summary>A collision: OnCollision{phase}2D to both sides with a Collision2D that names the other.</summary>
-		public static void Collide(GameObject a, GameObject b, Vector2 relativeVelocity, string phase = "Enter")
+		public static void Collide(GameObject a, GameObject b, Vector2 relativeVelocity, string phase = "Enter") { Collide(a, a.GetComponent<Collider2D>(), b, b.GetComponent<Collider2D>(), relativeVelocity, phase); }
+		internal static void Collide(GameObject a, Collider2D ca, GameObject b, Collider2D cb, Vector2 relativeVelocity, string phase = "Enter")
 		{
-			Collider2D ca = a.GetComponent<Collider2D>(), cb = b.GetComponent<Collider2D>();
 			Vector2 p = (a.transform.position + b.transform.position) / 2f;
 			Send(a, "OnCollision" + phase + "2D", new Collision2D { collider = cb, otherCollider = ca, relativeVelocity = relativeVelocity, contacts = new[] { new ContactPoint2D { point = p, collider = cb, otherCollider = ca } } }, true);
 			Send(b, "OnCollision" + phase + "2D", new Collision2D { collider = ca, otherCollider = cb, relativeVelocity = -relativeVelocity, contacts = new[] { new ContactPoint2D { point = p, collider = ca, otherCollider = cb } } }, true);

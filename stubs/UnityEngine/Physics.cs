@@ -1,5 +1,6 @@
-// Stand-in for UnityEngine's 2D (and the little 3D) physics: bodies keep velocity and move by it each fixed step;
-// queries test the active colliders' plain bounds against the layer mask. No contacts are detected: Host delivers them.
+// Stand-in for UnityEngine's 2D (and the little 3D) physics: gravity pulls dynamic bodies, which move by their velocity
+// each fixed step and rest on the top of a solid collider below them; colliders that begin to overlap get their Enter
+// messages; queries test the active colliders' plain bounds against the layer mask.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -65,17 +66,40 @@ namespace UnityEngine
 		public bool IsAwake() { return !sleeping; }
 		public Vector2 GetPointVelocity(Vector2 p) { return velocity; }
 
-		internal void Step(float dt)
+		// The velocity the body met its contacts with in the last fixed step (before it came to rest).
+		internal Vector2 hitVelocity;
+
+		internal void Step(float dt, List<Physics2D.Shape> shapes)
 		{
+			hitVelocity = velocity;
 			if (isKinematic || !simulated || sleeping) return;
+			velocity += Physics2D.gravity * gravityScale * dt;
 			if (drag > 0) velocity *= 1f / (1f + drag * dt);
 			if (angularDrag > 0) angularVelocity *= 1f / (1f + angularDrag * dt);
 			if ((constraints & RigidbodyConstraints2D.FreezePositionX) != 0) velocity.x = 0;
 			if ((constraints & RigidbodyConstraints2D.FreezePositionY) != 0) velocity.y = 0;
+			hitVelocity = velocity;
 			Transform t = transform;
-			t.position += new Vector3(velocity.x, velocity.y, 0) * dt;
+			Vector2 move = velocity * dt;
+			t.position += new Vector3(move.x, move.y, 0);
 			if (!fixedAngle && (constraints & RigidbodyConstraints2D.FreezeRotation) == 0 && angularVelocity != 0)
 				t.rotation = Quaternion.AngleAxis(angularVelocity * dt, Vector3.forward) * t.rotation;
+			if (velocity.y > 0) return;
+			// Resting: a solid collider of this body that sinks into the top of another solid one, below its
+			// middle or below where it was, is put back on that top.
+			float lift = 0;
+			foreach (Physics2D.Shape own in shapes)
+			{
+				if (!ReferenceEquals(own.body, this) || own.col.isTrigger) continue;
+				float bottom = own.box.yMin + move.y, middle = own.box.center.y + move.y;
+				foreach (Physics2D.Shape s in shapes)
+					if (!ReferenceEquals(s.body, this) && !s.col.isTrigger && s.box.xMin < own.box.xMax + move.x && s.box.xMax > own.box.xMin + move.x
+						&& s.box.yMax > bottom && s.box.yMax <= Math.Max(own.box.yMin, middle) && !Physics2D.Ignored(own.col, s.col))
+						lift = Math.Max(lift, s.box.yMax - bottom);
+			}
+			if (lift <= 0) return;
+			t.position += new Vector3(0, lift, 0);
+			velocity.y = 0;
 		}
 	}
 
@@ -177,14 +201,68 @@ namespace UnityEngine
 		static readonly HashSet<long> ignored = new HashSet<long>();
 		public static void IgnoreLayerCollision(int a, int b, bool ignore = true) { long k = Math.Min(a, b) * 64L + Math.Max(a, b); if (ignore) ignored.Add(k); else ignored.Remove(k); }
 		public static bool GetIgnoreLayerCollision(int a, int b) { return ignored.Contains(Math.Min(a, b) * 64L + Math.Max(a, b)); }
-		public static void IgnoreCollision(Collider2D a, Collider2D b, bool ignore = true) { }
+		static readonly HashSet<(int, int)> ignoredPairs = new HashSet<(int, int)>();
+		static HashSet<(int, int)> touching = new HashSet<(int, int)>();
+		static (int, int) Pair(Collider2D a, Collider2D b) { int x = a.GetInstanceID(), y = b.GetInstanceID(); return x < y ? (x, y) : (y, x); }
+		public static void IgnoreCollision(Collider2D a, Collider2D b, bool ignore = true) { if (ignore) ignoredPairs.Add(Pair(a, b)); else ignoredPairs.Remove(Pair(a, b)); }
+		internal static bool Ignored(Collider2D a, Collider2D b) { return GetIgnoreLayerCollision(a.gameObject.layer, b.gameObject.layer) || ignoredPairs.Contains(Pair(a, b)); }
+		internal static void Reset() { ignored.Clear(); ignoredPairs.Clear(); touching.Clear(); }
+
+		/// <summary>An enabled collider on an active object in the scene, with its body and plain bounds.</summary>
+		internal struct Shape { public Collider2D col; public Rigidbody2D body; public Rect box; }
+
+		static List<Shape> Shapes()
+		{
+			List<Shape> l = new List<Shape>();
+			foreach (GameObject go in Host.scene)
+				if (go.activeInHierarchy)
+					foreach (Component c in go.comps)
+					{
+						Collider2D col = c as Collider2D;
+						if (col == null || !col.enabled) continue;
+						Bounds b = col.bounds;
+						l.Add(new Shape { col = col, body = col.attachedRigidbody, box = new Rect(b.min.x, b.min.y, b.extents.x * 2, b.extents.y * 2) });
+					}
+			return l;
+		}
 
 		internal static void Step(float dt)
 		{
+			List<Shape> shapes = Shapes();
 			foreach (GameObject go in Host.scene.ToArray())
 				if (go.activeInHierarchy)
 					foreach (Component c in go.comps.ToArray())
-						if (c is Rigidbody2D && !c.destroyed) ((Rigidbody2D)c).Step(dt);
+						if (c is Rigidbody2D && !c.destroyed) ((Rigidbody2D)c).Step(dt, shapes);
+			Contacts(Shapes());
+		}
+
+		static bool Dynamic(Rigidbody2D r) { return r != null && !r.isKinematic && r.simulated; }
+
+		// Pairs that begin to overlap (one with a body, not the same body; solid pairs need a dynamic body)
+		// get OnTriggerEnter2D if either is a trigger, else OnCollisionEnter2D, on both sides, once.
+		static void Contacts(List<Shape> shapes)
+		{
+			shapes.Sort((a, b) => a.box.xMin.CompareTo(b.box.xMin));
+			HashSet<(int, int)> now = new HashSet<(int, int)>();
+			List<Shape[]> fresh = new List<Shape[]>();
+			for (int i = 0; i < shapes.Count; i++)
+				for (int j = i + 1; j < shapes.Count && shapes[j].box.xMin <= shapes[i].box.xMax; j++)
+				{
+					Shape a = shapes[i], b = shapes[j];
+					if (ReferenceEquals(a.body, b.body) || a.box.yMin > b.box.yMax || b.box.yMin > a.box.yMax) continue;
+					if (!a.col.isTrigger && !b.col.isTrigger && !Dynamic(a.body) && !Dynamic(b.body)) continue;
+					if (Ignored(a.col, b.col) || !now.Add(Pair(a.col, b.col)) || touching.Contains(Pair(a.col, b.col))) continue;
+					fresh.Add(new[] { a, b });
+				}
+			touching = now;
+			foreach (Shape[] p in fresh)
+			{
+				if (p[0].col.isTrigger || p[1].col.isTrigger) { Host.Trigger(p[0].col.gameObject, p[0].col, p[1].col.gameObject, p[1].col); continue; }
+				// A touch wakes both bodies.
+				foreach (Shape x in p) if (x.body != null) x.body.WakeUp();
+				Vector2 va = p[0].body != null ? p[0].body.hitVelocity : Vector2.zero, vb = p[1].body != null ? p[1].body.hitVelocity : Vector2.zero;
+				Host.Collide(p[0].col.gameObject, p[0].col, p[1].col.gameObject, p[1].col, va - vb);
+			}
 		}
 
 		static IEnumerable<Collider2D> Colliders(int mask)
