@@ -44,10 +44,10 @@ namespace Game.Tests
 			Host.ClickGui("play");
 			Host.Run(0.5f);
 			Assert.True(cube.position.x > paused.x + 0.5f);
+			// An endless tween has no end: complete leaves it running.
 			Host.ClickGui("complete");
-			Host.Frame();
-			Near(new Vector3(9, 4, 0), cube.position, 0.01f);
-			Assert.Equal(Color.green, cube.GetComponent<Renderer>().material.color);
+			Host.Run(0.5f);
+			Near(new Vector3(4.5f, 2, 0), cube.position);
 
 			Host.Reset();
 			Transform[] chained = null, flowed = null;
@@ -55,26 +55,34 @@ namespace Game.Tests
 			Host.Build(() =>
 			{
 				chained = new[] { On<MeshRenderer>("c0").transform, On<MeshRenderer>("c1", 3).transform };
-				flowed = new[] { On<MeshRenderer>("f0", 0, -5).transform, On<MeshRenderer>("f1", 3, -5).transform };
 				walker = On<Transform>("walker", 10, 0);
 				look = On<Transform>("look", 12, 10);
 				On<TweenChainGUI>("chain").cubes = chained;
-				On<TweenFlowGUI>("flow").cubes = flowed;
 				PathTweenGUI path = On<PathTweenGUI>("path");
 				path.cube = walker;
 				path.optionalLookTarget = look;
 			});
 			Host.Run(0.5f);
+			Assert.Equal(Vector3.zero, chained[0].position);
+			Host.ClickGui("play");
+			Host.Run(0.5f);
 			Assert.True(chained[0].position.y > 7, "first cube up: " + chained[0].position);
 			Assert.Equal(new Vector3(3, 0, 0), chained[1].position);
-			Host.Run(1.5f);
+			Host.Run(1f);
 			// The route (0 0 0, 3 4 0, 6 0 0, 9 4 0) moved onto the walker's start: half way along it.
 			Near(new Vector3(14.5f, 2, 0), walker.position);
 			Assert.True(Vector3.Dot(walker.forward, (look.position - walker.position).normalized) > 0.99f);
 			Assert.DoesNotContain("chain complete", Host.Log);
-			Host.Run(2.2f);
+			Host.Run(2.7f);
 			Assert.Contains("chain complete", Host.Log);
 			Near(new Vector3(3, 0, 0), chained[1].position, 0.01f);
+
+			Host.Reset();
+			Host.Build(() => On<TweenFlowGUI>("flow").cubes = flowed = new[] { On<MeshRenderer>("f0", 0, -5).transform, On<MeshRenderer>("f1", 3, -5).transform });
+			Host.Run(0.5f);
+			Assert.Equal(new Vector3(0, -5, 0), flowed[0].position);
+			Host.ClickGui("play");
+			Host.Run(4f);
 			Assert.DoesNotContain("flow complete", Host.Log);
 			Host.Run(3f);
 			Assert.Contains("flow complete", Host.Log);
@@ -89,7 +97,7 @@ namespace Game.Tests
 			ParticleSystem spark = Host.Prefab("spark", g => g.AddComponent<ParticleSystem>()).GetComponent<ParticleSystem>();
 			ParticleSystem fade = Host.Prefab("fade", g => { g.AddComponent<ParticleSystem>().loop = false; g.AddComponent<OnSpawnedExample>(); }).GetComponent<ParticleSystem>();
 			fade.duration = 1; fade.startLifetime = 1;
-			AudioSource voice = Host.Prefab("voice", g => g.AddComponent<AudioSource>()).GetComponent<AudioSource>();
+			AudioSource voice = Host.Prefab("voice", g => g.AddComponent<AudioSource>().clip = Resources.Load<AudioClip>("voice")).GetComponent<AudioSource>();
 			Host.Resource("Droga/Hdroga1/h1droga1", Host.Prefab("h1droga1", null));
 			spawnTest road = null;
 			Host.Build(() =>
@@ -108,9 +116,11 @@ namespace Game.Tests
 			});
 			Host.Run(5.5f);
 			Assert.Contains("Delegate ran for pool Audio", Host.Log);
-			AudioSource[] voices = Host.Named("AudioPool").GetComponentsInChildren<AudioSource>();
-			Assert.Equal(3, voices.Length);
-			Assert.All(voices, v => Assert.InRange(v.pitch, 0.7f, 1.4f));
+			// Three voices of a 1 s clip, 2 s apart: one instance, despawned once each ends and reused.
+			Transform sound = Assert.Single(Host.Named("AudioPool").transform.Cast<Transform>());
+			Assert.Equal("voice001", sound.name);
+			Assert.False(sound.gameObject.activeSelf);
+			Assert.InRange(sound.GetComponent<AudioSource>().pitch, 0.7f, 1.4f);
 			Transform particles = Host.Named("ParticlesPool").transform;
 			Assert.Equal(6, particles.Cast<Transform>().Count(t => t.name.StartsWith("spark")));
 			// The fade system spawned at 0.25 s died at 2.25 s; the one at 3.25 s reused it; at 5.25 s a new one came as it was despawned.
@@ -225,7 +235,7 @@ namespace Game.Tests
 				On<Transform>("healthBar").tag = "HealthBar";
 				GameObject hero = On<PlayerControl>("hero").gameObject;
 				hero.tag = "Player";
-				hero.AddComponent<AudioSource>();
+				hero.AddComponent<AudioSource>().clip = Resources.Load<AudioClip>("taunt");
 				hero.AddComponent<BoxCollider2D>();
 				GameObject score = On<GUIText>("score", 0.5f, 0.9f).gameObject;
 				score.AddComponent<Score>();
@@ -251,6 +261,7 @@ namespace Game.Tests
 			Assert.True(player.GetComponent<AudioSource>().isPlaying);
 
 			Host.Run(2f);
+			Assert.False(player.GetComponent<AudioSource>().isPlaying);
 			GameObject spawned = Host.Named("enemy(Clone)");
 			Assert.Equal(new Vector3(5, 5, 0), spawned.transform.position);
 			Assert.True(Host.Named("dust").GetComponent<ParticleSystem>().isPlaying);

@@ -154,10 +154,10 @@ public abstract class AbstractGoTween
 		Go.add(this);
 	}
 
-	/// <summary>Jumps to the end (the start when reversed) and completes.</summary>
+	/// <summary>Jumps to the end (the start when reversed) and completes; an endless tween has no end and is left as it is.</summary>
 	public void complete()
 	{
-		if (state == State.Destroyed) return;
+		if (state == State.Destroyed || iterations < 0) return;
 		elapsed = reversed ? 0f : endTime;
 		goTo(elapsed);
 		finish();

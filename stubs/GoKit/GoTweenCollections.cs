@@ -15,12 +15,12 @@ public abstract class AbstractGoTweenCollection : AbstractGoTween
 	float _lastTime;
 	int _lastIteration = -1;
 
-	/// <summary>Starts running on the Go frame loop right away (tweens are added in the same call).</summary>
+	/// <summary>Built paused, as GoKit builds chains and flows: it runs once play() is called.</summary>
 	protected AbstractGoTweenCollection(GoTweenCollectionConfig config)
 	{
 		iterations = config.iterations == 0 ? 1 : config.iterations;
 		loopType = config.loopType;
-		Go.add(this);
+		state = State.Paused;
 	}
 
 	internal override float duration

@@ -318,15 +318,18 @@ namespace UnityEngine
 		public float minDistance = 1f, maxDistance = 500f;
 		/// <summary>Clips played with PlayOneShot, in order.</summary>
 		public readonly List<AudioClip> OneShots = new List<AudioClip>();
-		public bool isPlaying { get; private set; }
-		public void Play() { isPlaying = true; time = 0; }
+		bool played, paused;
+		float startedAt, pausedAt;
+		/// <summary>Played with a clip that loops or whose length/|pitch| (unscaled time, as audio runs) has not passed.</summary>
+		public bool isPlaying { get { return played && !paused && clip != null && (loop || Time.unscaledTime - startedAt < clip.length / Mathf.Abs(pitch)); } }
+		public void Play() { played = true; paused = false; startedAt = Time.unscaledTime; time = 0; }
 		public void Play(ulong delay) { Play(); }
 		public void PlayDelayed(float d) { Play(); }
 		public void PlayOneShot(AudioClip c) { OneShots.Add(c); }
 		public void PlayOneShot(AudioClip c, float v) { OneShots.Add(c); }
-		public void Stop() { isPlaying = false; }
-		public void Pause() { isPlaying = false; }
-		public void UnPause() { isPlaying = true; }
+		public void Stop() { played = false; }
+		public void Pause() { if (played && !paused) { paused = true; pausedAt = Time.unscaledTime; } }
+		public void UnPause() { if (paused) { paused = false; startedAt += Time.unscaledTime - pausedAt; } }
 		public static void PlayClipAtPoint(AudioClip c, Vector3 p) { }
 		public static void PlayClipAtPoint(AudioClip c, Vector3 p, float v) { }
 	}
