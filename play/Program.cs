@@ -1,4 +1,4 @@
-// The start: opens the menu and plays typed commands, one a line, until quit or the game exits.
+// The start: opens the menu and plays typed commands, one a line, until quit or the game exits; the scripts' errors go to standard error.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -11,6 +11,7 @@ namespace Play
 		{
 			Host.Reset();
 			Host.PrefsFile = System.IO.Path.GetFullPath("prefs.txt");
+			Host.ErrorWriter = Console.Error;
 			Scenes.Register();
 			RunPrzeszkody.KontaktyWStarcie = true;
 			Host.LoadScene(0);

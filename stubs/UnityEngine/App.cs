@@ -226,7 +226,7 @@ namespace UnityEngine
 		public static void Log(object message, Object context) { Write(message); }
 		public static void LogWarning(object message) { Write(message); }
 		public static void LogWarning(object message, Object context) { Write(message); }
-		public static void LogError(object message) { Write(message); Host.Errors.Add(Convert.ToString(message)); }
+		public static void LogError(object message) { Write(message); Host.Error(Convert.ToString(message)); }
 		public static void LogError(object message, Object context) { LogError(message); }
 		public static void LogException(Exception e) { Host.Report(e); }
 		public static void DrawLine(Vector3 a, Vector3 b) { }

@@ -27,8 +27,9 @@ namespace UnityEngine
 
 		/// <summary>Raised by Reset after every object is dropped: stubs clear their statics here.</summary>
 		public static event Action Resetting;
-		/// <summary>Errors and exceptions the scripts logged (Unity logs them and goes on).</summary>
+		/// <summary>Errors and exceptions the scripts logged (Unity logs them and goes on), and a writer to print each to as it happens (none by default).</summary>
 		public static readonly List<string> Errors = new List<string>();
+		public static System.IO.TextWriter ErrorWriter;
 		/// <summary>Everything Debug.Log printed, and a writer to echo it to (none by default).</summary>
 		public static readonly List<string> Log = new List<string>();
 		public static System.IO.TextWriter LogWriter;
@@ -164,8 +165,14 @@ namespace UnityEngine
 		{
 			while (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
 			string s = e.GetType().Name + ": " + e.Message + "\n" + e.StackTrace;
-			Errors.Add(s);
+			Error(s);
 			if (LogWriter != null) LogWriter.WriteLine(s);
+		}
+
+		internal static void Error(string s)
+		{
+			Errors.Add(s);
+			if (ErrorWriter != null) ErrorWriter.WriteLine(s);
 		}
 
 		// ---- scripts: methods by name ----
