@@ -32,6 +32,22 @@ namespace Play
 			return l;
 		}
 
+		/// <summary>A label that FontSetup re-texts with Org.Teksty[id] in the chosen language.</summary>
+		public static UILabel Tekst(string name, Transform parent, int id)
+		{
+			return Tekst(Label(name, parent), id);
+		}
+
+		/// <summary>Gives a label its FontSetup: the chosen language's font and Org.Teksty[id], or only the font where a script writes the text (modyfikowalne).</summary>
+		public static UILabel Tekst(UILabel l, int id, bool modyfikowalne = false)
+		{
+			FontSetup f = l.gameObject.AddComponent<FontSetup>();
+			f.Label = l;
+			f.id = id;
+			f.Modyfikowalne = modyfikowalne;
+			return l;
+		}
+
 		public static UISprite Sprite(string name, Transform parent)
 		{
 			return Obj<UISprite>(name, parent);

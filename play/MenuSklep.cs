@@ -20,6 +20,12 @@ namespace Play
 			Item("Odblok0", bronie, 0, 0, 0, 500).UnlockablesItem = true;
 			Item("Bron2", bronie, 1, 2, 3, 400, 800, 1200, 1600, 2000, 2400, 2800).UpgrateItem = true;
 
+			// The cars (EquipItems 10-17): StoreManager.WlaczEquipItems gives the run the equipped one.
+			Przewijak pojazdy = Okno("Przewijak_Pojazdy", sklep, 24, 4);
+			int[] poziomy = { 0, 0, 1, 2, 3, 4, 5, 6 }, ceny = { 0, 1000, 2000, 3000, 5000, 8000, 12000, 20000 };
+			pojazdy.Equips = new ItemStore[8];
+			for (int i = 0; i < 8; i++) (pojazdy.Equips[i] = Item("Pojazd" + (10 + i), pojazdy, i / 2, 10 + i, poziomy[i], ceny[i])).EquipItem = true;
+
 			Przewijak utility = Okno("Przewijak_Utility", sklep, 25, 1);
 			Item("Kamizelka3", utility, 0, 3, 0, 250).SingleUseItem = true;
 			Item("Nitro1", utility, 0, 1, 0, 150).SingleUseItem = true;
@@ -28,13 +34,13 @@ namespace Play
 			Przewijak pb = bank.gameObject.AddComponent<Przewijak>();
 			pb.Bank = true;
 			pb.Textid = 26;
-			pb.Nazwa_Label = Label("BankNazwa", bank);
+			pb.Nazwa_Label = Tekst("BankNazwa", bank, 26);
 			pb.MozeszKupicLabel = Off(Label("BankMozeszKupic", bank).gameObject).GetComponent<UILabel>();
 			pb.Tasma = bank;
 			pb.Elementy = new[] { bank.Find("StoreItem_1") };
 			im.przeijakBank = pb;
 			im.BankTogle = Obj<UIToggle>("Tab_Bank", sklep);
-			im.SklepTabsy = new[] { postac.gameObject, bronie.gameObject, utility.gameObject, bank.gameObject };
+			im.SklepTabsy = new[] { postac.gameObject, bronie.gameObject, pojazdy.gameObject, utility.gameObject, bank.gameObject };
 
 			im.WindowsMoreMoney = Prefab("WinZaMaloK", g =>
 			{
@@ -44,6 +50,7 @@ namespace Play
 				z.JesliJestReklama = Obj("JesliJestReklama", g.transform);
 				z.NieMaReklamy = Obj("NieMaReklamy", g.transform);
 				Button<btnMoreMoney>("btnMoreMoney", g.transform).WindSkr = w;
+				Button<btn_no_close>("btn_no_close", g.transform).WindSkr = w;
 			}).gameObject;
 		}
 
@@ -52,7 +59,7 @@ namespace Play
 		{
 			Przewijak p = Obj<Przewijak>(name, parent);
 			p.Textid = textId;
-			p.Nazwa_Label = Label(name + "Nazwa", p.transform);
+			p.Nazwa_Label = Tekst(name + "Nazwa", p.transform, textId);
 			p.MozeszKupicLabel = Off(Label(name + "MozeszKupic", p.transform).gameObject).GetComponent<UILabel>();
 			p.Tasma = Obj("Tasma", p.transform).transform;
 			p.Elementy = new Transform[strony];
@@ -74,7 +81,7 @@ namespace Play
 			s.Grafika_Kont = Obj("Grafika_Kont", t).transform;
 			s.Grafika = Obj("Grafika", s.Grafika_Kont);
 			s.GrafikaLock = Obj("GrafikaLock", t);
-			s.LabelDostepneOd = Label(name + "DostepneOd", t);
+			s.LabelDostepneOd = Tekst(Label(name + "DostepneOd", t), 3, true);
 			s.BtnUnlock = Obj("BtnUnlock", t);
 			s.Pice_Label = Label(name + "Cena", t, ceny[0].ToString());
 			s.Tytul_Label = Label("Tytul", t);
@@ -82,10 +89,10 @@ namespace Play
 			s.Rodzaj_Label = Label("Rodzaj", t);
 			s.UpgratePasek = Sprite("UpgratePasek", t);
 			s.Btn = Klik("Btn", t, s.gameObject, "Buy").transform;
-			s.Btn_Label = Label(name + "BtnLabel", s.Btn);
+			s.Btn_Label = Tekst(name + "BtnLabel", s.Btn, ceny.Length > 1 ? 19 : 13);	// an upgrade (a price a level) reads UPGRADE, the rest BUY
 			s.MamToV = Obj("MamToV", t).transform;
 			s.BtnEquip = Klik("BtnEquip", t, s.gameObject, "Equip").gameObject.AddComponent<UIButton>();
-			s.BtnEquip_Label = Label(name + "Equip", s.BtnEquip.transform);
+			s.BtnEquip_Label = Tekst(Label(name + "Equip", s.BtnEquip.transform), 17, true);	// ItemStore writes EQUIP or EQUIPPED
 			s.BtnEquipTlo = Sprite("BtnEquipTlo", s.BtnEquip.transform);
 			s.Dostepny = Off(Obj("Dostepny", t));
 			return s;

@@ -16,6 +16,7 @@ namespace Play
 			Wire(im.Btn_Back, im, "BackButton");
 			Wire(Obj("Btn_Results", panel), im, "EndButton");
 			im.TotalCoinsLabel.gameObject.AddComponent<FontSetupNumbers>().Label = im.TotalCoinsLabel;
+			Tekst(im.DystryctLabel, 3, true);	// IntManager writes "district n"
 
 			// The settings page (-1).
 			Transform s = Obj("Strona_Ustawienia", panel, 0, 4000).transform;
@@ -57,14 +58,6 @@ namespace Play
 		static void Wire(GameObject go, MonoBehaviour cel, string metoda)
 		{
 			go.AddComponent<UIButton>().onClick.Add(new EventDelegate(cel, metoda));
-		}
-
-		/// <summary>A label that FontSetup re-texts with Org.Teksty[id] in the chosen language.</summary>
-		static void Tekst(string name, Transform parent, int id)
-		{
-			FontSetup f = Obj<FontSetup>(name, parent);
-			f.Label = f.gameObject.AddComponent<UILabel>();
-			f.id = id;
 		}
 
 		/// <summary>A window prefab: Window scales it in and out, a question, its own buttons and "no".</summary>

@@ -644,6 +644,7 @@ public class Reklamy : MonoBehaviour
             {
                 totalAmount += 500000;
             }
+            if (payIdInt == 3) instance.DoubleCoinEnable();
         }
         if (totalAmount > 0)
         {

@@ -9,10 +9,11 @@ public class btnYesReset : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Wipes saved data, closes the window and removes this button.
+	/// Wipes saved data, shows the erased coins and store, closes the window and removes this button.
 	/// </summary>
 	void OnClick () {
 		Org.instance.DataDelate();
+		IntManager.instance.UpdateTotalCoin();
 		WindSkr.Close();		   
 		Destroy(this.gameObject);
 	

@@ -13,12 +13,14 @@ namespace Game.Tests
 		public void M8_store_buys_and_equips_with_coins()
 		{
 			Host.Reset();
-			PlayerPrefs.SetInt("TotalCoins", 1000);
+			PlayerPrefs.SetInt("TotalCoins", 2000);
 			Scenes.Register();
 			Host.LoadScene(0);
 			Host.Run(1.5f);
 			Przewijak bronie = Host.Named("Przewijak_Bronie").GetComponent<Przewijak>();
 			Assert.Equal("2", bronie.MozeszKupicLabel.text);
+			Klik("Pojazd11/Btn");	// a car: bought and equipped in place of the first
+			Assert.Equal(new[] { 1, 2 }, StoreManager.instance.EquipItems.Skip(10).Take(2));
 
 			Klik("Bron1/Btn");
 			Klik("Odblok0/Btn");
@@ -42,6 +44,10 @@ namespace Game.Tests
 			Assert.Equal(100, Org.instance.TotalCoins);
 			Assert.False(StoreManager.instance.SingleUseIrems[1]);
 			Assert.Equal("100", Host.Named("ZaMaloKTotalCoins").GetComponent<UILabel>().text);
+			Klik("Nitro1/Btn");
+			Klik("btn_no_close");
+			Host.Run(0.5f);
+			Assert.Single(Object.FindObjectsOfType<WinZaMaloK>());
 			Klik("btnMoreMoney");
 			Host.Run(0.5f);
 			Assert.Null(Host.Named("WinZaMaloK(Clone)"));
@@ -54,6 +60,9 @@ namespace Game.Tests
 			Assert.Equal(1, StoreManager.instance.UpgrateItems[1]);
 			Assert.True(StoreManager.instance.UnlockablesItems[0]);
 			Assert.Equal(new[] { 2, 1 }, StoreManager.instance.EquipItems.Take(2));
+			Host.LoadScene(1);
+			Host.Frame();
+			Assert.Equal("Auto1(Clone)", CarControler.instance.transform.parent.name);
 			Assert.Empty(Host.Errors);
 		}
 

@@ -21,6 +21,7 @@ namespace Game.Tests
 			Host.Run(0.5f);
 			Click("small_coin_pack"); Click("mega_coin_pack"); Click("BtnDubbleCoin");
 			Assert.Equal(new[] { "pay 0", "pay 2", "pay 3" }, AndroidDevice.Calls.Where(c => c.StartsWith("pay")));
+			Assert.Equal(new[] { "OnPayFail=0", "OnPayFail=2", "OnPayFail=3" }, Host.Log.Where(l => l.StartsWith("OnPay")));
 			Assert.Equal(0, Org.instance.TotalCoins);
 			Assert.False(Org.instance.DaubleCoin);
 
@@ -32,11 +33,17 @@ namespace Game.Tests
 			Assert.False(Host.Named("BtnDubbleCoin"));
 			Assert.True(Host.Named("BtnMamDubble"));
 
-			AndroidDevice.EarlierPayments.AddRange(new[] { 1, 0 });
+			Assert.Equal(1, PlayerPrefs.GetInt("DaubleCoin"));
+			Assert.Empty(Host.Errors);
+
+			Host.Reset();	// a new install: the activity reports the payments made earlier
+			Scenes.Register();
+			AndroidDevice.EarlierPayments.AddRange(new[] { 1, 0, 3 });
 			Host.LoadScene(0);
 			Host.Run(0.5f);
-			Assert.Equal(640000, PlayerPrefs.GetInt("TotalCoins"));
+			Assert.Equal(70000, PlayerPrefs.GetInt("TotalCoins"));
 			Assert.True(Org.instance.DaubleCoin);
+			Assert.True(Host.Named("BtnMamDubble"));
 			Assert.Empty(Host.Errors);
 		}
 
@@ -65,8 +72,7 @@ namespace Game.Tests
 				Assert.False(Host.Named("WatchAds"));
 				Assert.Equal(200, IntManager.instance.NaliczanieKasy);
 				Assert.Equal(400, PlayerPrefs.GetInt("TotalCoins"));
-				// The results page's particle pool "M" belongs to M13's scene objects.
-				Assert.All(Host.Errors, e => Assert.Contains("no pool named 'M'", e));
+				Assert.Empty(Host.Errors);
 			}
 			finally { Org.GameEnd = false; Org.CoinsCollected = 0; }
 		}

@@ -1,3 +1,4 @@
+using System.Linq;
 using Play;
 using UnityEngine;
 using Xunit;
@@ -97,6 +98,8 @@ namespace Game.Tests
 			Assert.Equal("CHOOSE LANGUAGE", Host.Named("LanguageTitle").GetComponent<UILabel>().text);
 			Assert.Same(org.FontAng, tytul.bitmapFont);
 			Assert.Same(org.FontAng, IntManager.instance.TotalCoinsLabel.bitmapFont);
+			Assert.Equal(new[] { "CARS", "BUY", "EQUIPPED" }, new[] { "Przewijak_PojazdyNazwa", "Pojazd11BtnLabel", "Pojazd10Equip" }.Select(n => Host.Named(n).GetComponent<UILabel>().text));
+			Assert.Same(org.FontAng, IntManager.instance.DystryctLabel.bitmapFont);
 			Assert.Equal(UILabel.Effect.Outline, tytul.effectStyle);
 			Assert.True(org.FlagiWBtn[0].activeSelf && !org.FlagiWBtn[1].activeSelf && org.Loga[0].activeSelf && !org.Loga[1].activeSelf);
 			Assert.True(Click("btnLang6"));
@@ -126,6 +129,8 @@ namespace Game.Tests
 			Assert.Equal(0, Org.instance.LewelAchieved);
 			Assert.False(PlayerPrefs.HasKey("TotalCoins") || PlayerPrefs.HasKey("LewelAchieved"));
 			Assert.Equal(1, PlayerPrefs.GetInt("WybranyJezyk"));
+			Assert.Equal("0", IntManager.instance.TotalCoinsLabel.text);
+			Assert.False(Host.Named("Przewijak_BronieMozeszKupic"));	// no entry affordable any more
 			Assert.Empty(Host.Errors);
 		}
 
