@@ -37,8 +37,6 @@ public class WinLAnguage : MonoBehaviour
         if (i != Org.instance.WybranyJezyk)
         {
             Org.instance.SetupLenguage(i);
-            // The store's entries write their own labels (EQUIP/EQUIPPED, locks): the coin update re-texts them.
-            IntManager.instance.UpdateTotalCoin();
 
         }
     }
