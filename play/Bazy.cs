@@ -429,14 +429,16 @@ namespace Play
 
 	/// <summary>
 	/// The start's animation clips (the engine stand-in fires no events): once the animator's bool
-	/// has been on for Czas seconds, its clip's events go to the animated object, once, or every
-	/// Czas seconds while the bool stays on.
+	/// has been on (or the state Stan has been playing on layer Warstwa) for Czas seconds, its
+	/// clip's events go to this object, once, or every Czas seconds while it stays on.
 	/// </summary>
 	public class Klip : MonoBehaviour
 	{
 		public Animator Anim;
 		public Animation Animacja;
 		public string Parametr;
+		public string Stan;
+		public int Warstwa;
 		public string[] Zdarzenia;
 		public float Czas;
 		public bool Raz;
@@ -453,11 +455,31 @@ namespace Play
 			k.Zdarzenia = new[] { zdarzenie };
 		}
 
+		/// <summary>A state's clip: its events go to the object g Czas seconds after the animator plays the state.</summary>
+		public static Klip Stanu(GameObject g, Animator a, string stan, float czas, bool raz, params string[] zdarzenia)
+		{
+			Klip k = g.AddComponent<Klip>();
+			k.Anim = a;
+			k.Stan = stan;
+			k.Czas = czas;
+			k.Raz = raz;
+			k.Zdarzenia = zdarzenia;
+			return k;
+		}
+
 		void OnEnable() { czas = 0; bylo = false; }
+
+		bool Gra()
+		{
+			string s;
+			if (Animacja != null) return Animacja.isPlaying;
+			if (string.IsNullOrEmpty(Stan)) return Anim.GetBool(Parametr);
+			return Anim.States.TryGetValue(Warstwa, out s) && s == Stan;
+		}
 
 		void Update()
 		{
-			if (Animacja != null ? !Animacja.isPlaying : !Anim.GetBool(Parametr)) { czas = 0; bylo = false; return; }
+			if (!Gra()) { czas = 0; bylo = false; return; }
 			if (bylo) return;
 			czas += Time.deltaTime;
 			if (czas < Czas) return;
