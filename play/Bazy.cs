@@ -116,7 +116,7 @@ namespace Play
 			p.Uska = Prefab("Uska", u => u.AddComponent<Uska>().Rig = u.AddComponent<Rigidbody2D>());
 			p.Granat = Prefab("Granat", gr =>
 			{
-				gr.AddComponent<Rigidbody2D>();
+				gr.AddComponent<Rigidbody2D>().gravityScale = 3;
 				gr.AddComponent<CircleCollider2D>();
 				gr.AddComponent<Granat_Ludek>();
 			});
