@@ -54,7 +54,7 @@ namespace Play
 			Resource("Interface/PasekMegaBoss", g => g.AddComponent<Pasek>());
 			m.Wiezien = Prefab("Wiezien", Wiezien);
 
-			ls.WrogoiweBaza = new[] { Miasto.Wrog("WrogBaza") };
+			ls.WrogoiweBaza = new[] { Miasto.Wrog("WrogBaza", w => w.Kula = RunPrzeszkody.Kula) };
 			ls.Wiezniowie = new[] { m.Wiezien };
 			ls.MebleWiezien = new[] { Prefab("MebelWiezienia") };
 			ls.WiezniowieKomp = new[] { Prefab("Cela", g =>
@@ -65,11 +65,12 @@ namespace Play
 			}) };
 			ls.BazaTut = new Transform[3];
 			for (int i = 0; i < 3; i++) ls.BazaTut[i] = Prefab("BazaTut" + i, g => g.AddComponent<UIBazaTut>().Kont = Obj("Kont", g.transform).transform);
-			ls.Bossy = new[] { Samolot(), Helikopter() };
+			Transform rakieta = Rakieta();
+			ls.Bossy = new[] { Samolot(rakieta), Helikopter() };
 			ls.MegaBossy = new[] { "Bossy/MegaBoss", "Bossy/Transporter", "Bossy/Mech", "Bossy/Malpa" };
 			Resource(ls.MegaBossy[0], MegaBoss);
 			Resource(ls.MegaBossy[1], Transporter);
-			Resource(ls.MegaBossy[2], Mech);
+			Resource(ls.MegaBossy[2], g => Mech(g, rakieta));
 			Resource(ls.MegaBossy[3], Malpa);
 		}
 
@@ -134,7 +135,7 @@ namespace Play
 			w.AddComponent<Wykrywacz>();
 		}
 
-		/// <summary>The score pop-up a kill pays out: three rows of ten digits and the coin sprite.</summary>
+		/// <summary>An ammo pick-up: the hero who touches it gets ilosc rounds of weapon id.</summary>
 		static Transform PickUp(string name, int id)
 		{
 			return Prefab(name, g =>
@@ -188,8 +189,28 @@ namespace Play
 			return l;
 		}
 
+		/// <summary>
+		/// The enemy rocket (RocketEn) of the aircraft and the mech, from pool "Baza": flies along its x axis,
+		/// costs the hero 2 life on the first touch and goes back to the pool 5 s after its launch.
+		/// </summary>
+		static Transform Rakieta()
+		{
+			return Prefab("RakietaEn", g =>
+			{
+				g.AddComponent<Rigidbody2D>().gravityScale = 0;
+				RocketEn r = g.AddComponent<RocketEn>();
+				r.speed = 12;
+				r.Kol = g.AddComponent<BoxCollider2D>();
+				r.Kol.size = new Vector2(0.8f, 0.3f);
+				r.Kol.isTrigger = true;
+				r.Rakieta = Obj("Rakieta", g.transform).transform;
+				r.SprajtObiekt = Obj("Sprajt", r.Rakieta).transform;
+				r.Part = Obj<ParticleSystem>("Dym", r.Rakieta, -0.4f, 0);
+			});
+		}
+
 		/// <summary>The aircraft (Bossy[0]): drops paratroopers and fires at its target.</summary>
-		static Transform Samolot()
+		static Transform Samolot(Transform rakieta)
 		{
 			return Prefab("Samolot", g =>
 			{
@@ -200,7 +221,7 @@ namespace Play
 				f.LatanieSkr = l;
 				f.FireAlart = Obj("FireAlart", g.transform);
 				f.Lufa = Obj("Lufa", g.transform, 1, -0.5f).transform;
-				f.Kula = Prefab("RakietaSamolotu");
+				f.Kula = rakieta;
 				f.FireAlarm = Clip("FireAlarm");
 			});
 		}
@@ -264,28 +285,33 @@ namespace Play
 			return e;
 		}
 
-		/// <summary>The transporter: flies in like the aircraft; its wings blow off when its cabin dies.</summary>
+		/// <summary>The transporter: flies in like the aircraft; its wings, then its hull, blow off when its cabin dies.</summary>
 		static void Transporter(GameObject g)
 		{
 			Lot(g, 800);
 			EnemyBoss e = Glowny(Obj("Kabina", g.transform));
 			Czesc(e.transform, "KabinaKadlub", e, 13);
-			e.ZabijWszystkoSkr.Elementy = new[] { Czesc(g.transform, "SkrzydloL", e, 13, -2, 0).gameObject, Czesc(g.transform, "SkrzydloP", e, 13, 2, 0).gameObject };
+			e.ZabijWszystkoSkr.Elementy = new[] { Czesc(g.transform, "SkrzydloL", e, 13, -2, 0).gameObject, Czesc(g.transform, "SkrzydloP", e, 13, 2, 0).gameObject, g.AddComponent<BossKollider>().gameObject };
 		}
 
-		/// <summary>The mech: walks on IK feet, aims its neck and fires rockets from Cele; dies with its cabin.</summary>
-		static void Mech(GameObject g)
+		/// <summary>
+		/// The mech: walks on IK feet, aims its neck and fires rockets from Cele (turned back, as the rig
+		/// faces its -x); dies with its cabin. The neck, on the hero's line at the height of the body,
+		/// goes up to PozycjaGora - 2 and back down to PozycjaDol.
+		/// </summary>
+		static void Mech(GameObject g, Transform rakieta)
 		{
 			MechBoss m = g.AddComponent<MechBoss>();
 			m.Rig = g.AddComponent<Rigidbody2D>();
 			g.AddComponent<BoxCollider2D>().size = new Vector2(4, 2);
 			m.Anim = g.AddComponent<Animator>();
 			m.Puppet = g.AddComponent<Puppet2D_GlobalControl>();
-			m.Szyjka = Obj("Szyjka", g.transform, 0, 3).transform;
-			m.Pozycje = new[] { Obj("PozycjaDol", g.transform, 0, 1).transform, Obj("PozycjaGora", g.transform, 0, 6).transform };
+			m.Szyjka = Obj("Szyjka", g.transform).transform;
+			m.Pozycje = new[] { Obj("PozycjaDol", g.transform).transform, Obj("PozycjaGora", g.transform, 0, 6).transform };
 			m.Cele = new[] { Obj("Cel0", m.Szyjka, -1, 0).transform, Obj("Cel1", m.Szyjka, -1, 0.5f).transform, Obj("Cel2", m.Szyjka, -3, 0).transform };
+			foreach (Transform c in m.Cele) c.localEulerAngles = new Vector3(0, 0, 180);
 			m.CeleLight = new[] { Off(Obj("Swiatlo0", m.Szyjka)).transform, Off(Obj("Swiatlo1", m.Szyjka)).transform, Off(Obj("Swiatlo2", m.Szyjka)).transform };
-			m.Kula = Prefab("RakietaMecha");
+			m.Kula = rakieta;
 			m.MechSound = Clip("MechSound"); m.FireAlarm = Clip("FireAlarm");
 			IKFeet ik = g.AddComponent<IKFeet>();
 			ik.LayerCelWidzi = Play.Run.MaskaZiemi;
@@ -297,7 +323,12 @@ namespace Play
 			Czesc(e.transform, "MechKadlub", e, 13);
 		}
 
-		/// <summary>King Kong: walks in to its platforms, jumps between them and fires from face and arms.</summary>
+		/// <summary>
+		/// King Kong: walks in to its platforms, jumps between them and fires the enemy bullet (KulaEn, which
+		/// flies along its -x) from the arms straight ahead and from the face 30 degrees down ahead (the neck
+		/// turns level while the face fires); its attack clips send KongAnim FaceAtak (attack 1), ArmAtak
+		/// (attack 2) or both (attack 3), standing or hanging.
+		/// </summary>
 		static void Malpa(GameObject g)
 		{
 			KinkKong k = g.AddComponent<KinkKong>();
@@ -305,9 +336,11 @@ namespace Play
 			k.Anim = g.AddComponent<Animator>();
 			k.Szyja = Obj("Szyja", g.transform, 0, 3).transform;
 			k.AnimMorda = Obj<Animator>("Morda", k.Szyja);
-			k.Kula = Prefab("KulaMalpy");
+			k.Kula = RunPrzeszkody.Kula;
 			k.GunFace = new[] { Off(Obj("GunFace0", k.Szyja)).transform, Off(Obj("GunFace1", k.Szyja)).transform };
-			k.GubReka = new[] { Off(Obj("GunReka0", g.transform)).transform, Off(Obj("GunReka1", g.transform)).transform };
+			k.GubReka = new[] { Off(Obj("GunReka0", g.transform, 0.5f, 0.3f)).transform, Off(Obj("GunReka1", g.transform, 0.5f, -0.1f)).transform };
+			foreach (Transform t in k.GunFace) t.localEulerAngles = new Vector3(0, 0, 150);
+			foreach (Transform t in k.GubReka) t.localEulerAngles = new Vector3(0, 0, 180);
 			EnemyBoss e = g.AddComponent<EnemyBoss>();
 			k.EnemyBossSkr = e;
 			e.MegaBoss = true;
@@ -322,21 +355,32 @@ namespace Play
 			KongAnim ka = Obj<KongAnim>("KongAnim", g.transform);
 			ka.AnimMorda = k.AnimMorda;
 			ka.KongSkrypt = k;
-			Czesc(g.transform, "MalpaTors", e, 13, 0, 1);
+			foreach (string s in new[] { "stoi_Atak", "_atak" })
+			{
+				Play.Klip.Stanu(ka.gameObject, k.Anim, s + 1, 1, true, "FaceAtak");
+				Play.Klip.Stanu(ka.gameObject, k.Anim, s + 2, 1, true, "ArmAtak");
+				Play.Klip.Stanu(ka.gameObject, k.Anim, s + 3, 1, true, "ArmAtak");
+				Play.Klip.Stanu(ka.gameObject, k.Anim, s + 3, 3, true, "FaceAtak");
+			}
+			Czesc(g.transform, "MalpaTors", e, 13);
 		}
 
 		/// <summary>
 		/// The base, in its own coordinates (Baza moves itself to LewelSpawn.NewStart): the yard where
 		/// the car stops at StartBAza, with the cage, the prisoner cell, the soldiers, the spider and the
 		/// locked door (DrzwiWgore) up to the roof at 8, which holds the diamond, the parachute exit
-		/// and the lift (StartDrzwi) up to the tower at 12; the aircraft's targets above. The car
+		/// and the lift (StartDrzwi) up to the tower at 12. The flyers hover at their targets on the
+		/// hero's line of fire over the yard, where the hero is until he has the key; the bosses come
+		/// in 5 above the middle (King Kong at his first platform, on the yard) and the key drops from
+		/// the middle onto the yard. The yard's floor goes on 40 beyond the walls, as the street does,
+		/// so the mech, which turns to the hero only every 6 s, walks back from outside. The car
 		/// drives through the yard again when the base is taken.
 		/// </summary>
 		static void Build()
 		{
 			Baza b = Obj<Baza>("Baza");
 			Transform t = b.transform;
-			Ziemia(t, "ZiemiaBazy", 0, 0, 80, 1);
+			Ziemia(t, "ZiemiaBazy", -40, 0, 160, 1);
 			Ziemia(t, "Wieza", 36, 12, 12, 0.3f);
 			Ziemia(t, "SciankaWiezy", 35, 15, 1, 3);
 			Ziemia(t, "Dach", 40, 8, 40, 0.3f);
@@ -344,11 +388,11 @@ namespace Play
 			Ziemia(t, "SciankaP", 80, 14, 1, 14);
 			b.Koniec = Obj("Koniec", t, 80, 0).transform;
 			b.PlaySpamPoz = Obj("PlaySpamPoz", t, 15, 0.6f).transform;
-			b.CelSrodek = Obj("CelSrodek", t, 40, 14).transform;
-			b.CelL = Punkty(t, "CelL", 20, 14, 26, 16);
-			b.CelR = Punkty(t, "CelR", 54, 14, 60, 16);
-			b.CelWidziL = Punkty(t, "CelWidziL", 30, 12);
-			b.CelWidziR = Punkty(t, "CelWidziR", 50, 12);
+			b.CelSrodek = Obj("CelSrodek", t, 40, 1.5f).transform;
+			b.CelL = Punkty(t, "CelL", 8, 1, 16, 1);
+			b.CelR = Punkty(t, "CelR", 64, 1, 72, 1);
+			b.CelWidziL = Punkty(t, "CelWidziL", 24, 1);
+			b.CelWidziR = Punkty(t, "CelWidziR", 56, 1);
 			b.CelDesant = Punkty(t, "CelDesant", 32, 1.5f, 40, 1.5f);
 			b.MalaCelL = Punkty(t, "MalaCelL", 10, 1, 6, 5);
 			b.MalaCelR = Punkty(t, "MalaCelR", 70, 1, 74, 9);

@@ -81,8 +81,10 @@ public class Baza : MonoBehaviour {
 	/// <summary>
 	/// Called by StartBAza when the car enters: a base soldier (LewelSpawn.WrogoiweBaza) at each
 	/// of its points, the last one holding the key; then aircraft with paratroopers
-	/// (LewelSpawn.Bossy[0]) come in turn from both sides, the boss level's helicopters (Bossy[1])
-	/// at most two at a time, and a bonus from Master.PickUpThings while fewer than three lie about.
+	/// (LewelSpawn.Bossy[0]) come in turn from both sides, one in the base at a time, so that
+	/// Latanie's limit on dropped soldiers (a batch of three while six or fewer) holds; the boss
+	/// level's helicopters (Bossy[1]) at most two at a time, and a bonus from
+	/// Master.PickUpThings while fewer than three lie about.
 	/// </summary>
 	public void SpamowanieCzasZaczac () {
 		Transform[] wrogowie = LewelSpawn.instance.WrogoiweBaza;
@@ -99,13 +101,13 @@ public class Baza : MonoBehaviour {
 
 	IEnumerator SpamowanieCzas () {
 		Transform[] bossy = LewelSpawn.instance.Bossy;
+		Transform samolot = null;
 		bool zPrawej = false;
 		while (!JestZdobyta) {
 			yield return new WaitForSeconds(6f);
 			if (JestZdobyta) yield break;
-			if (bossy.Length > 0) {
-				Latanie samolot = Spamuj(bossy[0], zPrawej).GetComponent<Latanie>();
-				if (samolot != null) samolot.JestemPoRTemp = zPrawej;
+			if (bossy.Length > 0 && (samolot == null || !samolot.gameObject.activeInHierarchy)) {
+				samolot = Spamuj(bossy[0], zPrawej);
 				zPrawej = !zPrawej;
 			}
 			if (bossy.Length > 1 && IleHelikopterkow > 0 && HeikopterkiNaScenie < 2) {
@@ -122,7 +124,9 @@ public class Baza : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Spawns beside the base, outside the outermost target on that side, turned to face in.
+	/// Spawns beside the base, outside the outermost target on that side, 5 above the middle. A
+	/// flyer (Latanie) is turned to face in and learns its side before its Start picks that side's
+	/// targets; the mech and the monkey turn themselves.
 	/// </summary>
 	Transform Spamuj (Transform pref, bool zPrawej) {
 		float x = CelSrodek.position.x + (zPrawej ? 30 : -30);
@@ -130,14 +134,18 @@ public class Baza : MonoBehaviour {
 			x = zPrawej ? Mathf.Max(x, t.position.x + 15) : Mathf.Min(x, t.position.x - 15);
 		}
 		Vector3 poz = new Vector3(x, CelSrodek.position.y + 5, CelSrodek.position.z);
-		return PoolManager.Pools["Baza"].Spawn(pref, poz, Quaternion.Euler(0, zPrawej ? 180 : 0, 0));
+		bool lot = pref.GetComponent<Latanie>() != null;
+		Transform nowy = PoolManager.Pools["Baza"].Spawn(pref, poz, Quaternion.Euler(0, lot && zPrawej ? 180 : 0, 0));
+		if (lot) nowy.GetComponent<Latanie>().JestemPoRTemp = zPrawej;
+		return nowy;
 	}
 
 	/// <summary>
 	/// On a boss level the key holder's death brings the bosses instead of the key: the mega
 	/// bosses, transporters, mech and monkeys LewelSpawn ordered, loaded from LewelSpawn.MegaBossy
-	/// ([0] mega boss, [1] transporter, [2] mech, [3] monkey). The key drops at the middle of the
-	/// base once every one of them is dead.
+	/// ([0] mega boss, [1] transporter, [2] mech, [3] monkey); a monkey comes in at the height of
+	/// the first platform on its side, which KinkKong walks to and stands on. The key drops at the
+	/// middle of the base once every one of them is dead.
 	/// </summary>
 	public void SpamujSuperBossa () {
 		string[] sciezki = LewelSpawn.instance.MegaBossy;
@@ -156,7 +164,11 @@ public class Baza : MonoBehaviour {
 		if (pref == null) return;
 		Transform boss = Spamuj(pref, zPrawej);
 		KinkKong malpa = boss.GetComponent<KinkKong>();
-		if (malpa != null) malpa.JestemZ_Prawej = zPrawej;
+		if (malpa != null) {
+			malpa.JestemZ_Prawej = zPrawej;
+			Transform[] platformy = zPrawej ? MalaCelR : MalaCelL;
+			if (platformy.Length > 0) boss.position = new Vector3(boss.position.x, platformy[0].position.y, boss.position.z);
+		}
 		IloscMegaBosow++;
 	}
 

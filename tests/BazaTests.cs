@@ -9,14 +9,16 @@ namespace Game.Tests
 	public class BazaTests
 	{
 		/// <summary>
-		/// Scene 1 on a level, with two grenades and a store weapon upgrade (UpgrateItems index, level)
-		/// bought first, run until LewelSpawn has loaded the base and the car has driven into StartBAza.
+		/// Scene 1 on a level, with two grenades, 500 coins (a revive) and a store weapon upgrade
+		/// (UpgrateItems index, level) bought first, run until LewelSpawn has loaded the base and the
+		/// car has driven into StartBAza.
 		/// </summary>
 		static void DoBazy(int lewel = 0, int bron = -1, int poziom = 0)
 		{
 			Host.Reset();
 			PlayerPrefs.SetInt("LewelAchieved", lewel);
 			PlayerPrefs.SetString("DetalicznyItems", "2" + string.Concat(Enumerable.Repeat(",0", 39)));
+			PlayerPrefs.SetInt("TotalCoins", 500);
 			Scenes.Register();
 			Host.LoadScene(1);
 			if (bron >= 0)
@@ -43,13 +45,6 @@ namespace Game.Tests
 		}
 
 		static GameObject Bohater { get { return PlayerClass.instance.gameObject; } }
-
-		/// <summary>A railgun shot from the hero's fire clip, delivered to a target.</summary>
-		static void Strzal(Component cel)
-		{
-			Host.AnimationEvent(PlayerClass.instance.Anim.gameObject, "Fire9");
-			Host.Trigger(Object.FindObjectOfType<Pocisk1>().gameObject, cel.gameObject);
-		}
 
 		[Fact]
 		public void B1_reaching_the_base_stops_the_car_and_the_hero_gets_out()
@@ -134,74 +129,61 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void B3_base_soldiers_aircraft_and_bosses_fight_and_fall()
+		public void B3_base_enemies_hurt_the_hero_and_fall_to_his_shots()
 		{
 			DoBazy(89, 10, 7);
 			Host.Errors.Clear(); // the city's segments of the higher levels are R1's
 			Baza b = Baza.instance;
 			EnemyBoss pajak = Object.FindObjectOfType<PajakBaza>().EnemySkr;
 			Assert.True(b.MegaBoss);
-			Host.Run(3f);
+			Czekaj(() => b.IloscMegaBosow > 0, 12); // the hero has shot the key holder
 			Assert.Equal(9, PlayerClass.instance.RodzajBroni);
-			Czekaj(() => b.IloscMegaBosow > 0, 8);
-			Assert.DoesNotContain(b.WrogieWbazie, w => w.GetComponent<Wrog>().LifeTemp < 100);
 			Assert.NotNull(Host.Named("PasekMegaBoss(Clone)"));
-			Czekaj(() => b.DesantEnemy > 0, 15);
-			Assert.Contains(Object.FindObjectsOfType<Wrog>(), w => w.Desantownik && w.Wwiezy);
-			Czekaj(() => Object.FindObjectsOfType<Transform>().Any(t => t.name.StartsWith("RakietaSamolotu")), 15);
-
-			Helikopter h = Object.FindObjectOfType<Helikopter>();
-			int helikoptery = b.HeikopterkiNaScenie;
-			Strzal(h.GetComponentInChildren<BossKollider>());
-			Assert.Equal(helikoptery - 1, b.HeikopterkiNaScenie);
-			Assert.False(h.gameObject.activeSelf);
-
 			EnemyBoss ufo = Object.FindObjectOfType<MegaBoss>().EnemyBossSkr;
-			Strzal(ufo.GetComponentsInChildren<BossKollider>().First(k => !k.MegaBoss));
-			Assert.True(ufo.myPrel.gameObject.activeSelf);
+			KinkKong kong = Object.FindObjectOfType<KinkKong>();
+			Czekaj(() => kong.GunFace.Concat(kong.GubReka).Any(g => g.gameObject.activeSelf), 10);
+			Czekaj(() => Object.FindObjectsOfType<RocketEn>().Any(r => !r.SprajtObiekt.gameObject.activeSelf), 20);
+			Master.instance.Life = 0.25f; // the next hit kills him
+			Czekaj(() => Host.Named("Revieve(Clone)"), 20);
+			Assert.True(Host.Click(Host.Named("Revieve(Clone)")));
+			Czekaj(() => PlayerClass.instance != null && PlayerClass.instance.gameObject.activeInHierarchy, 3);
+			Assert.Equal(b.PlaySpamPoz.position.x, Bohater.transform.position.x, 1);
+			Assert.Equal(Lives.instance.LiveMax, Master.instance.Life);
+
+			Czekaj(() => b.IloscMegaBosow == 0 && b.IleHelikopterkow == 0 && b.HeikopterkiNaScenie == 0, 40);
+			Assert.False(ufo.gameObject.activeSelf);
 			Assert.Equal(0f, ufo.myPrel.GetComponent<UISprite>().fillAmount);
-			Assert.Equal(1, ufo.GetComponentInChildren<KorpusBoss>().rozw);
-			ZabijWszystko transporter = Object.FindObjectsOfType<ZabijWszystko>().First(z => z.GetComponent<EnemyBoss>().Glowny);
-			Strzal(transporter.GetComponentInChildren<BossKollider>());
-			Assert.Equal(2, b.IloscMegaBosow);
-			Host.Run(0.3f);
-			Assert.All(transporter.Elementy, e => Assert.False(e.activeSelf));
-
-			KongAnim kong = Object.FindObjectOfType<KongAnim>();
-			Host.AnimationEvent(kong.gameObject, "FaceAtak");
-			Host.Run(0.1f);
-			Assert.Contains(AudioManager.instance.Audio2, a => a.GetComponent<AudioSource>().clip != null && a.GetComponent<AudioSource>().clip.name == "Troll01_Attack_05");
-			Strzal(kong.KongSkrypt.GetComponentInChildren<BossKollider>());
-			Czekaj(() => !ufo.gameObject.activeSelf && b.IloscMegaBosow == 0, 5);
-			Czekaj(() => Object.FindObjectOfType<key>() != null, 2);
-			Czekaj(() => !kong.KongSkrypt.gameObject.activeSelf, 30);
 			Assert.Equal(1, StoreManager.instance.PokonGorril);
-
+			Assert.Empty(Object.FindObjectsOfType<ZabijWszystko>()); // the transporter and the mech are gone
+			Czekaj(() => DrzwiWgore.instance.Odblokowane, 20); // the key has dropped onto the yard and he took it
 			Assert.False(pajak.gameObject.activeSelf);
+			Czekaj(() => b.DesantEnemy > 0, 30);
+			Assert.Contains(Object.FindObjectsOfType<Wrog>(), w => w.Desantownik && w.Wwiezy);
+			Assert.Single(Object.FindObjectsOfType<FlyFire>());
 			Assert.Empty(Host.Errors);
 		}
 
 		[Fact]
-		public void B4_freed_prisoners_are_counted_and_drop_coins()
+		public void B4_freed_prisoners_are_counted_and_drop_coins_the_hero_takes()
 		{
 			DoBazy();
-			Host.Run(3f);
 			GameObject kratka = Host.Named("Kratka");
-			Host.Collide(kratka, Bohater, Vector2.zero);
-			Assert.False(kratka.activeSelf);
-			Wiezien z = Object.FindObjectsOfType<Wiezien>().First(w => w.transform.position == kratka.transform.position);
-			Wiezien zCeli = Object.FindObjectsOfType<Wiezien>().First(w => w != z);
+			Wiezien zCeli = Object.FindObjectOfType<Wiezien>();
 			Assert.NotEqual(0f, zCeli.transform.localEulerAngles.z);
-			Host.Trigger(z.GetComponentInChildren<uwolnijW>().gameObject, Bohater);
-			Host.Trigger(zCeli.GetComponentInChildren<uwolnijW>().gameObject, Bohater);
-			Assert.Equal(2, StoreManager.instance.IleUratowLadies);
-			Assert.True(z.uwolniony);
+			Czekaj(() => StoreManager.instance.IleUratowLadies == 2, 8); // the hero walks through the cage and the cell
+			Assert.False(kratka.activeSelf);
+			Assert.True(zCeli.uwolniony);
 			Assert.Equal(0f, zCeli.transform.localEulerAngles.z);
-			Host.Trigger(z.GetComponentInChildren<uwolnijW>().gameObject, Bohater);
+			Czekaj(() => !zCeli.gameObject.activeSelf, 4);
+			MONETKA c = Object.FindObjectOfType<MONETKA>();
+			int monety = Master.instance.Coins;
+			for (int i = 0; i < 40 && c.gameObject.activeSelf; i++)
+			{
+				Host.Swipe(Bohater.transform.position.x > c.transform.position.x ? "left" : "right");
+				Host.Run(0.2f);
+			}
+			Assert.Equal(monety + 20, Master.instance.Coins);
 			Assert.Equal(2, StoreManager.instance.IleUratowLadies);
-			Host.Run(3.3f);
-			Assert.False(z.gameObject.activeSelf);
-			Assert.Equal(2, Object.FindObjectsOfType<Transform>().Count(t => t.name.StartsWith("Coin20")));
 			Assert.Empty(Host.Errors);
 		}
 
