@@ -46,6 +46,16 @@ namespace Game.Tests
 
 		static GameObject Bohater { get { return PlayerClass.instance.gameObject; } }
 
+		/// <summary>Swipes the hero toward an object until it is gone (taken).</summary>
+		static void Wez(GameObject cel)
+		{
+			for (int i = 0; i < 40 && cel.activeSelf; i++)
+			{
+				Host.Swipe(Bohater.transform.position.x > cel.transform.position.x ? "left" : "right");
+				Host.Run(0.2f);
+			}
+		}
+
 		[Fact]
 		public void B1_reaching_the_base_stops_the_car_and_the_hero_gets_out()
 		{
@@ -87,21 +97,18 @@ namespace Game.Tests
 			Assert.True(p.Anim.GetBool("Fire"));
 			Czekaj(() => Baza.instance.WrogieWbazie.Any(w => w.GetComponent<Wrog>().LifeTemp < 100), 3);
 			GunControler gun = Bohater.GetComponentInChildren<GunControler>();
-			Host.Run(0.6f);
-			Host.Trigger(Bohater.GetComponentInChildren<Wykrywacz>().gameObject, Baza.instance.WrogieWbazie[0].gameObject);
-			Assert.True(gun.naladuj);
+			Czekaj(() => gun.naladuj, 3); // a soldier in the detector
 			Assert.False(gun.Celowniki[0].activeSelf);
 			Host.Run(0.6f);
 			Assert.True(Host.Click(Host.Named("ButonFire")));
 			Assert.True(gun.naladuj);
 
 			Czekaj(() => Object.FindObjectOfType<PickUp>() != null, 8);
-			Host.Collide(Object.FindObjectOfType<PickUp>().gameObject, Bohater, Vector2.zero);
+			Wez(Object.FindObjectOfType<PickUp>().gameObject);
 			Assert.Equal(1, Master.instance.WybranaBron);
 			Assert.Equal(1, p.RodzajBroni);
 			Assert.Equal(0, Baza.instance.iloscZespBonusow);
-			Host.AnimationEvent(p.Anim.gameObject, "Fire1");
-			Assert.True(Master.instance.Ammo[1] < 3);
+			Czekaj(() => Master.instance.Ammo[1] < 3, 5);
 			Assert.Equal(Master.instance.Ammo[1].ToString(), Master.instance.AmmoLabel[1].text);
 			Assert.NotNull(Object.FindObjectOfType<Uska>());
 			Assert.True(Host.Click(Host.Named("btnZmianaBroni")));
@@ -119,9 +126,10 @@ namespace Game.Tests
 			Assert.True(Bohater.transform.position.y > y + 1);
 			Czekaj(() => p.grounded, 4);
 			Assert.Equal(y, Bohater.transform.position.y, 2);
-			Host.Swipe("down"); Host.Run(0.4f);
-			Assert.NotNull(Object.FindObjectOfType<wDolRozp>());
+			Host.Swipe("down"); Host.Run(0.1f);
 			Assert.True(p.Anim.GetBool("hitJump"));
+			Host.Run(0.3f);
+			Assert.NotNull(Object.FindObjectOfType<wDolRozp>());
 			Host.Run(0.5f);
 			Assert.True(p.grounded);
 			Assert.Equal(y, Bohater.transform.position.y, 2);
@@ -175,13 +183,8 @@ namespace Game.Tests
 			Assert.True(zCeli.uwolniony);
 			Assert.Equal(0f, zCeli.transform.localEulerAngles.z);
 			Czekaj(() => !zCeli.gameObject.activeSelf, 4);
-			MONETKA c = Object.FindObjectOfType<MONETKA>();
 			int monety = Master.instance.Coins;
-			for (int i = 0; i < 40 && c.gameObject.activeSelf; i++)
-			{
-				Host.Swipe(Bohater.transform.position.x > c.transform.position.x ? "left" : "right");
-				Host.Run(0.2f);
-			}
+			Wez(Object.FindObjectOfType<MONETKA>().gameObject);
 			Assert.Equal(monety + 20, Master.instance.Coins);
 			Assert.Equal(2, StoreManager.instance.IleUratowLadies);
 			Assert.Empty(Host.Errors);
@@ -203,16 +206,20 @@ namespace Game.Tests
 			Assert.Equal(d.cel.position.y, Bohater.transform.position.y, 1);
 			Assert.Equal(1, PlayerClass.instance.kierunek);
 
+			// Turned back, he walks into the lift; it takes him up to the tower, which he walks off.
 			StartDrzwi lift = Object.FindObjectOfType<StartDrzwi>();
-			Host.Trigger(lift.gameObject, Bohater);
+			Host.Swipe("left");
+			Czekaj(() => Host.Named("btnZamknijTut3"), 3);
 			Assert.True(Host.Click(Host.Named("btnZamknijTut3")));
 			Assert.Equal(1, PlayerPrefs.GetInt("Tut3new"));
 			Host.Run(1.5f);
 			Assert.Equal(lift.celGora.position.y, Bohater.transform.position.y, 1);
 			Assert.Equal(-1, PlayerClass.instance.kierunek);
 			Assert.False(lift.Otwieram);
-			Host.Trigger(lift.gameObject, Bohater);
-			Host.Run(0.1f);
+			Czekaj(() => Bohater.transform.position.y < 9, 15);
+			Assert.Equal(d.cel.position.y, Bohater.transform.position.y, 1);
+			Host.Swipe("left");
+			Czekaj(() => lift.Otwieram, 15); // the second ride shows no tutorial
 			Assert.False(Host.Named("btnZamknijTut3"));
 			Assert.Empty(Host.Errors);
 		}
@@ -220,19 +227,14 @@ namespace Game.Tests
 		[Fact]
 		public void B6_the_diamond_takes_the_base_and_the_parachute_brings_the_next_level()
 		{
-			DoBazy();
-			Host.Run(3f);
-			Czekaj(() => Object.FindObjectOfType<Latanie>() != null, 8);
-			Latanie samolot = Object.FindObjectOfType<Latanie>();
+			DoBazy(0, 10, 7);
 			EnemyBoss pajak = Object.FindObjectOfType<PajakBaza>().EnemySkr;
-			Host.Trigger(Host.Named("Diament"), Bohater);
-			Assert.True(Baza.instance.JestZdobyta);
-			Assert.True(samolot.Koniec);
+			Czekaj(() => Baza.instance.JestZdobyta, 60); // the hero takes the key, goes up and reaches the diamond
+			Assert.All(Object.FindObjectsOfType<Latanie>(), l => Assert.True(l.Koniec));
 			Assert.False(pajak.gameObject.activeSelf);
 			Assert.True(StoreManager.instance.AchivZdobyte[1]);
 
-			Host.Trigger(Host.Named("otwSpadacz"), Bohater);
-			Assert.True(PlayerClass.instance.SpadochronObj.activeSelf);
+			Czekaj(() => PlayerClass.instance.SpadochronObj.activeSelf, 5); // he walks on to the exit
 			Assert.Equal(0, PlayerClass.instance.kierunek);
 			Host.Run(3.2f);
 			Assert.False(Master.instance.Bohater.activeSelf);
