@@ -95,6 +95,7 @@ namespace Play
 			p.Anim.layerCount = 11;
 			Transform a = p.Anim.transform;
 			a.gameObject.AddComponent<AnimPrzakaznik>().PlayerSkr = p;
+			Play.Run.Ludek(a);
 			Klip(a.gameObject, "Fire", 0.5f, false, "Fire0", "Fire1", "Fire2", "Fire3", "Fire4", "Fire5", "Fire6", "Fire6b", "Fire7", "Fire8", "Fire9");
 			p.OczyR = Obj("OczyR", a);
 			p.OczyL = Obj("OczyL", a);

@@ -21,7 +21,6 @@ namespace Play
 			Resource("Miasto/Sciana", g => g.AddComponent<SpriteRenderer>());
 			Resource("Tlo/Miasto0", Paralaksa);
 			Resource("Tlo/Miasto1", Paralaksa);
-			Transform[] okna = { Prefab("Okno0", g => g.AddComponent<SpriteRenderer>()), Prefab("Okno1", g => g.AddComponent<SpriteRenderer>()) };
 			Transform podwojne = Prefab("PietroPodwojne", g => Pietro(g, 2));
 			Transform rest = Prefab("PietroRest", g =>
 			{
@@ -31,18 +30,16 @@ namespace Play
 				d.Daszki = new[] { Obj<tk2dSprite>("Daszek0", g.transform, 4, 2.5f), Obj<tk2dSprite>("Daszek1", g.transform, 14, 2.5f) };
 			});
 			ls.Meble = new[] { Mebel("Mebel0"), Mebel("Mebel1"), Mebel("Mebel2") };
-			ls.MebleMiasto = new[] { Mebel("Lawka"), Mebel("Latarnia") };
-			Transform wrog = Wrog("Wrog");
-			ls.Wrogowie = new[] { wrog, wrog, wrog, wrog, wrog, wrog };
-			ls.WrogoiweBaza = new[] { wrog };
+			ls.MebleMiasto = new[] { Mebel("Lawka"), RunPrzeszkody.Latarnia, RunPrzeszkody.Paczka, RunPrzeszkody.PaczkaNagroda, RunPrzeszkody.Beczka };
 			ls.Ufos = new[] { "Ufo0", "Ufo1" };
-			Resource("Droga/Jezdnia0", g => Droga(g, new[] { 12f }, new[] { 4f }));
-			Resource("Droga/Jezdnia1", g => Droga(g, new float[0], new[] { 4f, 16f }));
+			// Road pieces: soldiers, street furniture, and traffic (droga draws it from CarScigacze) or a truck.
+			Resource("Droga/Jezdnia0", g => Droga(g, new[] { 12f }, new[] { 8f, 14f }).ScigaczSpawner = new[] { Obj("ScigaczSpawner", g.transform, 17, 0).transform });
+			Resource("Droga/Jezdnia1", g => Droga(g, new float[0], new[] { 16f, 19f }).SpamerTruck = new[] { Obj("SpamerTruck", g.transform, 11, 0).transform });
 
 			ls.DomyPref = new List<Transform>();
 			for (int i = 0; i < 3; i++)
-				ls.DomyPref.Add(Dom("Dom" + i, okna, i > 0 ? podwojne : null, i > 0 ? rest : null, i == 2, wrog));
-			ls.DomyPref.Add(Przerwa("Dom3"));
+				ls.DomyPref.Add(Dom("Dom" + i, RunPrzeszkody.Okna, i > 0 ? podwojne : null, i > 0 ? rest : null, i == 2, ls.Wrogowie[0]));
+			ls.DomyPref.Add(Przerwa("Dom3", ls));
 			ls.DrogaPref = new List<Transform> { DrogaSeg("Droga0"), DrogaSeg("Droga1"), DrogaSeg("Droga2") };
 			ls.DrogaBezd = new List<Transform>();
 			for (int i = 0; i < 6; i++) ls.DrogaBezd.Add(DrogaSeg("Bezdroza" + i));
@@ -66,17 +63,20 @@ namespace Play
 			h.Center = Obj("Center", g.transform, Dlugosc / 2).transform;
 			h.Koniec = Obj("Koniec", g.transform, Dlugosc).transform;
 			Grunt(g, ziemia, 1);
+			// The same strip on the terrain layer, which the air strike's rockets burst on.
+			Grunt(g, ziemia, 1, "Teren", RunPrzeszkody.Teren).isTrigger = true;
 			return h;
 		}
 
 		/// <summary>A solid strip the car stands on: the ground layer, its top at the object's y.</summary>
-		static void Grunt(GameObject g, float dlugosc, float grubosc)
+		static BoxCollider2D Grunt(GameObject g, float dlugosc, float grubosc, string name = "Ziemia", int warstwa = Run.Ziemia)
 		{
-			GameObject ziemia = Obj("Ziemia", g.transform);
-			ziemia.layer = Run.Ziemia;
+			GameObject ziemia = Obj(name, g.transform);
+			ziemia.layer = warstwa;
 			BoxCollider2D b = ziemia.AddComponent<BoxCollider2D>();
 			b.size = new Vector2(dlugosc, grubosc);
 			b.offset = new Vector2(dlugosc / 2, -grubosc / 2);
+			return b;
 		}
 
 		/// <summary>A building: floors from PietroStr (single, double or restaurant), walls, windows, a roof, furniture and enemies.</summary>
@@ -103,27 +103,33 @@ namespace Play
 		}
 
 		/// <summary>The gap between buildings: LewelSpawn stretches it to 10..50 and Home wakes the filler of that length.</summary>
-		static Transform Przerwa(string name)
+		static Transform Przerwa(string name, LewelSpawn ls)
 		{
 			return Prefab(name, g =>
 			{
 				Home h = Segment(g, 50);
 				h.Przerwa = true;
 				h.TloBgStr = new[] { "Tlo/Miasto0", "Tlo/Miasto1" };
-				h.MiedzyPrzerwami10 = new[] { Miedzy(h, 10) };
-				h.MiedzyPrzerwami20 = new[] { Miedzy(h, 20) };
-				h.MiedzyPrzerwami30 = new[] { Miedzy(h, 30) };
-				h.MiedzyPrzerwami50 = new[] { Miedzy(h, 50) };
+				h.MiedzyPrzerwami10 = new[] { Miedzy(h, 10, ls) };
+				h.MiedzyPrzerwami20 = new[] { Miedzy(h, 20, ls) };
+				h.MiedzyPrzerwami30 = new[] { Miedzy(h, 30, ls) };
+				h.MiedzyPrzerwami50 = new[] { Miedzy(h, 50, ls) };
 			});
 		}
 
-		/// <summary>A gap filler: a soldier point and street furniture points spread over its length.</summary>
-		static Transform Miedzy(Home h, int dlugosc)
+		/// <summary>
+		/// A gap filler: a soldier point, street furniture at both ends, a traffic car from 20 on and a truck
+		/// from 30 on, spread over its length.
+		/// </summary>
+		static Transform Miedzy(Home h, int dlugosc, LewelSpawn ls)
 		{
 			MiedzyDomami m = Obj<MiedzyDomami>("Przerwa" + dlugosc, h.transform);
 			m.HomeSkr = h;
 			m.WrogSpamer = new[] { Obj("WrogSpamer", m.transform, dlugosc / 2f, 0.5f).transform };
-			m.SpamMebleM = new[] { Obj("SpamMebleM", m.transform, 3, 0).transform };
+			m.SpamMebleM = new[] { Obj("SpamMebleM0", m.transform, 3, 0).transform, Obj("SpamMebleM1", m.transform, dlugosc - 3, 0).transform };
+			m.Cars = new[] { ls.CarScigacze[0] };
+			if (dlugosc >= 20) m.SpamerCar = new[] { Obj("SpamerCar", m.transform, dlugosc / 2f + 5, 0).transform };
+			if (dlugosc >= 30) m.SpamerTruck = new[] { Obj("SpamerTruck", m.transform, dlugosc / 2f - 6, 0).transform };
 			return m.transform;
 		}
 
@@ -141,13 +147,14 @@ namespace Play
 		}
 
 		/// <summary>A droga piece: its soldier and street furniture spawn points.</summary>
-		static void Droga(GameObject g, float[] wrogowie, float[] meble)
+		static droga Droga(GameObject g, float[] wrogowie, float[] meble)
 		{
 			droga d = g.AddComponent<droga>();
 			d.WrogSpamer = new Transform[wrogowie.Length];
 			for (int i = 0; i < wrogowie.Length; i++) d.WrogSpamer[i] = Obj("WrogSpamer" + i, g.transform, wrogowie[i], 0.5f).transform;
 			d.SpamMebleM = new Transform[meble.Length];
 			for (int i = 0; i < meble.Length; i++) d.SpamMebleM[i] = Obj("SpamMebleM" + i, g.transform, meble[i], 0).transform;
+			return d;
 		}
 
 		/// <summary>A floor (or roof): a solid slab on the ground layer with its enemy points.</summary>

@@ -18,9 +18,11 @@ namespace Play
 			audio.MusicSource = audio.GetComponent<AudioSource>();
 			audio.Prefab = Prefab("AudioSlot", g => g.AddComponent<AudioSource>()).gameObject;
 
-			// World camera: CameraT moves its root and shakes the child kont that holds the camera.
+			// World camera: CameraT moves its root and shakes the child kont that holds the camera. It keeps up
+			// with the car (xSmooth) and starts at the zoom it rests at (SizeD), so the car stays in view.
 			CameraT camT = Obj<CameraT>("CameraT", null, 0, 0);
 			camT.xSmooth = 10;
+			camT.SizeD = 5.5f;
 			camT.kont = Obj("kont", camT.transform, 7.6f, 0).transform;
 			Camera cam = Obj<Camera>("Main Camera", camT.kont);
 			cam.tag = "MainCamera";
@@ -165,9 +167,9 @@ namespace Play
 			ls.CarPlayerStr = new string[9];
 			for (int i = 0; i < 9; i++) ls.CarPlayerStr[i] = "Pojazdy/Auto" + i;
 			Auta();
-			Miasto.Build(ls);
 			ls.GodzilaSkr = Godzilla(m);
 			RunPrzeszkody.Build(m, ls);
+			Miasto.Build(ls);
 			Bazy.Run(m, ls);
 		}
 
@@ -193,7 +195,7 @@ namespace Play
 		{
 			Transform pocisk = Prefab("CzolgPocisk", g =>
 			{
-				g.AddComponent<Rigidbody2D>();
+				g.AddComponent<Rigidbody2D>().mass = 10;
 				g.AddComponent<CircleCollider2D>();
 				g.AddComponent<czolgPocisk>();
 			});
@@ -244,6 +246,7 @@ namespace Play
 				cc.Anim = cc.carSprity.AddComponent<Animator>();
 				cc.carSprKola = Off(Obj("carSprKola", cc.carSprity.transform));
 				cc.Kontener = Off(Obj("Kontener", body.transform)).transform;
+				Ludek(cc.Kontener);
 				cc.InCar = Obj("InCar", body.transform).transform;
 				cc.InCar.gameObject.AddComponent<KontCar>().target = body.transform;
 				cc.OutPoz = Obj("OutPoz", body.transform, -1, 0).transform;
@@ -287,6 +290,13 @@ namespace Play
 			}).transform;
 		}
 
+		/// <summary>The driver's (and the hero's) look from the store: the nine hats and hairs (Wlosy) and the vest over the belly (Kamizelka).</summary>
+		public static void Ludek(Transform t)
+		{
+			Obj<Wlosy>("Wlosy", t).Obj_Wlosy = Objs("Wlos", t, 9);
+			Obj<SpriteRenderer>("Kamizelka", t).gameObject.AddComponent<Kamizelka>().SpritBrzuch = Obj<SpriteRenderer>("Brzuch", t).gameObject;
+		}
+
 		static Transform Kolo(string name, Transform root, float x)
 		{
 			GameObject k = Obj(name, root, x, -0.5f);
@@ -305,11 +315,12 @@ namespace Play
 			gz.trans = g.transform;
 			gz.speed = 8;
 			gz.Anim = g.AddComponent<Animator>();
-			gz.AnimSczeki = Obj<Animator>("Sczeki", g.transform, 3, 2);
-			gz.LookAtTarget = gz.AnimSczeki.gameObject.AddComponent<PathologicalGames.SmoothLookAtConstraint>();
+			// The head follows target (its IK goal), which the monster lunges at the player and lifts to eat.
 			gz.target = Obj("target", g.transform, 2, 3).transform;
+			gz.AnimSczeki = Obj<Animator>("Sczeki", gz.target);
+			gz.LookAtTarget = gz.AnimSczeki.gameObject.AddComponent<PathologicalGames.SmoothLookAtConstraint>();
 			gz.Lapacz = Obj("Lapacz", gz.AnimSczeki.transform);
-			gz.celZjadaj = Obj("celZjadaj", gz.AnimSczeki.transform).transform;
+			gz.celZjadaj = Obj("celZjadaj", g.transform, 1, 5).transform;
 			gz.cel = Obj("cel", g.transform).transform;
 			gz.Wgebie = Obj("Wgebie", gz.AnimSczeki.transform).transform;
 			gz.SczekiKol = new[] { Obj<PolygonCollider2D>("SczekiGora", gz.AnimSczeki.transform), Obj<PolygonCollider2D>("SczekiDol", gz.AnimSczeki.transform) };

@@ -1,7 +1,6 @@
 // The start's road obstacles for scene 1: what the car smashes (props, glass, crates, traffic cars, trucks,
 // trailers), the road enemies with their bullets and rockets, the effects, coins and pop-ups they spawn,
 // the power-ups and the tutorial markers, built from the game's own components (art is left out).
-using System.Linq;
 using UnityEngine;
 using static Play.Budowa;
 
@@ -11,8 +10,10 @@ namespace Play
 	{
 		/// <summary>Layers the scripts read: blasts 9, bricks 17, coins 18, hitters 20, props 21, soldiers 22, glass 23, terrain 28.</summary>
 		public const int Wybuch = 9, Hiter = 20, Rzeczy = 21, Szklo = 23, Teren = 28;
-		/// <summary>Pieces the segments place: crates, a barrel, a street lamp in parts, glass, a window, a rocket trap, a truck.</summary>
-		public static Transform Paczka, PaczkaNagroda, Beczka, Latarnia, Szyba, Okno, Rakieta, Ciezarowka;
+		/// <summary>Pieces the segments place: crates, a barrel, a street lamp in parts, a rocket trap, a truck.</summary>
+		public static Transform Paczka, PaczkaNagroda, Beczka, Latarnia, Rakieta, Ciezarowka;
+		/// <summary>The window fronts Home puts on each floor (CzyOkna): glass where the car drives in, windows above.</summary>
+		public static Transform[] Okna;
 		/// <summary>The enemies' bullet (KulaEn): its look, speed and damage follow LewelSpawn.RodzajAmmo.</summary>
 		public static Transform Kula;
 
@@ -155,8 +156,22 @@ namespace Play
 					r.Obiekty[i].AddComponent<czlonki>().ItemRozpSkr = r;
 				}
 			});
-			Szyba = Prefab("Szyba", g => { g.layer = Szklo; Trigger(g, 0.5f).AddComponent<szklo>(); });
-			Okno = Prefab("Okno", g => Trigger(g, 0.5f).AddComponent<okna>());
+			Okna = new[] { Prefab("Okno0", g => Okno(g, 2)), Prefab("Okno1", g => Okno(g, 1)) };
+		}
+
+		/// <summary>A floor's window front: a glass pane at its door (szklo: any touch breaks it) and windows that blasts break (okna).</summary>
+		static void Okno(GameObject g, int okna)
+		{
+			GameObject szyba = Trigger(Obj("Szyba", g.transform, 0.5f, 1), 0.6f);
+			szyba.layer = Szklo;
+			szyba.AddComponent<szklo>();
+			for (int i = 0; i < okna; i++) Trigger(Obj("Okno" + i, g.transform, 6 + 8 * i, 1.8f), 0.6f).AddComponent<okna>();
+		}
+
+		/// <summary>A clip's event: sent to the animator's object once its bool has been on for czas seconds (the attack's bool is on for a frame).</summary>
+		static void Zdarzenie(Animator a, string parametr, float czas, string zdarzenie)
+		{
+			Klip.Stanu(a.gameObject, a, null, czas, true, zdarzenie).Parametr = parametr;
 		}
 
 		static GameObject Trigger(GameObject g, float r)
@@ -166,17 +181,17 @@ namespace Play
 			return g;
 		}
 
-		/// <summary>A prop on layer 21 with its hitter (layer 20, named after the mass by Items).</summary>
+		/// <summary>A prop on layer 21, standing on its pivot, with its hitter (layer 20, named after the mass by Items).</summary>
 		static Items Przedmiot(GameObject g, float life, float masa)
 		{
 			g.layer = Rzeczy;
 			g.AddComponent<Rigidbody2D>().mass = masa;
-			g.AddComponent<BoxCollider2D>();
+			g.AddComponent<BoxCollider2D>().offset = new Vector2(0, 0.5f);
 			Items it = g.AddComponent<Items>();
 			it.Life = life;
 			it.Masa = masa;
 			it.KolSkrawkow = Color.gray;
-			it.MyHiter = Off(Obj("Hiter", g.transform));
+			it.MyHiter = Off(Obj("Hiter", g.transform, 0, 0.5f));
 			it.MyHiter.layer = Hiter;
 			Trigger(it.MyHiter, 0.7f).AddComponent<iHiter>().SkrItems = it;
 			return it;
@@ -186,9 +201,9 @@ namespace Play
 		{
 			paczek p = g.AddComponent<paczek>();
 			g.AddComponent<Rigidbody2D>().isKinematic = true;
-			g.AddComponent<BoxCollider2D>();
+			g.AddComponent<BoxCollider2D>().offset = new Vector2(0, 0.5f);
 			p.Nagroda = nagroda;
-			p.Rozwalacz = Off(Trigger(Obj("Rozwalacz", g.transform), 1));
+			p.Rozwalacz = Off(Trigger(Obj("Rozwalacz", g.transform, 0, 0.5f), 1));
 			p.Rozwalacz.AddComponent<Rozawlacz>();
 		}
 
@@ -221,6 +236,7 @@ namespace Play
 			c.Predkosc = predkosc;
 			GameObject body = Obj("Karoseria", g.transform, 0, 0.6f);
 			c.carRig = body.AddComponent<Rigidbody2D>();
+			c.carRig.mass = 100;
 			body.AddComponent<BoxCollider2D>().size = new Vector2(3, 1);
 			body.AddComponent<carKorpus>().CarSkr = c;
 			c.Kola = new[] { Kolo("Kolo0", g.transform, 1.2f).gameObject, Kolo("Kolo1", g.transform, -1.2f).gameObject };
@@ -247,10 +263,14 @@ namespace Play
 			return c;
 		}
 
-		/// <summary>Wreckage blown apart from the last blast (skrWrog), its pieces breaking bricks (Rozw).</summary>
+		/// <summary>
+		/// Wreckage blown apart from the last blast (skrWrog), its pieces breaking bricks (Rozw). The truck and
+		/// the saucer spawn it in pool "P", which takes it back before skrWrog's own return to "L".
+		/// </summary>
 		static void Wrak(GameObject g)
 		{
 			g.AddComponent<Rigidbody2D>();
+			g.AddComponent<DespawnujPoCzasie>().Czas = 9;
 			skrWrog s = g.AddComponent<skrWrog>();
 			s.elementy = new Rigidbody2D[3];
 			for (int i = 0; i < 3; i++)
@@ -313,7 +333,6 @@ namespace Play
 				}
 			});
 			ls.Truck = new[] { Ciezarowka };
-			ls.MebleMiasto = ls.MebleMiasto.Concat(new[] { Paczka, PaczkaNagroda, Beczka }).ToArray();
 			Rakieta = Prefab("Rakieta", g =>
 			{
 				g.AddComponent<BoxCollider2D>().isTrigger = true;
@@ -445,6 +464,7 @@ namespace Play
 			}
 			Trigger(w.impaktHiter, 1).AddComponent<impaktEnemy>();
 			Trigger(Obj("Czujnik", w.transform, 0, 1), 0.4f).AddComponent<WrogCzujnik>().WrogSkr = w;
+			Zdarzenie(w.Anim, "Atakuj", 0, "SpamujKule");
 			if (i != 3) return;
 			w.SpecialWeapon = true;
 			w.Laser = true;
@@ -457,7 +477,10 @@ namespace Play
 			w.Waponskr.KolSkrawkow = Color.red;
 		}
 
-		/// <summary>The chase monster's parts: its mouth (Lapacz), jaws (skeSczeki, GlowaRozpier), steps, smasher.</summary>
+		/// <summary>
+		/// The chase monster's parts: its mouth (Lapacz), jaws (skeSczeki, GlowaRozpier, whose eating clip ends
+		/// what is caught and then the player's life), steps, smasher.
+		/// </summary>
 		static void Godzilla(Godzilla gz)
 		{
 			Trigger(gz.Lapacz, 1).AddComponent<Lapacz>().GodzilaSkr = gz;
@@ -465,6 +488,8 @@ namespace Play
 			skeSczeki s = gz.AnimSczeki.gameObject.AddComponent<skeSczeki>();
 			s.GodzilaSkr = gz;
 			s.Target = gz.Wgebie;
+			Zdarzenie(gz.AnimSczeki, "Zjadaj", 2, "KoniecZjadania");
+			Zdarzenie(gz.AnimSczeki, "Zjadaj", 2.5f, "Koniec");
 			gz.SczekiKol[0].gameObject.AddComponent<GlowaRozpier>();
 			SkrGodzilAnim a = gz.gameObject.AddComponent<SkrGodzilAnim>();
 			a.GodzilaSkr = gz;

@@ -19,7 +19,7 @@ public class ItemRozp : MonoBehaviour {
     }
     public  void Rozp(GameObject o)
     {
-        StartCoroutine(Rozpieprzaj(o));
+        if (gameObject.activeInHierarchy) StartCoroutine(Rozpieprzaj(o));
     }
 
     IEnumerator Rozpieprzaj(GameObject o)

@@ -244,8 +244,6 @@ public class Wrog : MonoBehaviour {
 	}
 	public void Gin()
 	{
-		++StoreManager.instance.IlZabWrogow;
-		
 		if (Wwiezy) {
 			Baza.instance.WrogieWbazie.Remove(transform);
 			if (PlayerClass.instance.BronieDubble[6].activeSelf) ++StoreManager.instance.DUALKill;
@@ -253,6 +251,7 @@ public class Wrog : MonoBehaviour {
 		}
 		if(!zbity)
 		{
+			++StoreManager.instance.IlZabWrogow;
 			AudioManager.instance.Audio2S(Master.instance.Audio_Hit1 , Random.Range (0.89f , 1.23f),0.5f);
 			zbity = true;				
 			Anim.SetBool("zabity" , true);

@@ -78,27 +78,19 @@ namespace Game.Tests
 			Host.Run(1.2f);
 			Klik("Czapka2/Btn");
 			Klik("Kamizelka3/Btn");
-			Host.LoadScene(0);
 
-			GameObject ludek = new GameObject("Ludek");
-			Wlosy wlosy = ludek.AddComponent<Wlosy>();
-			wlosy.Obj_Wlosy = Enumerable.Range(0, 9).Select(i => new GameObject("Wlosy" + i)).ToArray();
-			Master master = new GameObject("Master").AddComponent<Master>();
-			master.enabled = false;
-			new GameObject("Lives").AddComponent<UISprite>().gameObject.AddComponent<Lives>();
-			GameObject brzuch = new GameObject("Brzuch");
-			brzuch.AddComponent<SpriteRenderer>();
-			GameObject vest = new GameObject("Kamizelka");
-			vest.AddComponent<SpriteRenderer>();
-			vest.AddComponent<Kamizelka>().SpritBrzuch = brzuch;
-			Host.Frame();
-
+			// In the run the driver wears the hat and the vest, which halves the first soldier's shot.
+			PlayerPrefs.SetInt("Tut1", 1);
+			Host.LoadScene(1);
+			Host.Run(0.5f);
+			Transform kierowca = CarControler.instance.Kontener;
+			Wlosy wlosy = kierowca.GetComponentInChildren<Wlosy>();
 			Assert.Equal(new[] { 2 }, Enumerable.Range(0, 9).Where(i => wlosy.Obj_Wlosy[i].activeSelf));
+			Kamizelka vest = kierowca.GetComponentInChildren<Kamizelka>();
 			Assert.True(vest.GetComponent<Renderer>().enabled);
-			Assert.False(brzuch.GetComponent<Renderer>().enabled);
-			master.TLife = 10;
-			master.Life = 4;
-			Assert.Equal(7f, master.Life);
+			Assert.False(vest.SpritBrzuch.GetComponent<Renderer>().enabled);
+			while (Master.instance.Life == 10 && Time.time < 5) Host.Frame();
+			Assert.Equal(9.875f, Master.instance.Life);
 			Assert.Empty(Host.Errors);
 		}
 	}

@@ -8,10 +8,11 @@ namespace Game.Tests
 {
 	public class RunMiastoTests
 	{
-		/// <summary>Opens the run at a level, tutorials seen; single-use items as saved by the store.</summary>
-		static void Start(int lewel, int jednorazowy = -1)
+		/// <summary>Opens the run at a level, tutorials seen; single-use items as saved by the store; a saved flag (the doubler) on.</summary>
+		internal static void Start(int lewel, int jednorazowy = -1, string flaga = "Tut1")
 		{
 			Host.Reset();
+			PlayerPrefs.SetInt(flaga, 1);
 			PlayerPrefs.SetInt("Tut1", 1);
 			PlayerPrefs.SetInt("Tut2", 1);
 			PlayerPrefs.SetInt("LewelAchieved", lewel);
@@ -85,9 +86,10 @@ namespace Game.Tests
 			while (ts == null && Time.time < 90)
 			{
 				Host.Frame();
-				ts = ls.DomyZespanowane.Select(t => t.GetComponentInChildren<TrigerSpamer>(true)).FirstOrDefault(t => t != null && !t.gameObject.activeSelf);
+				ts = ls.DomyZespanowane.Select(t => t.GetComponentInChildren<TrigerSpamer>()).LastOrDefault(t => t != null);
 			}
-			Assert.Equal(ts.Target.position, ts.SkrHome.Zespamowane.Last().position);
+			while (ts.gameObject.activeSelf && Time.time < 90) Host.Frame();
+			Assert.Contains(ts.SkrHome.Zespamowane, t => t.name.StartsWith("Wrog") && t.position == ts.Target.position);
 			Assert.Empty(Host.Errors);
 		}
 
@@ -118,7 +120,12 @@ namespace Game.Tests
 			Assert.Same(car.trans, CameraT.instance.Target);
 			Assert.InRange(car.trans.position.x, 8, 10);
 			Assert.Equal(10, car.Rig.velocity.x, 1);
-			Assert.True(CameraT.instance.transform.position.x > 1);
+			System.Action wWidoku = () =>
+			{
+				Vector3 w = kam.WorldToViewportPoint(car.trans.position);
+				Assert.True(w.x > 0 && w.x < 1 && w.y > 0 && w.y < 1, "car at viewport " + w);
+			};
+			wWidoku();
 			Assert.InRange((car.trans.position - car.InCar.position).magnitude, 0, 0.3f);
 
 			Host.Swipe("up");
@@ -142,6 +149,7 @@ namespace Game.Tests
 			Assert.True(car.Rig.velocity.x < 5);
 			Host.Run(1);
 			Assert.Equal(10, car.Rig.velocity.x, 1);
+			wWidoku();
 
 			Host.Key(KeyCode.A);
 			Host.Run(1);

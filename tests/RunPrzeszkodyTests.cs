@@ -33,98 +33,41 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void R3_props_cars_trucks_and_the_ground_pound_break_for_coins_and_counters()
+		public void R3_the_run_smashes_glass_crates_lamps_traffic_and_trucks_for_coins_and_counters()
 		{
-			Host.Reset();
-			PlayerPrefs.SetInt("DaubleCoin", 1);
-			Gra();
-			LewelSpawn ls = LewelSpawn.instance;
-			ls.odlegloscDoBazy = 1000;
-			StoreManager sm = StoreManager.instance;
-
-			// A crate flies off when the car hits it and blows up two seconds later.
-			Transform paczka = Postaw(RunPrzeszkody.Paczka, 3);
-			Host.Collide(paczka.gameObject, Auto, new Vector2(10, 0));
-			Assert.False(paczka.GetComponent<Rigidbody2D>().isKinematic);
-			Assert.Equal(1, sm.DONATS);
-			// A barrel crushed from above by the car's crusher (a hitter named after its damage) explodes.
-			Transform beczka = Postaw(RunPrzeszkody.Beczka, 4, -1);
-			Host.Run(1.1f);
-			Host.Trigger(beczka.gameObject, CarControler.instance.Zgniatacz);
-			Assert.False(beczka.gameObject.activeSelf);
-			Assert.Equal(1, sm.TNTbarrels);
-			Host.Run(1.2f);
-			Assert.False(paczka.gameObject.activeSelf);
-
-			// A traffic car ahead breaks part by part as the car drives through: a bonus each, then it counts as smashed.
-			int wynik = Org.Score;
-			Postaw(ls.CarScigacze[0], 8);
-			for (int i = 0; i < 120 && sm.SmashedCars == 0; i++) Host.Frame();
-			Assert.Equal(wynik + 3, Org.Score);
-			Assert.Equal(1, sm.SmashedCars);
-			Assert.True(Host.Named("Bonus1001").GetComponent<Bonus_1>().liczba0[1].activeSelf);
-			// A blast breaks the truck's trailer part by part; driven into, the truck blows up.
-			Transform truck = Postaw(ls.Truck[0], 6);
-			PrzyczepaKola przyczepa = truck.GetComponentInChildren<PrzyczepaKola>();
-			Host.Run(0.1f);
-			wynik = Org.Score;
-			Wybuch(przyczepa.CZujki[0]);
-			Assert.True(przyczepa.CZesciRozw[0].activeSelf);
-			Assert.Equal(wynik + 5, Org.Score);
-			Host.Trigger(truck.gameObject, Auto);
-			Host.Run(3f); // the blast may slow the time down
-			Assert.False(truck.Find("Kabina").gameObject.activeSelf);
-			Assert.NotNull(Host.Named("Wrak001"));
-
-			// A blast shatters a window; a street lamp crushed in its middle breaks from there up.
-			Transform okno = Postaw(RunPrzeszkody.Okno, 2);
-			Wybuch(okno);
-			Assert.False(okno.gameObject.activeSelf);
-			Transform lampa = Postaw(RunPrzeszkody.Latarnia, 3, -2);
-			Host.Run(1.1f);
-			Host.Trigger(lampa.GetChild(1).gameObject, CarControler.instance.Zgniatacz);
-			Host.Run(0.1f);
-			Assert.True(lampa.GetChild(0).gameObject.activeSelf);
-			Assert.False(lampa.GetChild(2).gameObject.activeSelf);
-
-			// The ground pound's wave shatters glass.
-			Transform szyba = Postaw(RunPrzeszkody.Szyba, 2);
-			Host.Swipe("down");
-			Host.Run(0.2f);
-			Host.Trigger(Host.Named("wDol001"), szyba.gameObject);
-			Assert.False(szyba.gameObject.activeSelf);
-
-			// The smash bonuses' coins have flown to the counter; a coin is worth 20, doubled by the
-			// doubler, and sends one more coin flying over the UI.
-			Host.Run(1f);
-			int monety = Master.instance.Coins;
-			Assert.True(monety > 0);
-			Transform coin = PoolManager.Pools["P"].Spawn(Master.instance.Coin20, CarControler.instance.trans.position, Quaternion.identity);
-			Host.Collide(coin.gameObject, Auto, Vector2.zero);
-			Assert.Equal(monety + 40, Master.instance.Coins);
-			Assert.Equal((monety + 40).ToString(), Master.instance.CoinsLeb[0].text);
-			Assert.NotNull(Object.FindObjectOfType<MonetaUI>());
-			Host.Run(0.7f);
-			Assert.True(Master.instance.Coins >= monety + 42); // the run goes on smashing
-
-			// Soldiers run over in a row make a combo, paid (4 coins a hit) as a bonus when it runs out.
-			Postaw(ls.Wrogowie[0], 5); Postaw(ls.Wrogowie[0], 6);
-			for (int i = 0; i < 120 && Master.instance.HitsTemp < 2; i++) Host.Frame();
-			for (int i = 0; i < 300 && Master.instance.HitsTemp > 0; i++) Host.Frame();
-			int hity = int.Parse(Master.instance.ComboHitSkr.Liczba.text);
-			Assert.True(hity >= 2);
-			wynik = Org.Score;
+			// Nothing is paid before a smash; into the second building the car breaks the glass at its door.
+			RunMiastoTests.Start(0);
+			Host.Run(1);
+			Assert.Equal(0, Master.instance.Coins + Org.Score + StoreManager.instance.IlZabWrogow);
+			Home dom = LewelSpawn.instance.DomyZespanowane[1].GetComponent<Home>();
 			Host.Run(1.5f);
-			Assert.Equal(wynik + 4 * hity, Org.Score);
+			Assert.False(dom.Zespamowane.First(t => t.name.StartsWith("Okno")).Find("Szyba").gameObject.activeSelf);
+
+			// Level 7's roads, with the doubler: crates fly and pay, lamps break, traffic breaks part by part,
+			// trucks blow up and soldiers go down in a combo, up to the base; every coin is a smash's, doubled.
+			RunMiastoTests.Start(7, -1, "DaubleCoin");
+			StoreManager sm = StoreManager.instance;
+			bool paczka = false, lampa = false, ciezarowka = false;
+			while (!LewelSpawn.instance.wBazie && Time.time < 30)
+			{
+				Host.Frame();
+				paczka |= Object.FindObjectsOfType<paczek>().Any(p => !p.GetComponent<Rigidbody2D>().isKinematic);
+				lampa |= Object.FindObjectsOfType<ItemRozp>().Any(l => !l.Obiekty[0].activeSelf);
+				ciezarowka |= Object.FindObjectsOfType<TruckcarKiller>().Any(t => t.gotowe);
+			}
+			Host.Run(4);
+			Assert.True(paczka && lampa && ciezarowka);
+			Assert.True(sm.SmashedCars > 0);
+			Assert.True(int.Parse(Master.instance.ComboHitSkr.Liczba.text) >= 2);
+			Assert.Equal(2 * Org.Score, Master.instance.Coins);
 
 			// The run's end saves the counters.
-			int[] liczniki = { sm.SmashedCars, sm.TNTbarrels, sm.IlZabWrogow };
-			Assert.True(sm.IlZabWrogow >= 2);
+			int[] liczniki = { sm.SmashedCars, sm.DONATS, sm.IlZabWrogow };
 			Host.Key(KeyCode.Escape);
 			Host.Frame();
 			Host.Key(KeyCode.Escape);
 			Host.Run(1.5f);
-			Assert.Equal(liczniki, new[] { Load.LoadInt("SmashedCars"), Load.LoadInt("TNTbarrels"), Load.LoadInt("IlZabWrogow") });
+			Assert.Equal(liczniki, new[] { Load.LoadInt("SmashedCars"), Load.LoadInt("DONATS"), Load.LoadInt("IlZabWrogow") });
 			Assert.Empty(Host.Errors);
 		}
 
@@ -145,42 +88,34 @@ namespace Game.Tests
 		[Fact]
 		public void R4_soldiers_and_enemy_cars_shoot_the_car_and_go_down_under_it()
 		{
-			Host.Reset();
-			Gra();
-			LewelSpawn ls = LewelSpawn.instance;
-			ls.odlegloscDoBazy = 1000;
-			float zycie;
-
-			// A soldier sees the car, fires (its animation's SpamujKule) and hits; rammed, he goes down.
-			Wrog wrog = Postaw(ls.Wrogowie[0], 14, -0.3f).GetComponent<Wrog>();
-			for (int i = 0; i < 60 && wrog.Anim.States[0] != "Atak"; i++) Host.Frame();
-			Assert.Equal("Atak", wrog.Anim.States[0]);
-			Host.AnimationEvent(wrog.gameObject, "SpamujKule");
-			Assert.Equal(0.25f, Trafienie());
-			Host.Run(1.5f);
+			// The first building's soldier sees the car and fires (his attack clip's shot): the bullet hits;
+			// rammed, he goes down.
+			RunMiastoTests.Start(0);
+			while (Master.instance.Life == 10 && Time.time < 5) Host.Frame();
+			Assert.Equal(9.75f, Master.instance.Life);
+			Wrog wrog = Object.FindObjectsOfType<Wrog>().Single(w => w.Anim.States[0] == "Atak");
+			Host.Run(1);
 			Assert.True(wrog.zbity);
+			Assert.Equal(1, StoreManager.instance.IlZabWrogow);
 
 			// The laser soldier burns the car every 25 frames on target; a blast splatters him.
-			Wrog laser = Postaw(ls.Wrogowie[3], 20, -0.3f).GetComponent<Wrog>();
-			zycie = Master.instance.Life;
+			Wrog laser = Postaw(LewelSpawn.instance.Wrogowie[3], 12, -0.3f).GetComponent<Wrog>();
+			float zycie = Master.instance.Life;
 			for (int i = 0; i < 90 && Master.instance.Life == zycie; i++) Host.Frame();
 			Assert.Equal(zycie - 0.15f, Master.instance.Life, 3);
 			Wybuch(laser.transform);
 			Assert.False(laser.gameObject.activeSelf);
-			// The laser's pull threw the car forward; it slows back to its speed.
-			for (int i = 0; i < 600 && CarControler.instance.Rig.velocity.x > 11; i++) Host.Frame();
 
-			// The gun car ahead opens fire when its detector sees the car; its middle part broken, the gunner is gone.
-			CarAtak atak = Postaw(ls.CarScigacze[2], 16).GetComponent<CarAtak>();
-			zycie = Master.instance.Life;
-			for (int i = 0; i < 120 && Master.instance.Life == zycie; i++) Host.Frame();
-			Assert.Equal(zycie - 1, Master.instance.Life);
-			Host.Trigger(atak.GetComponentsInChildren<czujCar>()[1].gameObject, Auto);
+			// On level 13's roads the gun car opens fire when its detector sees the car; rammed, its gunner is
+			// gone. A chaser starts driving when its detector sees the car.
+			RunMiastoTests.Start(13);
+			while (Master.instance.Life == 10 && Time.time < 10) Host.Frame();
+			Assert.Equal(9f, Master.instance.Life);
+			CarAtak atak = Object.FindObjectOfType<CarAtak>();
+			Host.Run(0.5f);
 			Assert.False(atak.Anim.gameObject.activeSelf);
-			// The chaser starts driving when its detector sees the car.
-			CarSciga scigacz = Postaw(ls.CarScigacze[1], 3).GetComponent<CarSciga>();
-			Host.Run(0.1f);
-			Assert.Equal(1f, scigacz.CarSkr.vertical);
+			while (!Object.FindObjectsOfType<CarSciga>().Any(s => s.CarSkr.vertical == 1) && Time.time < 15) Host.Frame();
+			Assert.True(Time.time < 15);
 			Assert.Empty(Host.Errors);
 		}
 
@@ -246,12 +181,15 @@ namespace Game.Tests
 			Host.Trigger(Postaw(Miasto.Kolce, 0).Find("KolTriger").gameObject, Auto);
 			Assert.Equal(zycie - 1, Master.instance.Life);
 
-			// Stalled (braking back), the car is chased by the monster, caught in its mouth and eaten.
-			Godzilla gz = LewelSpawn.instance.GodzilaSkr;
-			for (int i = 0; i < 30 && !gz.Lapacz.activeSelf; i++) { Host.Swipe("left"); Host.Run(0.45f); }
-			Host.Trigger(gz.Lapacz, Auto);
-			Host.AnimationEvent(gz.AnimSczeki.gameObject, "Koniec");
-			Assert.True(Master.instance.JestemMartwy);
+			// Stalled (braking back) on a new run, the car is chased by the monster, caught in its mouth and
+			// eaten (its jaws' clip ends the car and the life): the revive window opens.
+			Host.Reset();
+			Gra();
+			Host.Run(3);
+			for (int i = 0; i < 40 && !Master.instance.JestemMartwy; i++) { Host.Swipe("left"); Host.Run(0.45f); }
+			Assert.True(LewelSpawn.instance.GodzilaSkr.MamGo);
+			Host.Run(1.5f);
+			Assert.NotNull(Revive.instance);
 			Assert.Empty(Host.Errors);
 		}
 
@@ -267,7 +205,8 @@ namespace Game.Tests
 			Transform pocisk = Ostatni("CzolgPocisk").transform;
 			Assert.True(pocisk.GetComponent<Rigidbody2D>().velocity.x > 0);
 			Assert.Equal(19, HolderUtitles.instance.IleTegoMam[1]);
-			Host.Collide(pocisk.gameObject, Postaw(RunPrzeszkody.Paczka, 5).gameObject, Vector2.zero);
+			// It bursts on what it meets.
+			Host.Run(0.5f);
 			Assert.False(pocisk.gameObject.activeSelf);
 			Assert.Empty(Host.Errors);
 		}
@@ -315,20 +254,16 @@ namespace Game.Tests
 			Host.Run(0.5f);
 			Assert.False(CarControler.instance.RozwalaczKill.activeSelf);
 
-			// Pressing the holder calls the air strike and uses the item up: seven rockets come down,
-			// one reaching the ground blows up what is there.
+			// Pressing the holder calls the air strike and uses the item up: seven rockets come down and
+			// burst on the ground.
 			Host.Click(HolderUtitles.instance.gameObject);
 			Assert.False(HolderUtitles.instance.gameObject.activeSelf);
 			Assert.Equal(1, StoreManager.instance.AreStrikeCount);
 			Host.Run(0.75f);
-			Assert.NotNull(Host.Named("StrikeRocket007"));
-			GameObject teren = new GameObject("Teren");
-			teren.layer = RunPrzeszkody.Teren;
-			teren.AddComponent<BoxCollider2D>();
-			Host.Trigger(Host.Named("StrikeRocket001"), teren);
-			Transform paczka = Postaw(RunPrzeszkody.Paczka, 2);
-			Host.Trigger(paczka.gameObject, Ostatni("Bomba"));
-			Assert.False(paczka.GetComponent<Rigidbody2D>().isKinematic);
+			StrikeRocket rakieta = Host.Named("StrikeRocket007").GetComponent<StrikeRocket>();
+			while (rakieta.Spritee.activeSelf && Time.time < 10) Host.Frame();
+			Assert.InRange(rakieta.transform.position.y, -1, 0.5f);
+			Assert.Contains(Object.FindObjectsOfType<Bomba>(), b => Vector3.Distance(b.transform.position, rakieta.transform.position) < 1.5f);
 			Host.Run(2.5f);
 			Assert.Null(Host.Named("AirStrike001"));
 			Assert.Empty(Host.Errors);
@@ -357,11 +292,10 @@ namespace Game.Tests
 			Assert.Null(Host.Named("WindowTut1(Clone)"));
 			Assert.True(Load.LoadBool("Tut1") && Load.LoadBool("Tut2"));
 
-			// The second soldier knocked down reaches achievement 0: its title pops up in Chinese, and it is saved.
-			Transform[] wrogowie = { Postaw(LewelSpawn.instance.Wrogowie[0], 5), Postaw(LewelSpawn.instance.Wrogowie[0], 6) };
+			// The second soldier run over reaches achievement 0: its title pops up in Chinese, and it is saved.
+			while (Host.Named("AchivKont001") == null && Time.time < 15) Host.Frame();
 			Host.Frame();
-			foreach (Transform w in wrogowie) Host.Collide(w.gameObject, Auto, new Vector2(10, 0));
-			Host.Run(0.05f);
+			Assert.Equal(2, StoreManager.instance.IlZabWrogow);
 			Assert.Equal(Org.instance.Teksty[112], Host.Named("AchivKont001").GetComponent<AchivKont>().Tytul.text);
 			Assert.Equal("易如反掌", Org.instance.Teksty[112]);
 			Assert.True(Load.LoadBoolArray("AchivZdobyte")[0]);

@@ -62,10 +62,10 @@ namespace Game.Tests
 		[Fact]
 		public void R5_hits_death_and_revive_with_and_without_coins()
 		{
+			// The first soldier's shot costs a quarter point, on the life bar too.
 			Gra(600);
-			Uderz();
-			Assert.Equal(9f, Master.instance.Life);
-			Assert.Equal(0.9f, Lives.instance.GetComponent<UISprite>().fillAmount, 3);
+			Assert.Equal(9.75f, Master.instance.Life);
+			Assert.Equal(0.975f, Lives.instance.GetComponent<UISprite>().fillAmount, 3);
 			Master.instance.Life = 1;
 			Host.Run(1.1f);
 			Uderz();
@@ -122,7 +122,8 @@ namespace Game.Tests
 			Scenes.Register();
 			Host.LoadScene(1);
 			Host.Run(1.5f);
-			Master.instance.Life = 1;
+			// The vest halves each hit: the spikes take the last half point.
+			Master.instance.TLife = 0.5f;
 			Uderz();
 			Host.Run(1.2f);
 			Assert.True(Revive.instance == null);
