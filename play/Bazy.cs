@@ -461,7 +461,8 @@ namespace Play
 			return g.AddComponent<T>();
 		}
 
-		static void Klip(GameObject g, string parametr, float czas, bool raz, params string[] zdarzenia)
+		/// <summary>A clip on the animator of g: its events go to g once its bool has been on for czas seconds.</summary>
+		public static void Klip(GameObject g, string parametr, float czas, bool raz, params string[] zdarzenia)
 		{
 			Klip k = g.AddComponent<Klip>();
 			k.Anim = g.GetComponent<Animator>();

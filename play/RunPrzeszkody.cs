@@ -168,12 +168,6 @@ namespace Play
 			for (int i = 0; i < okna; i++) Trigger(Obj("Okno" + i, g.transform, 6 + 8 * i, 1.8f), 0.6f).AddComponent<okna>();
 		}
 
-		/// <summary>A clip's event: sent to the animator's object once its bool has been on for czas seconds (the attack's bool is on for a frame).</summary>
-		static void Zdarzenie(Animator a, string parametr, float czas, string zdarzenie)
-		{
-			Klip.Stanu(a.gameObject, a, null, czas, true, zdarzenie).Parametr = parametr;
-		}
-
 		static GameObject Trigger(GameObject g, float r)
 		{
 			g.AddComponent<CircleCollider2D>().isTrigger = true;
@@ -263,14 +257,10 @@ namespace Play
 			return c;
 		}
 
-		/// <summary>
-		/// Wreckage blown apart from the last blast (skrWrog), its pieces breaking bricks (Rozw). The truck and
-		/// the saucer spawn it in pool "P", which takes it back before skrWrog's own return to "L".
-		/// </summary>
+		/// <summary>Wreckage blown apart from the last blast (skrWrog), its pieces breaking bricks (Rozw).</summary>
 		static void Wrak(GameObject g)
 		{
 			g.AddComponent<Rigidbody2D>();
-			g.AddComponent<DespawnujPoCzasie>().Czas = 9;
 			skrWrog s = g.AddComponent<skrWrog>();
 			s.elementy = new Rigidbody2D[3];
 			for (int i = 0; i < 3; i++)
@@ -464,7 +454,7 @@ namespace Play
 			}
 			Trigger(w.impaktHiter, 1).AddComponent<impaktEnemy>();
 			Trigger(Obj("Czujnik", w.transform, 0, 1), 0.4f).AddComponent<WrogCzujnik>().WrogSkr = w;
-			Zdarzenie(w.Anim, "Atakuj", 0, "SpamujKule");
+			Bazy.Klip(w.Anim.gameObject, "Atakuj", 0, true, "SpamujKule");
 			if (i != 3) return;
 			w.SpecialWeapon = true;
 			w.Laser = true;
@@ -488,8 +478,8 @@ namespace Play
 			skeSczeki s = gz.AnimSczeki.gameObject.AddComponent<skeSczeki>();
 			s.GodzilaSkr = gz;
 			s.Target = gz.Wgebie;
-			Zdarzenie(gz.AnimSczeki, "Zjadaj", 2, "KoniecZjadania");
-			Zdarzenie(gz.AnimSczeki, "Zjadaj", 2.5f, "Koniec");
+			Bazy.Klip(gz.AnimSczeki.gameObject, "Zjadaj", 2, true, "KoniecZjadania");
+			Bazy.Klip(gz.AnimSczeki.gameObject, "Zjadaj", 2.5f, true, "Koniec");
 			gz.SczekiKol[0].gameObject.AddComponent<GlowaRozpier>();
 			SkrGodzilAnim a = gz.gameObject.AddComponent<SkrGodzilAnim>();
 			a.GodzilaSkr = gz;

@@ -48,8 +48,8 @@ public class skrWrog : MonoBehaviour {
     }
     IEnumerator poczkaj()
     {
-        // Returns to pool "L" ten seconds after spawn.
+        // Returns to pool "P", which the truck and the saucer spawn it from, ten seconds after spawn.
         yield return new WaitForSeconds(10f);
-        PoolManager.Pools["L"].Despawn(transform);
+        PoolManager.Pools["P"].Despawn(transform);
     }
 }
