@@ -319,7 +319,7 @@ public float Odleglosc;
 			} else {
 				break;
 			}
-			if(FinishPunkt.localPosition.y<-1.1f){
+			if(FinishPunkt.localPosition.y<-1f){
 				// After more than three down swipes the car breaks free, because TimzeBreak jumps
 				// past 1.
 				FinishPunkt.localPosition=new Vector3(FinishPunkt.localPosition.x,FinishPunkt.localPosition.y+(20/ilosc)*Time.deltaTime,FinishPunkt.localPosition.z);
