@@ -401,7 +401,7 @@ namespace Play
 			b.SpamWiezniow = Punkty(t, "SpamWiezniow", 24, 0.6f);
 			b.MaskaWidzi = Wrogowie;
 
-			Wyzwalacz<StartBAza>(t, "StartBAza", 8, 2, 1, 4).BazaSkr = b;
+			Wyzwalacz<StartBAza>(t, "StartBAza", 8, 20, 1, 40).BazaSkr = b;
 			StartDrzwi sd = Wyzwalacz<StartDrzwi>(t, "StartDrzwi", 44, 8.9f, 1, 1.6f);
 			sd.drzwiL = Obj("DrzwiL", sd.transform, -0.5f, 0).transform;
 			sd.drzwiR = Obj("DrzwiP", sd.transform, 0.5f, 0).transform;
@@ -461,7 +461,7 @@ namespace Play
 			return g.AddComponent<T>();
 		}
 
-		/// <summary>A clip on the animator of g: its events go to g once its bool has been on for czas seconds.</summary>
+		/// <summary>A clip on the animator of g: its events go to g once its bool has been on ("!bool": off, or a float above 0) for czas seconds.</summary>
 		public static void Klip(GameObject g, string parametr, float czas, bool raz, params string[] zdarzenia)
 		{
 			Klip k = g.AddComponent<Klip>();
@@ -475,7 +475,7 @@ namespace Play
 
 	/// <summary>
 	/// The start's animation clips (the engine stand-in fires no events): once the animator's bool
-	/// has been on (or the state Stan has been playing on layer Warstwa) for Czas seconds, its
+	/// has been on (or off, or its float above 0, or the state Stan has been playing on layer Warstwa) for Czas seconds, its
 	/// clip's events go to this object, once, or every Czas seconds while it stays on.
 	/// </summary>
 	public class Klip : MonoBehaviour
@@ -519,8 +519,9 @@ namespace Play
 		{
 			string s;
 			if (Animacja != null) return Animacja.isPlaying;
-			if (string.IsNullOrEmpty(Stan)) return Anim.GetBool(Parametr);
-			return Anim.States.TryGetValue(Warstwa, out s) && s == Stan;
+			if (!string.IsNullOrEmpty(Stan)) return Anim.States.TryGetValue(Warstwa, out s) && s == Stan;
+			if (Parametr.StartsWith("!")) return !Anim.GetBool(Parametr.Substring(1));
+			return Anim.GetBool(Parametr) || Anim.GetFloat(Parametr) > 0;
 		}
 
 		void Update()

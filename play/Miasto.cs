@@ -10,7 +10,7 @@ namespace Play
 	public static class Miasto
 	{
 		public const float Dlugosc = 20;
-		/// <summary>Spikes: a trigger that costs the player a point of life a second.</summary>
+		/// <summary>The spikes of an off-road stretch: a trigger that costs the player a point of life a second.</summary>
 		public static Transform Kolce;
 
 		public static void Build(LewelSpawn ls)
@@ -32,9 +32,24 @@ namespace Play
 			ls.Meble = new[] { Mebel("Mebel0"), Mebel("Mebel1"), Mebel("Mebel2") };
 			ls.MebleMiasto = new[] { Mebel("Lawka"), RunPrzeszkody.Latarnia, RunPrzeszkody.Paczka, RunPrzeszkody.PaczkaNagroda, RunPrzeszkody.Beczka };
 			ls.Ufos = new[] { "Ufo0", "Ufo1" };
-			// Road pieces: soldiers, street furniture, and traffic (droga draws it from CarScigacze) or a truck.
-			Resource("Droga/Jezdnia0", g => Droga(g, new[] { 12f }, new[] { 8f, 14f }).ScigaczSpawner = new[] { Obj("ScigaczSpawner", g.transform, 17, 0).transform });
-			Resource("Droga/Jezdnia1", g => Droga(g, new float[0], new[] { 16f, 19f }).SpamerTruck = new[] { Obj("SpamerTruck", g.transform, 11, 0).transform });
+			// Road pieces: soldiers, street furniture, traffic (droga draws it from CarScigacze) and a mower, a
+			// saucer above (soldiers below level 6) and the spider mech (above 50); or a truck, a combine and the
+			// dragon (above 120).
+			Resource("Droga/Jezdnia0", g =>
+			{
+				droga d = Droga(g, new[] { 12f }, new[] { 8f, 14f });
+				d.ScigaczSpawner = Punkt(g, "ScigaczSpawner", 17, 0);
+				d.KosiarkaSpamer = Punkt(g, "KosiarkaSpamer", 2, 0);
+				d.SpamerUfo = Punkt(g, "SpamerUfo", 6, 3.5f);
+				d.RoboSpawner = Punkt(g, "RoboSpawner", 10, 0.5f);
+			});
+			Resource("Droga/Jezdnia1", g =>
+			{
+				droga d = Droga(g, new float[0], new[] { 16f, 19f });
+				d.SpamerTruck = Punkt(g, "SpamerTruck", 11, 0);
+				d.KombainSpamer = Punkt(g, "KombainSpamer", 5, 0);
+				d.SmokSp = Punkt(g, "SmokSp", 17, 0.5f);
+			});
 
 			ls.DomyPref = new List<Transform>();
 			for (int i = 0; i < 3; i++)
@@ -42,15 +57,9 @@ namespace Play
 			ls.DomyPref.Add(Przerwa("Dom3", ls));
 			ls.DrogaPref = new List<Transform> { DrogaSeg("Droga0"), DrogaSeg("Droga1"), DrogaSeg("Droga2") };
 			ls.DrogaBezd = new List<Transform>();
-			for (int i = 0; i < 6; i++) ls.DrogaBezd.Add(DrogaSeg("Bezdroza" + i));
+			// Off-road stretches: one has spikes across the road, another a rocket trap.
+			for (int i = 0; i < 6; i++) ls.DrogaBezd.Add(DrogaSeg("Bezdroza" + i, i == 1 ? Kolczatka : i == 2 ? RunPrzeszkody.Rakieta : null));
 			ls.CosPref = new List<Transform> { DrogaSeg("Cos0") };
-			Kolce = Prefab("Kolce", g =>
-			{
-				Kolce k = g.AddComponent<Kolce>();
-				k.TrigerKol = Obj("KolTriger", g.transform);
-				k.TrigerKol.AddComponent<BoxCollider2D>().isTrigger = true;
-				k.TrigerKol.AddComponent<KolTriger>().KolceSkr = k;
-			});
 			Tlo(ls);
 		}
 
@@ -130,11 +139,15 @@ namespace Play
 			m.Cars = new[] { ls.CarScigacze[0] };
 			if (dlugosc >= 20) m.SpamerCar = new[] { Obj("SpamerCar", m.transform, dlugosc / 2f + 5, 0).transform };
 			if (dlugosc >= 30) m.SpamerTruck = new[] { Obj("SpamerTruck", m.transform, dlugosc / 2f - 6, 0).transform };
+			// A saucer over the middle from 30 on (below level 60 from Ufos), a chaser near the end of the longest.
+			m.Ufos = new[] { Resources.Load<Transform>("Ufo0") };
+			if (dlugosc >= 30) m.SpamerUfo = Punkt(m.gameObject, "SpamerUfo", dlugosc / 2f, 3.5f);
+			if (dlugosc >= 50) m.SpamerScigacz = Punkt(m.gameObject, "SpamerScigacz", dlugosc - 8, 0);
 			return m.transform;
 		}
 
-		/// <summary>A road segment: Home lays one of the droga pieces; it brings its background piece.</summary>
-		static Transform DrogaSeg(string name)
+		/// <summary>A road segment: Home lays one of the droga pieces; it brings its background piece and its own parts.</summary>
+		static Transform DrogaSeg(string name, System.Action<Transform> czesc = null)
 		{
 			return Prefab(name, g =>
 			{
@@ -143,7 +156,23 @@ namespace Play
 				h.JestemDrogą = true;
 				h.PietroStr = new[] { "Droga/Jezdnia0", "Droga/Jezdnia1" };
 				h.TloBgStr = new[] { "Tlo/Miasto0", "Tlo/Miasto1" };
+				if (czesc != null) czesc(g.transform);
 			});
+		}
+
+		/// <summary>Spikes across the road (Kolce puts its trigger back on each spawn).</summary>
+		static void Kolczatka(Transform odcinek)
+		{
+			Kolce = Obj("Kolce", odcinek, 15, 0).transform;
+			Kolce k = Kolce.gameObject.AddComponent<Kolce>();
+			k.TrigerKol = Obj("KolTriger", Kolce);
+			k.TrigerKol.AddComponent<BoxCollider2D>().isTrigger = true;
+			k.TrigerKol.AddComponent<KolTriger>().KolceSkr = k;
+		}
+
+		static Transform[] Punkt(GameObject g, string name, float x, float y)
+		{
+			return new[] { Obj(name, g.transform, x, y).transform };
 		}
 
 		/// <summary>A droga piece: its soldier and street furniture spawn points.</summary>
@@ -157,12 +186,13 @@ namespace Play
 			return d;
 		}
 
-		/// <summary>A floor (or roof): a solid slab on the ground layer with its enemy points.</summary>
+		/// <summary>A floor (or roof): a solid slab on the ground layer with its enemy points and a saucer's point above.</summary>
 		static void Pietro(GameObject g, int punkty)
 		{
 			pietro p = g.AddComponent<pietro>();
 			p.WrogSpam = new Transform[punkty];
 			for (int i = 0; i < punkty; i++) p.WrogSpam[i] = Obj("WrogSpam" + i, g.transform, 6 + 8 * i, 0.5f).transform;
+			p.UfoSpam = Punkt(g, "UfoSpam", 10, 2.5f);
 			Grunt(g, Dlugosc, 0.3f);
 		}
 

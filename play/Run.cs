@@ -163,7 +163,9 @@ namespace Play
 			ls.DlugosciPrzerwMDomami = new[] { 10, 20, 30, 50 };
 			LewelSpawn.Kategoria[] k = { LewelSpawn.Kategoria.Miasto, LewelSpawn.Kategoria.Droga, LewelSpawn.Kategoria.Bezdroza, LewelSpawn.Kategoria.Cos };
 			LewelSpawn.Kategoria[] d = { LewelSpawn.Kategoria.Droga, LewelSpawn.Kategoria.Miasto, LewelSpawn.Kategoria.Cos, LewelSpawn.Kategoria.Bezdroza };
-			ls.Kominaca0 = k; ls.Kominaca1 = d; ls.Kominaca2 = k; ls.Kominaca3 = d; ls.Kominaca4 = k; ls.Kominaca5 = d;
+			// From level 40 the third set's levels (44, 50, 56, ...) open with the off-road stretch.
+			LewelSpawn.Kategoria[] b = { LewelSpawn.Kategoria.Bezdroza, LewelSpawn.Kategoria.Miasto, LewelSpawn.Kategoria.Droga, LewelSpawn.Kategoria.Cos };
+			ls.Kominaca0 = k; ls.Kominaca1 = d; ls.Kominaca2 = b; ls.Kominaca3 = d; ls.Kominaca4 = k; ls.Kominaca5 = d;
 			ls.CarPlayerStr = new string[9];
 			for (int i = 0; i < 9; i++) ls.CarPlayerStr[i] = "Pojazdy/Auto" + i;
 			Auta();
@@ -261,7 +263,10 @@ namespace Play
 				cc.RozwalaczDolCrash = Off(Obj("RozwalaczDolCrash", body.transform));
 				cc.Zgniatacz = Off(Obj("2", body.transform));
 				cc.HiterItemsow = Obj("HiterItemsow", body.transform);
-				cc.HiterItemsow.AddComponent<CircleCollider2D>().isTrigger = true;
+				// The item hitter reaches past the crusher (1), so that it meets a prop before the prop breaks.
+				CircleCollider2D hiter = cc.HiterItemsow.AddComponent<CircleCollider2D>();
+				hiter.isTrigger = true;
+				hiter.radius = 1.2f;
 				cc.HiterItemsow.AddComponent<HitCarTriger>();
 				cc.OponaAudio = Obj<AudioSource>("OponaAudio", body.transform);
 				cc.OponaAudio.mute = true;
@@ -313,7 +318,7 @@ namespace Play
 			GameObject g = Obj("Godzilla", null, -30, 2);
 			Godzilla gz = g.AddComponent<Godzilla>();
 			gz.trans = g.transform;
-			gz.speed = 8;
+			gz.speed = gz.speedTemp = 8;
 			gz.Anim = g.AddComponent<Animator>();
 			// The head follows target (its IK goal), which the monster lunges at the player and lifts to eat.
 			gz.target = Obj("target", g.transform, 2, 3).transform;

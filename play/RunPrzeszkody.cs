@@ -10,8 +10,8 @@ namespace Play
 	{
 		/// <summary>Layers the scripts read: blasts 9, bricks 17, coins 18, hitters 20, props 21, soldiers 22, glass 23, terrain 28.</summary>
 		public const int Wybuch = 9, Hiter = 20, Rzeczy = 21, Szklo = 23, Teren = 28;
-		/// <summary>Pieces the segments place: crates, a barrel, a street lamp in parts, a rocket trap, a truck.</summary>
-		public static Transform Paczka, PaczkaNagroda, Beczka, Latarnia, Rakieta, Ciezarowka;
+		/// <summary>Pieces the segments place: crates, a barrel, a street lamp in parts, a truck.</summary>
+		public static Transform Paczka, PaczkaNagroda, Beczka, Latarnia, Ciezarowka;
 		/// <summary>The window fronts Home puts on each floor (CzyOkna): glass where the car drives in, windows above.</summary>
 		public static Transform[] Okna;
 		/// <summary>The enemies' bullet (KulaEn): its look, speed and damage follow LewelSpawn.RodzajAmmo.</summary>
@@ -99,8 +99,9 @@ namespace Play
 				g.AddComponent<SpriteRenderer>();
 				b.jesliWidSkr = g.AddComponent<JesliWidoczny>();
 			});
+			// Debris: its drag stands for the ground's friction, which the stand-in has not, so it stops where it falls.
 			m.Skrawki = new Transform[4];
-			for (int i = 0; i < 4; i++) m.Skrawki[i] = Prefab("Skrawek" + i, g => { g.AddComponent<Rigidbody2D>(); g.AddComponent<BoxCollider2D>(); g.AddComponent<Skrawki>(); });
+			for (int i = 0; i < 4; i++) m.Skrawki[i] = Prefab("Skrawek" + i, g => { g.AddComponent<Rigidbody2D>().drag = 2; g.AddComponent<BoxCollider2D>(); g.AddComponent<Skrawki>(); });
 			m.OdlMetalu = Prefab("OdlamekMetalu", g =>
 			{
 				odlamkiMetalu o = g.AddComponent<odlamkiMetalu>();
@@ -323,18 +324,21 @@ namespace Play
 				}
 			});
 			ls.Truck = new[] { Ciezarowka };
-			Rakieta = Prefab("Rakieta", g =>
-			{
-				g.AddComponent<BoxCollider2D>().isTrigger = true;
-				GameObject rak = Off(Obj("Rak", g.transform, 0, -2));
-				rak.AddComponent<rocket>().trans = rak.transform;
-				rak.AddComponent<BoxCollider2D>().isTrigger = true;
-				g.AddComponent<czujRakieta>().Rak = rak;
-			});
 			Resource("Ufo0", g => Ufo(g, true, wrak));
 			Resource("Ufo1", g => Ufo(g, false, wrak));
 			Resource("Pojazdy/Pajak", g => Pajak(g, m.Skrawki[0]));
 			Resource("Pojazdy/SmokKont", Smok);
+		}
+
+		/// <summary>A rocket trap on an off-road stretch: the car passing its sensor sets off the rocket under the road.</summary>
+		public static void Rakieta(Transform odcinek)
+		{
+			GameObject g = Obj("Rakieta", odcinek, 3, 0.5f);
+			g.AddComponent<BoxCollider2D>().isTrigger = true;
+			GameObject rak = Off(Obj("Rak", g.transform, 0, -2.5f));
+			rak.AddComponent<rocket>().trans = rak.transform;
+			rak.AddComponent<BoxCollider2D>().isTrigger = true;
+			g.AddComponent<czujRakieta>().Rak = rak;
 		}
 
 		/// <summary>A saucer (or, not JestemUfo, a helicopter) with its beam and the detector under it.</summary>
@@ -365,7 +369,10 @@ namespace Play
 			p.Anim = g.AddComponent<Animator>();
 			p.SpeedSetup = -2;
 			p.Glowa = Obj("Glowa", g.transform, 0, 2).transform;
-			p.Cel = Obj("Lufa", p.Glowa, -1, 0).transform;
+			// The head aims its up at the player (Celowanie turns it 270 past the bearing): the barrel sticks
+			// out up, turned so that the bullet's -x runs along it.
+			p.Cel = Obj("Lufa", p.Glowa, 0, 1).transform;
+			p.Cel.localEulerAngles = new Vector3(0, 0, -90);
 			p.Pocisk = Kula;
 			p.RodzajAmmo = 1;
 			p.FireSprite = Obj("FireSprite", p.Cel);
@@ -390,7 +397,7 @@ namespace Play
 			}
 		}
 
-		/// <summary>The dragon: shoots on its animation's Strzalll; its sensors (czuSmok) break body, head and tail.</summary>
+		/// <summary>The dragon: shoots on its clip's Strzalll while alive; its sensors (czuSmok) break body, head and tail.</summary>
 		static void Smok(GameObject g)
 		{
 			smok s = g.AddComponent<smok>();
@@ -408,6 +415,7 @@ namespace Play
 			s.GlowaRozw = Prefab("GlowaSmoka", w => { w.AddComponent<Rigidbody2D>(); w.AddComponent<DespawnujPoCzasie>().Czas = 3; });
 			s.Anim = Obj<Animator>("Anim", g.transform);
 			s.Anim.gameObject.AddComponent<smAnim>().SmokSkr = s;
+			Bazy.Klip(s.Anim.gameObject, "!zabity", 1.5f, false, "Strzalll");
 			s.Cel = Obj("Paszcza", s.Glowa.transform, -0.5f, 0).transform;
 			s.Pocisk = Kula;
 			s.RodzajAmmo = 2;
@@ -469,7 +477,7 @@ namespace Play
 
 		/// <summary>
 		/// The chase monster's parts: its mouth (Lapacz), jaws (skeSczeki, GlowaRozpier, whose eating clip ends
-		/// what is caught and then the player's life), steps, smasher.
+		/// what is caught and then the player's life), steps (its walk's StopaBom), smasher.
 		/// </summary>
 		static void Godzilla(Godzilla gz)
 		{
@@ -484,6 +492,7 @@ namespace Play
 			SkrGodzilAnim a = gz.gameObject.AddComponent<SkrGodzilAnim>();
 			a.GodzilaSkr = gz;
 			a.MechSound = Clip("StopaMech");
+			Bazy.Klip(gz.gameObject, "speed", 0.5f, false, "StopaBom");
 			Trigger(gz.Rozwalacz, 3).AddComponent<RozwalaczSufity>();
 		}
 	}

@@ -36,6 +36,7 @@ namespace Game.Tests
 				Host.Click(Host.Named("btnZamknijTut1"));
 			}
 			Assert.False(Host.Named("StartBAza"));
+			Random.seed = 1; // the base's fight draws alike whatever the road before it met
 		}
 
 		static void Czekaj(System.Func<bool> warunek, float sekundy)

@@ -157,25 +157,7 @@ namespace Game.Tests
 			Host.Key(KeyCode.W);
 			Host.Run(1.5f);
 			Assert.True(kam.orthographicSize < 10);
-
-			// The monster's footstep shakes the camera; the shake settles back where the camera rests.
-			Godzilla gz = LewelSpawn.instance.GodzilaSkr;
-			gz.trans.position = car.trans.position - new Vector3(10, 0, 0);
-			gz.gameObject.SetActive(true);
-			Host.Frame();
-			Vector3 spoczynek = new Vector3(CameraT.instance.PozXKamery, CameraT.instance.PozYKamery, -106.849f);
-			Host.AnimationEvent(gz.gameObject, "StopaBoom");
-			Host.Run(0.1f);
-			Assert.NotEqual(spoczynek, CameraT.instance.kont.localPosition);
-			Host.Run(1);
-			Assert.Equal(spoczynek, CameraT.instance.kont.localPosition);
-
-			GameObject rzecz = new GameObject("Rzecz") { layer = 21 };
-			rzecz.AddComponent<BoxCollider2D>();
-			Host.Trigger(car.HiterItemsow, rzecz);
-			Assert.False(car.HiterItemsow.activeSelf);
-			Host.Run(0.6f);
-			Assert.True(car.HiterItemsow.activeSelf);
+			// (The camera shakes under the monster's steps: R4's chase.)
 
 			Host.Key(KeyCode.E);
 			Host.Frame();

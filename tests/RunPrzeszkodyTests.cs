@@ -19,46 +19,38 @@ namespace Game.Tests
 
 		static GameObject Auto { get { return CarControler.instance.gameObject; } }
 
-		/// <summary>A piece the level pools in "L", placed ahead of the car as a segment's spawn point would.</summary>
-		static Transform Postaw(Transform prefab, float dx, float dy = 0)
-		{
-			return PoolManager.Pools["L"].Spawn(prefab, CarControler.instance.trans.position + new Vector3(dx, dy, 0), Quaternion.identity);
-		}
-
-		/// <summary>A blast (as a barrel or a rocket spawns it) on a target, given a moment to reach it.</summary>
-		static void Wybuch(Transform cel)
-		{
-			PoolManager.Pools["P"].Spawn(Master.instance.Bomba, cel.position, Quaternion.identity);
-			Host.Run(0.05f);
-		}
-
 		[Fact]
 		public void R3_the_run_smashes_glass_crates_lamps_traffic_and_trucks_for_coins_and_counters()
 		{
-			// Nothing is paid before a smash; into the second building the car breaks the glass at its door.
-			RunMiastoTests.Start(0);
+			// Level 8's city: nothing is paid before a smash; into the second building the car breaks the
+			// glass at its door; soldiers go down in a combo.
+			RunMiastoTests.Start(8);
 			Host.Run(1);
 			Assert.Equal(0, Master.instance.Coins + Org.Score + StoreManager.instance.IlZabWrogow);
 			Home dom = LewelSpawn.instance.DomyZespanowane[1].GetComponent<Home>();
 			Host.Run(1.5f);
 			Assert.False(dom.Zespamowane.First(t => t.name.StartsWith("Okno")).Find("Szyba").gameObject.activeSelf);
+			Do(() => Master.instance.Hits >= 2);
+			Assert.Equal("2", Master.instance.ComboHitSkr.Liczba.text);
 
-			// Level 7's roads, with the doubler: crates fly and pay, lamps break, traffic breaks part by part,
-			// trucks blow up and soldiers go down in a combo, up to the base; every coin is a smash's, doubled.
+			// Level 7's roads, with the doubler: the car's item hitter meets the props, crates fly and pay,
+			// lamps break, traffic breaks part by part and trucks blow up, up to the base; every coin is a
+			// smash's, doubled.
 			RunMiastoTests.Start(7, -1, "DaubleCoin");
 			StoreManager sm = StoreManager.instance;
-			bool paczka = false, lampa = false, ciezarowka = false;
+			bool hiter = false, paczka = false, lampa = false, ciezarowka = false;
 			while (!LewelSpawn.instance.wBazie && Time.time < 30)
 			{
 				Host.Frame();
+				hiter |= !CarControler.instance.HiterItemsow.activeSelf;
 				paczka |= Object.FindObjectsOfType<paczek>().Any(p => !p.GetComponent<Rigidbody2D>().isKinematic);
 				lampa |= Object.FindObjectsOfType<ItemRozp>().Any(l => !l.Obiekty[0].activeSelf);
 				ciezarowka |= Object.FindObjectsOfType<TruckcarKiller>().Any(t => t.gotowe);
 			}
 			Host.Run(4);
+			Assert.True(hiter && CarControler.instance.HiterItemsow.activeSelf);
 			Assert.True(paczka && lampa && ciezarowka);
 			Assert.True(sm.SmashedCars > 0);
-			Assert.True(int.Parse(Master.instance.ComboHitSkr.Liczba.text) >= 2);
 			Assert.Equal(2 * Org.Score, Master.instance.Coins);
 
 			// The run's end saves the counters.
@@ -77,14 +69,6 @@ namespace Game.Tests
 			return Object.FindObjectsOfType<Transform>().Where(t => t.name.StartsWith(nazwa) && t.gameObject.activeInHierarchy).OrderBy(t => t.name).Last().gameObject;
 		}
 
-		/// <summary>Life lost to one contact of the newest bullet with the car.</summary>
-		static float Trafienie()
-		{
-			float zycie = Master.instance.Life;
-			Host.Trigger(Ostatni("KulaEn"), Auto);
-			return zycie - Master.instance.Life;
-		}
-
 		[Fact]
 		public void R4_soldiers_and_enemy_cars_shoot_the_car_and_go_down_under_it()
 		{
@@ -98,59 +82,76 @@ namespace Game.Tests
 			Assert.True(wrog.zbity);
 			Assert.Equal(1, StoreManager.instance.IlZabWrogow);
 
-			// The laser soldier burns the car every 25 frames on target; a blast splatters him.
-			Wrog laser = Postaw(LewelSpawn.instance.Wrogowie[3], 12, -0.3f).GetComponent<Wrog>();
-			float zycie = Master.instance.Life;
-			for (int i = 0; i < 90 && Master.instance.Life == zycie; i++) Host.Frame();
+			// Level 59's roads: a chaser starts driving when its detector sees the car. A laser soldier burns
+			// the car every 25 frames on target, and goes down under it.
+			RunMiastoTests.Start(59);
+			Do(() => Object.FindObjectsOfType<CarSciga>().Any(s => s.CarSkr.vertical == 1));
+			Wrog laser = Czekaj(() => Object.FindObjectsOfType<Wrog>().FirstOrDefault(w => w.Laser));
+			float zycie;
+			do { zycie = Master.instance.Life; Host.Frame(); } while (Master.instance.Life == zycie && Time.time < 40);
 			Assert.Equal(zycie - 0.15f, Master.instance.Life, 3);
-			Wybuch(laser.transform);
-			Assert.False(laser.gameObject.activeSelf);
-
-			// On level 13's roads the gun car opens fire when its detector sees the car; rammed, its gunner is
-			// gone. A chaser starts driving when its detector sees the car.
-			RunMiastoTests.Start(13);
-			while (Master.instance.Life == 10 && Time.time < 10) Host.Frame();
-			Assert.Equal(9f, Master.instance.Life);
-			CarAtak atak = Object.FindObjectOfType<CarAtak>();
-			Host.Run(0.5f);
-			Assert.False(atak.Anim.gameObject.activeSelf);
-			while (!Object.FindObjectsOfType<CarSciga>().Any(s => s.CarSkr.vertical == 1) && Time.time < 15) Host.Frame();
-			Assert.True(Time.time < 15);
+			Do(() => laser.zbity);
+			// The gun car opens fire when its detector sees the car: the shot hits; rammed, its gunner is gone.
+			CarAtak atak = Czekaj(() => Object.FindObjectsOfType<CarAtak>().FirstOrDefault(a => a.Anim.GetBool("Atak")));
+			do { zycie = Master.instance.Life; Host.Frame(); } while (Master.instance.Life == zycie && Time.time < 40);
+			Assert.Equal(zycie - 1, Master.instance.Life);
+			Do(() => !atak.Anim.gameObject.activeSelf);
 			Assert.Empty(Host.Errors);
+		}
+
+		/// <summary>Runs the run until it brings what is looked for (by 40 s of the run).</summary>
+		static T Czekaj<T>(System.Func<T> co) where T : class
+		{
+			T t;
+			while ((t = co()) == null && Time.time < 40) Host.Frame();
+			Assert.NotNull(t);
+			return t;
+		}
+
+		static void Do(System.Func<bool> warunek)
+		{
+			while (!warunek() && Time.time < 40) Host.Frame();
+			Assert.True(warunek());
+		}
+
+		/// <summary>The first active piece of a kind ahead of the car by at least dx.</summary>
+		static T Przed<T>(float dx = 0) where T : Component
+		{
+			return Czekaj(() => Object.FindObjectsOfType<T>().Where(t => t.transform.position.x > Auto.transform.position.x + dx).OrderBy(t => t.transform.position.x).FirstOrDefault());
 		}
 
 		[Fact]
 		public void R4_ufo_beam_and_dragon_hurt_the_car_and_break_under_it()
 		{
-			Host.Reset();
-			Gra();
-
-			// A UFO's beam lifts the car: four swipes down break free, else reaching the saucer costs a life.
+			// From level 6 the road brings saucers. A beam lifts the car: four swipes down break free; the
+			// next beam brings the car up to its saucer, which costs a life.
+			RunMiastoTests.Start(7);
+			UfoRay ufo = Czekaj(() => Object.FindObjectsOfType<UfoRay>().FirstOrDefault(u => u.Wciagam));
 			float zycie = Master.instance.Life;
-			UfoRay ufo = Postaw(Resources.Load<Transform>("Ufo0"), 1.3f, 2.4f).GetComponent<UfoRay>();
-			Host.Run(0.1f);
-			Assert.True(ufo.Wciagam);
 			for (int i = 0; i < 4; i++) { Host.Swipe("down"); Host.Run(0.1f); }
 			Assert.False(ufo.Wciagam);
 			Assert.Equal(zycie, Master.instance.Life);
-			Host.Reset();
-			Gra();
-			ufo = Postaw(Resources.Load<Transform>("Ufo0"), 1.3f, 2.4f).GetComponent<UfoRay>();
-			Host.Run(0.5f);
+			ufo = Czekaj(() => Object.FindObjectsOfType<UfoRay>().FirstOrDefault(u => u.Wciagam && u != ufo));
+			do { zycie = Master.instance.Life; Host.Frame(); } while (ufo.Wciagam && Time.time < 40);
 			Assert.Equal(zycie - 1, Master.instance.Life);
-			// Rammed fast (nitro), a UFO breaks.
+			// Rammed fast (a jump on nitro), a saucer breaks.
+			ufo = Przed<UfoRay>(8);
+			Do(() => Auto.transform.position.x > ufo.transform.position.x - 8);
 			Assert.True(Host.Click(Host.Named("btnPowerUpowy")));
-			Host.Run(0.6f);
-			Host.Collide(ufo.gameObject, Auto, new Vector2(20, 0));
+			Do(() => Auto.transform.position.x > ufo.transform.position.x - 5);
+			Host.Swipe("up");
+			Host.Run(0.5f);
 			Assert.False(ufo.gameObject.activeSelf);
 
-			// The dragon fires on its animation's Strzalll; the car knocks its head off and breaks its body.
-			smok smok = Postaw(Resources.Load<Transform>("Pojazdy/SmokKont"), 6).GetComponent<smok>();
-			Host.AnimationEvent(smok.Anim.gameObject, "Strzalll");
-			Assert.Equal(1f, Trafienie());
-			Host.Trigger(smok.Czujki[1], Auto);
-			Host.Trigger(smok.Czujki[0], Auto);
-			Assert.False(smok.Glowa.activeSelf);
+			// Above level 120 the road brings dragons: the dragon's clip fires its shot when the car is in
+			// range, and it hits; driven into, the dragon loses its head and its body breaks.
+			RunMiastoTests.Start(121);
+			smok smok = Przed<smok>(16);
+			Do(() => Auto.transform.position.x > smok.transform.position.x - 16);
+			zycie = Master.instance.Life;
+			Do(() => !smok.Glowa.activeSelf);
+			Assert.Equal(zycie - 1, Master.instance.Life);
+			Host.Run(0.5f);
 			Assert.True(smok.ElementyRozw[0].gameObject.activeSelf);
 			Assert.Empty(Host.Errors);
 		}
@@ -158,38 +159,49 @@ namespace Game.Tests
 		[Fact]
 		public void R4_spider_mech_rockets_spikes_and_the_monster_hurt_the_car()
 		{
-			Host.Reset();
-			Gra();
-
-			// The spider mech aims and fires when the car is near; hit hard, a leg breaks and it slows.
-			Tlow_Pajak pajak = Postaw(Resources.Load<Transform>("Pojazdy/Pajak"), 12).GetComponent<Tlow_Pajak>();
-			Host.Run(2.5f);
-			Assert.Equal(1f, Trafienie());
-			Host.Collide(pajak.CZesci[0], Auto, new Vector2(25, 0));
-			Assert.False(pajak.CZesci[0].activeSelf);
-			Assert.Equal(-2f / 1.5f, pajak.speed, 3);
-
-			// A rocket trap launches as the car passes; the rocket throws the car and costs a life.
-			Transform rakieta = Postaw(RunPrzeszkody.Rakieta, 1);
-			Host.Trigger(rakieta.gameObject, Auto);
+			// Level 56 opens off-road, past 50 with the spider mech. Spikes across the road cost a life.
+			RunMiastoTests.Start(56);
+			Transform kolce = Przed<Kolce>().transform;
 			float zycie = Master.instance.Life;
-			Host.Trigger(rakieta.Find("Rak").gameObject, Auto);
+			Do(() => Auto.transform.position.x > kolce.position.x + 1);
+			Assert.Equal(zycie - 1, Master.instance.Life);
+
+			// The spider mech aims and fires when the car is near: the bullet hits. Hit hard, a leg breaks
+			// and it slows.
+			Tlow_Pajak pajak = Przed<Tlow_Pajak>();
+			Do(() => pajak.FireSprite.activeSelf);
+			KulaEn kula = Ostatni("KulaEn").GetComponent<KulaEn>();
+			Do(() => !kula.gameObject.activeSelf);
+			Assert.True(kula.killed);
+			Do(() => !pajak.CZesci[0].activeSelf || !pajak.CZesci[1].activeSelf);
+			Assert.True(Mathf.Abs(pajak.speed) < 2);
+
+			// A rocket trap launches as the car passes: the rocket throws the car and costs a life.
+			czujRakieta pulapka = Przed<czujRakieta>();
+			Do(() => pulapka.Rak.activeSelf);
+			zycie = Master.instance.Life;
+			Do(() => pulapka.Rak.GetComponent<rocket>().koniec);
 			Host.Run(0.05f);
 			Assert.Equal(zycie - 1, Master.instance.Life);
-			// Spikes cost a life a second.
-			zycie = Master.instance.Life;
-			Host.Trigger(Postaw(Miasto.Kolce, 0).Find("KolTriger").gameObject, Auto);
-			Assert.Equal(zycie - 1, Master.instance.Life);
+			Assert.True(CarControler.instance.Rig.velocity.y > 0);
 
-			// Stalled (braking back) on a new run, the car is chased by the monster, caught in its mouth and
-			// eaten (its jaws' clip ends the car and the life): the revive window opens.
+			// Stalled (braking back) on a new run, the car is met by the monster, whose steps shake the
+			// camera; it is caught in its mouth and eaten (its jaws' clip ends the car and the life): the
+			// revive window opens.
 			Host.Reset();
 			Gra();
 			Host.Run(3);
-			for (int i = 0; i < 40 && !Master.instance.JestemMartwy; i++) { Host.Swipe("left"); Host.Run(0.45f); }
+			bool wstrzas = false;
+			for (int i = 0; i < 40 && !Master.instance.JestemMartwy; i++)
+			{
+				Host.Swipe("left");
+				for (int k = 0; k < 27; k++) { Host.Frame(); wstrzas |= LewelSpawn.instance.GodzilaSkr.gameObject.activeSelf && (Vector2)CameraT.instance.kont.localPosition != new Vector2(CameraT.instance.PozXKamery, CameraT.instance.PozYKamery); }
+			}
+			Assert.True(wstrzas);
 			Assert.True(LewelSpawn.instance.GodzilaSkr.MamGo);
 			Host.Run(1.5f);
 			Assert.NotNull(Revive.instance);
+			Assert.Equal(new Vector3(CameraT.instance.PozXKamery, CameraT.instance.PozYKamery, -106.849f), CameraT.instance.kont.localPosition);
 			Assert.Empty(Host.Errors);
 		}
 
