@@ -12,17 +12,13 @@ public class rocket : MonoBehaviour
     public float speed = 10;
 
     public bool koniec;
-    Vector3 start;
 
     void Start()
     {
-        start = trans.localPosition;
     }
 
     void OnSpawned()
     {
-        // A trap's rocket (a part of a pooled stretch, not of pool "P") goes back under the road, unlaunched.
-        if (!PoolManager.Pools["P"].IsSpawned(trans)) { koniec = false; trans.localPosition = start; gameObject.SetActive(false); return; }
         StartCoroutine(Poczkaj());
         // Pooled instance, so the hit flag must be cleared on every spawn.
         koniec = false;
