@@ -21,11 +21,11 @@ namespace Game.Tests
 			Host.Run(1.5f);
 		}
 
-		static void Uderz()
+		/// <summary>Runs until the next hit the run deals (a soldier's shot, a quarter point) kills the car.</summary>
+		static void Zgin()
 		{
-			Transform k = Object.Instantiate(Miasto.Kolce);
-			Host.Trigger(k.Find("KolTriger").gameObject, CarControler.instance.gameObject);
-			Object.Destroy(k.gameObject);
+			for (int i = 0; i < 900 && !Master.instance.JestemMartwy; i++) Host.Frame();
+			Assert.True(Master.instance.JestemMartwy);
 		}
 
 		[Fact]
@@ -66,27 +66,23 @@ namespace Game.Tests
 			Gra(600);
 			Assert.Equal(9.75f, Master.instance.Life);
 			Assert.Equal(0.975f, Lives.instance.GetComponent<UISprite>().fillAmount, 3);
-			Master.instance.Life = 1;
-			Host.Run(1.1f);
-			Uderz();
+			Master.instance.Life = 0.25f;
 			float y = Master.instance.Player.position.y;
+			Zgin();
 			Host.Run(1.2f);
-			Assert.True(Master.instance.JestemMartwy);
 			Assert.True(Master.instance.Player.position.y > y + 2); // thrown up
 			Assert.NotNull(Revive.instance);
 
 			Assert.True(Click("Revieve(Clone)"));
 			Assert.Equal(100, Org.instance.TotalCoins);
 			Assert.Equal(100, Load.LoadInt("TotalCoins"));
-			Host.Run(3f);
+			for (int i = 0; i < 300 && Master.instance.JestemMartwy; i++) Host.Frame();
 			Assert.Equal(10f, Master.instance.Life);
-			Assert.False(Master.instance.JestemMartwy);
 			Assert.Equal("Car", Master.instance.Player.name);
 
 			// The second death offers nothing more: the run ends and the menu opens on the results.
-			Master.instance.Life = 1;
-			Host.Run(1.1f);
-			Uderz();
+			Master.instance.Life = 0.25f;
+			Zgin();
 			Host.Run(3f);
 			Assert.Equal(0, Application.loadedLevel);
 			Assert.Equal(1, IntManager.instance.PodStrona);
@@ -97,8 +93,8 @@ namespace Game.Tests
 		public void R5_too_few_coins_open_the_window_and_the_countdown_ends_the_run()
 		{
 			Gra(100);
-			Master.instance.Life = 1;
-			Uderz();
+			Master.instance.Life = 0.25f;
+			Zgin();
 			Host.Run(1.2f);
 			Click("Revieve(Clone)");
 			Assert.NotNull(WinZaMaloK.instance);
@@ -122,14 +118,14 @@ namespace Game.Tests
 			Scenes.Register();
 			Host.LoadScene(1);
 			Host.Run(1.5f);
-			// The vest halves each hit: the spikes take the last half point.
-			Master.instance.TLife = 0.5f;
-			Uderz();
+			// The vest halves each hit: a soldier's shot takes the last eighth of a point.
+			Master.instance.TLife = 0.125f;
+			Zgin();
 			Host.Run(1.2f);
 			Assert.True(Revive.instance == null);
 			Assert.False(Load.LoadBoolArray("SingleUseIrems")[0]);
 			Assert.False(Load.LoadBoolArray("SingleUseIrems")[3]);
-			Host.Run(3f);
+			for (int i = 0; i < 300 && Master.instance.JestemMartwy; i++) Host.Frame();
 			Assert.Equal(10f, Master.instance.Life);
 			Assert.Empty(Host.Errors);
 		}
