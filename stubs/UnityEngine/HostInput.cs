@@ -71,13 +71,12 @@ namespace UnityEngine
 			Send(b, "OnTrigger" + phase + "2D", ca, true);
 		}
 
-		/// <summary>A collision: OnCollision{phase}2D to both sides with a Collision2D that names the other.</summary>
-		public static void Collide(GameObject a, GameObject b, Vector2 relativeVelocity, string phase = "Enter") { Collide(a, a.GetComponent<Collider2D>(), b, b.GetComponent<Collider2D>(), relativeVelocity, phase); }
-		internal static void Collide(GameObject a, Collider2D ca, GameObject b, Collider2D cb, Vector2 relativeVelocity, string phase = "Enter")
+		/// <summary>A collision: OnCollisionEnter2D to both sides with a Collision2D that names the other.</summary>
+		internal static void Collide(Collider2D ca, Collider2D cb, Vector2 relativeVelocity)
 		{
-			Vector2 p = (a.transform.position + b.transform.position) / 2f;
-			Send(a, "OnCollision" + phase + "2D", new Collision2D { collider = cb, otherCollider = ca, relativeVelocity = relativeVelocity, contacts = new[] { new ContactPoint2D { point = p, collider = cb, otherCollider = ca } } }, true);
-			Send(b, "OnCollision" + phase + "2D", new Collision2D { collider = ca, otherCollider = cb, relativeVelocity = -relativeVelocity, contacts = new[] { new ContactPoint2D { point = p, collider = ca, otherCollider = cb } } }, true);
+			Vector2 p = (ca.transform.position + cb.transform.position) / 2f;
+			Send(ca.gameObject, "OnCollisionEnter2D", new Collision2D { collider = cb, otherCollider = ca, relativeVelocity = relativeVelocity, contacts = new[] { new ContactPoint2D { point = p, collider = cb, otherCollider = ca } } }, true);
+			Send(cb.gameObject, "OnCollisionEnter2D", new Collision2D { collider = ca, otherCollider = cb, relativeVelocity = -relativeVelocity, contacts = new[] { new ContactPoint2D { point = p, collider = ca, otherCollider = cb } } }, true);
 		}
 
 		/// <summary>An animation event: the named function on the animated object's scripts.</summary>

@@ -261,7 +261,7 @@ namespace UnityEngine
 				// A touch wakes both bodies.
 				foreach (Shape x in p) if (x.body != null) x.body.WakeUp();
 				Vector2 va = p[0].body != null ? p[0].body.hitVelocity : Vector2.zero, vb = p[1].body != null ? p[1].body.hitVelocity : Vector2.zero;
-				Host.Collide(p[0].col.gameObject, p[0].col, p[1].col.gameObject, p[1].col, va - vb);
+				Host.Collide(p[0].col, p[1].col, va - vb);
 			}
 		}
 
