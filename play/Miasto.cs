@@ -10,8 +10,6 @@ namespace Play
 	public static class Miasto
 	{
 		public const float Dlugosc = 20;
-		/// <summary>The spikes of an off-road stretch: a trigger that costs the player a point of life a second.</summary>
-		public static Transform Kolce;
 
 		public static void Build(LewelSpawn ls)
 		{
@@ -160,12 +158,11 @@ namespace Play
 			});
 		}
 
-		/// <summary>Spikes across the road (Kolce puts its trigger back on each spawn).</summary>
+		/// <summary>Spikes across the road, a trigger that costs the player a point of life a second (Kolce puts it back on each spawn).</summary>
 		static void Kolczatka(Transform odcinek)
 		{
-			Kolce = Obj("Kolce", odcinek, 15, 0).transform;
-			Kolce k = Kolce.gameObject.AddComponent<Kolce>();
-			k.TrigerKol = Obj("KolTriger", Kolce);
+			Kolce k = Obj<Kolce>("Kolce", odcinek, 15, 0);
+			k.TrigerKol = Obj("KolTriger", k.transform);
 			k.TrigerKol.AddComponent<BoxCollider2D>().isTrigger = true;
 			k.TrigerKol.AddComponent<KolTriger>().KolceSkr = k;
 		}
