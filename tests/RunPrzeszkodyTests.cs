@@ -108,7 +108,8 @@ namespace Game.Tests
 			return t;
 		}
 
-		static void Do(System.Func<bool> warunek)
+		/// <summary>Runs the run until the condition holds (by 40 s of the run).</summary>
+		internal static void Do(System.Func<bool> warunek)
 		{
 			while (!warunek() && Time.time < 40) Host.Frame();
 			Assert.True(warunek());

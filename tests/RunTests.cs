@@ -24,8 +24,7 @@ namespace Game.Tests
 		/// <summary>Runs until the next hit the run deals (a soldier's shot, a quarter point) kills the car.</summary>
 		static void Zgin()
 		{
-			for (int i = 0; i < 900 && !Master.instance.JestemMartwy; i++) Host.Frame();
-			Assert.True(Master.instance.JestemMartwy);
+			RunPrzeszkodyTests.Do(() => Master.instance.JestemMartwy);
 		}
 
 		[Fact]
@@ -76,7 +75,7 @@ namespace Game.Tests
 			Assert.True(Click("Revieve(Clone)"));
 			Assert.Equal(100, Org.instance.TotalCoins);
 			Assert.Equal(100, Load.LoadInt("TotalCoins"));
-			for (int i = 0; i < 300 && Master.instance.JestemMartwy; i++) Host.Frame();
+			RunPrzeszkodyTests.Do(() => !Master.instance.JestemMartwy);
 			Assert.Equal(10f, Master.instance.Life);
 			Assert.Equal("Car", Master.instance.Player.name);
 
@@ -125,7 +124,7 @@ namespace Game.Tests
 			Assert.True(Revive.instance == null);
 			Assert.False(Load.LoadBoolArray("SingleUseIrems")[0]);
 			Assert.False(Load.LoadBoolArray("SingleUseIrems")[3]);
-			for (int i = 0; i < 300 && Master.instance.JestemMartwy; i++) Host.Frame();
+			RunPrzeszkodyTests.Do(() => !Master.instance.JestemMartwy);
 			Assert.Equal(10f, Master.instance.Life);
 			Assert.Empty(Host.Errors);
 		}
