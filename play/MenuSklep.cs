@@ -12,23 +12,23 @@ namespace Play
 			Transform sklep = Obj("3________Panel_STORE", panel, 0, -2000).transform;
 
 			Przewijak postac = Okno("Przewijak_Postac", sklep, 22, 2);
-			postac.Equips = new[] { Item("Czapka0", postac, 0, 0, 0, 0), Item("Czapka1", postac, 0, 1, 0, 300), Item("Czapka2", postac, 1, 2, 0, 1000) };
+			postac.Equips = new[] { Item("Czapka0", postac, 0, 0, 0, 54, 22, 0), Item("Czapka1", postac, 0, 1, 0, 56, 22, 300), Item("Czapka2", postac, 1, 2, 0, 58, 22, 1000) };
 			foreach (ItemStore s in postac.Equips) s.EquipItem = true;
 
 			Przewijak bronie = Okno("Przewijak_Bronie", sklep, 23, 2);
-			Item("Bron1", bronie, 0, 1, 0, 100, 200, 300, 400, 500, 600, 700).UpgrateItem = true;
-			Item("Odblok0", bronie, 0, 0, 0, 500).UnlockablesItem = true;
-			Item("Bron2", bronie, 1, 2, 3, 400, 800, 1200, 1600, 2000, 2400, 2800).UpgrateItem = true;
+			Item("Bron1", bronie, 0, 1, 0, 78, 19, 100, 200, 300, 400, 500, 600, 700).UpgrateItem = true;
+			Item("Odblok0", bronie, 0, 0, 0, 70, 16, 500).UnlockablesItem = true;
+			Item("Bron2", bronie, 1, 2, 3, 80, 19, 400, 800, 1200, 1600, 2000, 2400, 2800).UpgrateItem = true;
 
 			// The cars (EquipItems 10-17): StoreManager.WlaczEquipItems gives the run the equipped one.
 			Przewijak pojazdy = Okno("Przewijak_Pojazdy", sklep, 24, 4);
-			int[] poziomy = { 0, 0, 1, 2, 3, 4, 5, 6 }, ceny = { 0, 1000, 2000, 3000, 5000, 8000, 12000, 20000 };
+			int[] poziomy = { 0, 0, 1, 2, 3, 4, 5, 6 }, ceny = { 0, 1000, 2000, 3000, 5000, 8000, 12000, 20000 }, teksty = { 98, 100, 102, 104, 161, 163, 176, 178 };
 			pojazdy.Equips = new ItemStore[8];
-			for (int i = 0; i < 8; i++) (pojazdy.Equips[i] = Item("Pojazd" + (10 + i), pojazdy, i / 2, 10 + i, poziomy[i], ceny[i])).EquipItem = true;
+			for (int i = 0; i < 8; i++) (pojazdy.Equips[i] = Item("Pojazd" + (10 + i), pojazdy, i / 2, 10 + i, poziomy[i], teksty[i], 97, ceny[i])).EquipItem = true;
 
 			Przewijak utility = Okno("Przewijak_Utility", sklep, 25, 1);
-			Item("Kamizelka3", utility, 0, 3, 0, 250).SingleUseItem = true;
-			Item("Nitro1", utility, 0, 1, 0, 150).SingleUseItem = true;
+			Item("Kamizelka3", utility, 0, 3, 0, 159, 86, 250).SingleUseItem = true;
+			Item("Nitro1", utility, 0, 1, 0, 68, 86, 150).SingleUseItem = true;
 
 			Transform bank = panel.Find("4________Panel_BANK");
 			Przewijak pb = bank.gameObject.AddComponent<Przewijak>();
@@ -69,8 +69,9 @@ namespace Play
 			return p;
 		}
 
-		/// <summary>An ItemStore entry on a page of the window: its labels, graphics, buy (Btn) and equip (BtnEquip) buttons.</summary>
-		static ItemStore Item(string name, Przewijak p, int strona, int id, int poziom, params int[] ceny)
+		/// <summary>An ItemStore entry on a page of the window: its title (Org.Teksty[tytul]), description (the next text) and type labels,
+		/// graphics, buy (Btn) and equip (BtnEquip) buttons.</summary>
+		static ItemStore Item(string name, Przewijak p, int strona, int id, int poziom, int tytul, int rodzaj, params int[] ceny)
 		{
 			ItemStore s = Obj<ItemStore>(name, p.Elementy[strona]);
 			Transform t = s.transform;
@@ -84,9 +85,9 @@ namespace Play
 			s.LabelDostepneOd = Tekst(Label(name + "DostepneOd", t), 3, true);
 			s.BtnUnlock = Obj("BtnUnlock", t);
 			s.Pice_Label = Label(name + "Cena", t, ceny[0].ToString());
-			s.Tytul_Label = Label("Tytul", t);
-			s.Opis_Label = Label("Opis", t);
-			s.Rodzaj_Label = Label("Rodzaj", t);
+			s.Tytul_Label = Tekst(name + "Tytul", t, tytul);
+			s.Opis_Label = Tekst(name + "Opis", t, tytul + 1);
+			s.Rodzaj_Label = Tekst(name + "Rodzaj", t, rodzaj);
 			s.UpgratePasek = Sprite("UpgratePasek", t);
 			s.Btn = Klik("Btn", t, s.gameObject, "Buy").transform;
 			s.Btn_Label = Tekst(name + "BtnLabel", s.Btn, ceny.Length > 1 ? 19 : 13);	// an upgrade (a price a level) reads UPGRADE, the rest BUY

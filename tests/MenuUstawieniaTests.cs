@@ -98,7 +98,7 @@ namespace Game.Tests
 			Assert.Equal("CHOOSE LANGUAGE", Host.Named("LanguageTitle").GetComponent<UILabel>().text);
 			Assert.Same(org.FontAng, tytul.bitmapFont);
 			Assert.Same(org.FontAng, IntManager.instance.TotalCoinsLabel.bitmapFont);
-			Assert.Equal(new[] { "CARS", "BUY" }, new[] { "Przewijak_PojazdyNazwa", "Pojazd11BtnLabel" }.Select(n => Host.Named(n).GetComponent<UILabel>().text));
+			Assert.Equal(new[] { "CARS", "BUY", "LIGHTNING" }, new[] { "Przewijak_PojazdyNazwa", "Pojazd11BtnLabel", "Pojazd11Tytul" }.Select(n => Host.Named(n).GetComponent<UILabel>().text));
 			// Labels a script writes (equip, district) keep their words and take the font.
 			Assert.Same(org.FontAng, Host.Named("Pojazd10Equip").GetComponent<UILabel>().bitmapFont);
 			Assert.Same(org.FontAng, IntManager.instance.DystryctLabel.bitmapFont);
