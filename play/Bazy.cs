@@ -210,7 +210,11 @@ namespace Play
 			});
 		}
 
-		/// <summary>The aircraft (Bossy[0]): drops paratroopers and fires at its target.</summary>
+		/// <summary>
+		/// The aircraft (Bossy[0]): drops paratroopers and, on its target on the hero's line, fires along
+		/// its Lufa 30 degrees down ahead (as King Kong's face), so a rocket hits the hero near its nose only;
+		/// its hull takes his shots, and at zero life EnemyBoss blows it up and pays, as for the helicopter.
+		/// </summary>
 		static Transform Samolot(Transform rakieta)
 		{
 			return Prefab("Samolot", g =>
@@ -222,8 +226,10 @@ namespace Play
 				f.LatanieSkr = l;
 				f.FireAlart = Obj("FireAlart", g.transform);
 				f.Lufa = Obj("Lufa", g.transform, 1, -0.5f).transform;
+				f.Lufa.localEulerAngles = new Vector3(0, 0, -30);
 				f.Kula = rakieta;
 				f.FireAlarm = Clip("FireAlarm");
+				Czesc(g.transform, "SamolotKadlub", g.AddComponent<EnemyBoss>(), 13);
 			});
 		}
 
@@ -243,7 +249,7 @@ namespace Play
 			});
 		}
 
-		/// <summary>The mega boss: a flying saucer whose hull breaks (KorpusBoss), with two guns of their own life.</summary>
+		/// <summary>The mega boss: a flying saucer whose hull breaks in four parts (KorpusBoss), with two guns of their own life.</summary>
 		static void MegaBoss(GameObject g)
 		{
 			Latanie l = Lot(g, 800);
@@ -260,8 +266,8 @@ namespace Play
 			mb.MbUFoOFlamki = e.MegaBossOdlamki;
 			KorpusBoss k = Obj<KorpusBoss>("Korpus", g.transform);
 			k.EnemyBossSkr = e;
-			k.DoWylaczenia = Objs("KorpusCaly", k.transform, 3);
-			k.DoWlaczenia = new[] { Off(Obj("KorpusRozbity0", k.transform)), Off(Obj("KorpusRozbity1", k.transform)), Off(Obj("KorpusRozbity2", k.transform)) };
+			k.DoWylaczenia = Objs("KorpusCaly", k.transform, 4);
+			k.DoWlaczenia = new[] { Off(Obj("KorpusRozbity0", k.transform)), Off(Obj("KorpusRozbity1", k.transform)), Off(Obj("KorpusRozbity2", k.transform)), Off(Obj("KorpusRozbity3", k.transform)) };
 			k.Odlamki = Prefab("KorpusOdlamki", o => o.AddComponent<Rigidbody2D>());
 			Czesc(g.transform, "MegaKadlub", e, 13);
 			BossKollider dl = Czesc(g.transform, "DzialoL", null, 26, -2, -1);

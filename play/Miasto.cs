@@ -257,7 +257,7 @@ namespace Play
 			return p;
 		}
 
-		/// <summary>A road soldier: Wrog with its eyes, gun, bullet and body.</summary>
+		/// <summary>A soldier of the road or the base: Wrog with its eyes, gun, bullet and body, and its attack clip's shot.</summary>
 		public static Transform Wrog(string name, System.Action<Wrog> dalej = null)
 		{
 			return Prefab(name, g =>
@@ -276,6 +276,7 @@ namespace Play
 				w.Gun1_FireSprit = Off(Obj("Gun1_FireSprit", w.Lufa));
 				w.KrewKont = Obj("KrewKont", g.transform).transform;
 				w.Kula = Prefab("KulaEn");
+				Bazy.Klip(g, "Atakuj", 0, true, "SpamujKule");
 				if (dalej != null) dalej(w);
 			});
 		}

@@ -462,7 +462,6 @@ namespace Play
 			}
 			Trigger(w.impaktHiter, 1).AddComponent<impaktEnemy>();
 			Trigger(Obj("Czujnik", w.transform, 0, 1), 0.4f).AddComponent<WrogCzujnik>().WrogSkr = w;
-			Bazy.Klip(w.Anim.gameObject, "Atakuj", 0, true, "SpamujKule");
 			if (i != 3) return;
 			w.SpecialWeapon = true;
 			w.Laser = true;
