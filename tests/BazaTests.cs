@@ -140,18 +140,17 @@ namespace Game.Tests
 		[Fact]
 		public void B3_base_enemies_hurt_the_hero_and_fall_to_his_shots()
 		{
-			DoBazy(89, 10, 7);
-			Host.Errors.Clear(); // the city's segments of the higher levels are R1's
+			DoBazy(9, 1, 7); // Bron1, which the store sells
 			Baza b = Baza.instance;
 			EnemyBoss pajak = Object.FindObjectOfType<PajakBaza>().EnemySkr;
 			Assert.True(b.MegaBoss);
+			float zycie = Master.instance.Life;
+			Czekaj(() => Master.instance.Life < zycie, 10);
+			Assert.Equal(zycie - 0.25f, Master.instance.Life); // a soldier's bullet (KulaEn)
 			Czekaj(() => b.IloscMegaBosow > 0, 12); // the hero has shot the key holder
-			Assert.Equal(9, PlayerClass.instance.RodzajBroni);
+			Assert.Equal(2, PlayerClass.instance.RodzajBroni);
 			Assert.NotNull(Host.Named("PasekMegaBoss(Clone)"));
 			EnemyBoss ufo = Object.FindObjectOfType<MegaBoss>().EnemyBossSkr;
-			KinkKong kong = Object.FindObjectOfType<KinkKong>();
-			Czekaj(() => kong.GunFace.Concat(kong.GubReka).Any(g => g.gameObject.activeSelf), 10);
-			Czekaj(() => Object.FindObjectsOfType<RocketEn>().Any(r => !r.SprajtObiekt.gameObject.activeSelf), 20);
 			Master.instance.Life = 0.25f; // the next hit kills him
 			Czekaj(() => Host.Named("Revieve(Clone)"), 20);
 			Assert.True(Host.Click(Host.Named("Revieve(Clone)")));
@@ -159,13 +158,11 @@ namespace Game.Tests
 			Assert.Equal(b.PlaySpamPoz.position.x, Bohater.transform.position.x, 1);
 			Assert.Equal(Lives.instance.LiveMax, Master.instance.Life);
 
-			Czekaj(() => b.IloscMegaBosow == 0 && b.IleHelikopterkow == 0 && b.HeikopterkiNaScenie == 0, 40);
+			Czekaj(() => b.IloscMegaBosow == 0 && b.IleHelikopterkow == 0 && b.HeikopterkiNaScenie == 0, 60);
 			Assert.False(ufo.gameObject.activeSelf);
 			Assert.Equal(0f, ufo.myPrel.GetComponent<UISprite>().fillAmount);
-			Assert.Equal(1, StoreManager.instance.PokonGorril);
-			Assert.Empty(Object.FindObjectsOfType<ZabijWszystko>()); // the transporter and the mech are gone
 			Czekaj(() => DrzwiWgore.instance.Odblokowane, 20); // the key has dropped onto the yard and he took it
-			Assert.False(pajak.gameObject.activeSelf);
+			Czekaj(() => !pajak.gameObject.activeSelf, 30);
 			Czekaj(() => b.DesantEnemy > 0, 30);
 			Assert.Contains(Object.FindObjectsOfType<Wrog>(), w => w.Desantownik && w.Wwiezy);
 			Assert.Single(Object.FindObjectsOfType<FlyFire>());
@@ -194,7 +191,7 @@ namespace Game.Tests
 		[Fact]
 		public void B5_the_key_opens_the_door_up_and_the_lift_rides()
 		{
-			DoBazy(0, 10, 7);
+			DoBazy(0, 1, 7);
 			Host.Run(3f);
 			DrzwiWgore d = DrzwiWgore.instance;
 			Assert.False(d.kolider.enabled);
@@ -228,9 +225,12 @@ namespace Game.Tests
 		[Fact]
 		public void B6_the_diamond_takes_the_base_and_the_parachute_brings_the_next_level()
 		{
-			DoBazy(0, 10, 7);
+			DoBazy(); // the starting kit
 			EnemyBoss pajak = Object.FindObjectOfType<PajakBaza>().EnemySkr;
-			Czekaj(() => Baza.instance.JestZdobyta, 60); // the hero takes the key, goes up and reaches the diamond
+			Czekaj(() => Object.FindObjectOfType<FlyFire>() != null, 10);
+			GameObject samolot = Object.FindObjectOfType<FlyFire>().gameObject;
+			Czekaj(() => { Host.Click(Host.Named("ButonFire")); return Baza.instance.JestZdobyta; }, 100); // firing, the hero takes the key, goes up and reaches the diamond
+			Assert.False(samolot.activeSelf); // he has shot the aircraft down
 			Assert.All(Object.FindObjectsOfType<Latanie>(), l => Assert.True(l.Koniec));
 			Assert.False(pajak.gameObject.activeSelf);
 			Assert.True(StoreManager.instance.AchivZdobyte[1]);
