@@ -37,7 +37,7 @@ namespace Play
 			{
 				droga d = Droga(g, new[] { 12f }, new[] { 8f, 14f });
 				d.ScigaczSpawner = Punkt(g, "ScigaczSpawner", 17, 0);
-				d.KosiarkaSpamer = Punkt(g, "KosiarkaSpamer", 2, 0);
+				d.KosiarkaSpamer = Punkt(g, "KosiarkaSpamer", 11.5f, 0);
 				d.SpamerUfo = Punkt(g, "SpamerUfo", 6, 3.5f);
 				d.RoboSpawner = Punkt(g, "RoboSpawner", 10, 0.5f);
 			});
@@ -45,7 +45,7 @@ namespace Play
 			{
 				droga d = Droga(g, new float[0], new[] { 16f, 19f });
 				d.SpamerTruck = Punkt(g, "SpamerTruck", 11, 0);
-				d.KombainSpamer = Punkt(g, "KombainSpamer", 5, 0);
+				d.KombainSpamer = Punkt(g, "KombainSpamer", 13.5f, 0);
 				d.SmokSp = Punkt(g, "SmokSp", 17, 0.5f);
 			});
 
@@ -76,7 +76,7 @@ namespace Play
 		}
 
 		/// <summary>A solid strip the car stands on: the ground layer, its top at the object's y.</summary>
-		static BoxCollider2D Grunt(GameObject g, float dlugosc, float grubosc, string name = "Ziemia", int warstwa = Run.Ziemia)
+		internal static BoxCollider2D Grunt(GameObject g, float dlugosc, float grubosc, string name = "Ziemia", int warstwa = Run.Ziemia)
 		{
 			GameObject ziemia = Obj(name, g.transform);
 			ziemia.layer = warstwa;

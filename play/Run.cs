@@ -151,6 +151,8 @@ namespace Play
 			ls.PanelUI = hud;
 			ls.PozCoin = Obj("PozCoin", hud).transform;
 			ls.PozStart = Obj("PozStart", null, -2, 0).transform;
+			// Ground behind the first segment, where braking backs the car until the monster comes for it.
+			Miasto.Grunt(Obj("ZaStartem", null, -102, 0), 100, 1);
 			ls.PozPlayerStart = Obj("PozPlayerStart", null, 2, 0.6f).transform;
 			m.Player = ls.PozPlayerStart;
 			ls.PoolLewel = Obj("PoolLewel").transform;

@@ -143,9 +143,15 @@ namespace Play
 				cc.gameObject.AddComponent<Rozwa>();
 			}
 
-			Paczka = Prefab("Paczka", g => Paczek(g, 0));
-			PaczkaNagroda = Prefab("PaczkaNagroda", g => Paczek(g, 20));
-			Beczka = Prefab("Beczka", g => { Przedmiot(g, 2, 2).Bomba = true; g.AddComponent<RozwVelocity>(); });
+			// The crates' and the barrel's scripts keep their pose local: each sits on a child of the pooled piece, as the lamp's parts do.
+			Paczka = Prefab("Paczka", g => Paczek(Obj("Skrzynia", g.transform), 0));
+			PaczkaNagroda = Prefab("PaczkaNagroda", g => Paczek(Obj("Skrzynia", g.transform), 20));
+			Beczka = Prefab("Beczka", g =>
+			{
+				GameObject b = Obj("Beczka", g.transform);
+				Przedmiot(b, 2, 2).Bomba = true;
+				b.AddComponent<RozwVelocity>();
+			});
 			Latarnia = Prefab("Latarnia", g =>
 			{
 				ItemRozp r = g.AddComponent<ItemRozp>();

@@ -8,19 +8,23 @@ namespace Game.Tests
 {
 	public class RunMiastoTests
 	{
-		/// <summary>Opens the run at a level, tutorials seen; single-use items as saved by the store; a saved flag (the doubler) on.</summary>
-		internal static void Start(int lewel, int jednorazowy = -1, string flaga = "Tut1")
+		/// <summary>
+		/// Opens the run (or the menu, scene 0, to start it from) at a level, tutorials and intro seen; single-use
+		/// items as saved by the store; a saved flag (the doubler) on.
+		/// </summary>
+		internal static void Start(int lewel, int jednorazowy = -1, string flaga = "Tut1", int scena = 1)
 		{
 			Host.Reset();
 			PlayerPrefs.SetInt(flaga, 1);
 			PlayerPrefs.SetInt("Tut1", 1);
 			PlayerPrefs.SetInt("Tut2", 1);
+			PlayerPrefs.SetInt("CzyGrPieRaz", 1);
 			PlayerPrefs.SetInt("LewelAchieved", lewel);
 			string zera = string.Join(",", new int[40]);
 			foreach (string k in new[] { "UpgrateItems", "UnlockablesItems", "EquipItems", "AchivZdobyte" }) PlayerPrefs.SetString(k, zera);
 			PlayerPrefs.SetString("SingleUseIrems", string.Join(",", Enumerable.Range(0, 40).Select(i => i == jednorazowy ? 1 : 0)));
 			Scenes.Register();
-			Host.LoadScene(1);
+			Host.LoadScene(scena);
 			Host.Frame();
 		}
 

@@ -33,10 +33,14 @@ namespace Game.Tests
 			Do(() => Master.instance.Hits >= 2);
 			Assert.Equal("2", Master.instance.ComboHitSkr.Liczba.text);
 
-			// Level 7's roads, with the doubler: the car's item hitter meets the props, crates fly and pay,
-			// lamps break, traffic breaks part by part and trucks blow up, up to the base; every coin is a
-			// smash's, doubled.
-			RunMiastoTests.Start(7, -1, "DaubleCoin");
+			// Level 7's roads from the menu's start button, with the doubler: nothing is paid before the car has
+			// driven on to its first smash; the car's item hitter meets the props, crates fly and pay, lamps
+			// break, traffic breaks part by part and trucks blow up, up to the base; every coin is a smash's, doubled.
+			RunMiastoTests.Start(7, -1, "DaubleCoin", 0);
+			Host.Run(1);
+			Assert.True(Host.Click(Host.Named("BtnStart")));
+			Do(() => Org.Score > 0);
+			Assert.True(Auto.transform.position.x > LewelSpawn.instance.PozPlayerStart.position.x + 2);
 			StoreManager sm = StoreManager.instance;
 			bool hiter = false, paczka = false, lampa = false, ciezarowka = false;
 			while (!LewelSpawn.instance.wBazie && Time.time < 30)
@@ -82,9 +86,11 @@ namespace Game.Tests
 			Assert.True(wrog.zbity);
 			Assert.Equal(1, StoreManager.instance.IlZabWrogow);
 
-			// Level 59's roads: a chaser starts driving when its detector sees the car. A laser soldier burns
-			// the car every 25 frames on target, and goes down under it.
+			// Level 59's roads, on draws that bring a chaser, a laser soldier and a gun car: a chaser starts
+			// driving when its detector sees the car. A laser soldier burns the car every 25 frames on target,
+			// and goes down under it.
 			RunMiastoTests.Start(59);
+			Random.seed = 208;
 			Do(() => Object.FindObjectsOfType<CarSciga>().Any(s => s.CarSkr.vertical == 1));
 			Wrog laser = Czekaj(() => Object.FindObjectsOfType<Wrog>().FirstOrDefault(w => w.Laser));
 			float zycie;
