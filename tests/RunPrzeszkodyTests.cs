@@ -1,5 +1,4 @@
 using System.Linq;
-using PathologicalGames;
 using Play;
 using UnityEngine;
 using Xunit;
@@ -321,13 +320,14 @@ namespace Game.Tests
 			Host.Run(3.1f);
 			Assert.Null(Host.Named("AchivKont001"));
 
-			// A base tutorial marker follows its target over the UI and hides while the camera is zoomed out.
-			UIBazaTut znacznik = PoolManager.Pools["UI"].Spawn(LewelSpawn.instance.BazaTut[2], Vector3.zero, Quaternion.identity).GetComponent<UIBazaTut>();
-			znacznik.Target = CarControler.instance.trans;
+			// The level-0 base marks its diamond for the tutorial: the marker follows it over the UI and hides while
+			// the camera is zoomed out.
+			UIBazaTut znacznik = Czekaj(() => Host.Named("BazaTut0001")).GetComponent<UIBazaTut>();
 			Host.Frame();
+			Assert.NotNull(znacznik.Target.GetComponent<Diament>());
 			Vector3 cel = Master.instance.UICAm.ViewportToWorldPoint(Master.instance.WorldCam.WorldToViewportPoint(znacznik.Target.position + Vector3.right));
 			Assert.Equal(cel.x, znacznik.transform.position.x, 3);
-			CameraT.instance.Przyblizenie = 14;
+			Host.Key(KeyCode.A);
 			Host.Run(1f);
 			Assert.False(znacznik.Kont.gameObject.activeSelf);
 			Assert.Empty(Host.Errors);

@@ -1,5 +1,4 @@
 using System.Linq;
-using PathologicalGames;
 using Play;
 using UnityEngine;
 using Xunit;
@@ -158,10 +157,9 @@ namespace Game.Tests
 		[Fact]
 		public void M13_results_add_the_run_to_the_totals()
 		{
+			// The run's coins come from its smashes.
 			Gra(1000);
-			PoolManager.Pools["P"].Spawn(Master.instance.Coin20, CarControler.instance.trans.position, Quaternion.identity);
-			Host.Run(0.05f);
-			Assert.Equal(20, Master.instance.Coins);
+			RunPrzeszkodyTests.Do(() => Master.instance.Coins > 0);
 			Host.Run(2f);
 			int monety = Master.instance.Coins;
 			Host.Key(KeyCode.Escape);
