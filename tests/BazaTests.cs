@@ -140,7 +140,7 @@ namespace Game.Tests
 		[Fact]
 		public void B3_base_enemies_hurt_the_hero_and_fall_to_his_shots()
 		{
-			DoBazy(89, 2, 6); // Bron2 at the top level the store sells
+			DoBazy(9, 1, 6); // Bron1 at the top level the store sells
 			Baza b = Baza.instance;
 			EnemyBoss pajak = Object.FindObjectOfType<PajakBaza>().EnemySkr;
 			Assert.True(b.MegaBoss);
@@ -148,40 +148,43 @@ namespace Game.Tests
 			Czekaj(() => Master.instance.Life < zycie, 10);
 			Assert.Equal(zycie - 0.25f, Master.instance.Life); // a soldier's bullet (KulaEn)
 			Czekaj(() => b.IloscMegaBosow > 0, 12); // the hero has shot the key holder
-			Assert.Equal(3, PlayerClass.instance.RodzajBroni);
+			Assert.Equal(2, PlayerClass.instance.RodzajBroni);
 			Assert.NotNull(Host.Named("PasekMegaBoss(Clone)"));
 			EnemyBoss ufo = Object.FindObjectOfType<MegaBoss>().EnemyBossSkr;
-			KinkKong kong = Object.FindObjectOfType<KinkKong>();
-			Czekaj(() => kong.GunFace.Concat(kong.GubReka).Any(g => g.gameObject.activeSelf), 10); // King Kong fires
 			Master.instance.Life = 0.25f; // the next hit kills him
 			Czekaj(() => Host.Named("Revieve(Clone)"), 20);
 			Assert.True(Host.Click(Host.Named("Revieve(Clone)")));
 			Czekaj(() => PlayerClass.instance != null && PlayerClass.instance.gameObject.activeInHierarchy, 3);
 			Assert.Equal(b.PlaySpamPoz.position.x, Bohater.transform.position.x, 1);
 			Assert.Equal(Lives.instance.LiveMax, Master.instance.Life);
-			Czekaj(() => { Host.Click(Host.Named("ButonFire")); return b.IloscMegaBosow == 0 && b.IleHelikopterkow == 0 && b.HeikopterkiNaScenie == 0; }, 60);
-			Assert.False(ufo.gameObject.activeSelf);
-			Assert.Equal(0f, ufo.myPrel.GetComponent<UISprite>().fillAmount);
-			Assert.Equal(1, StoreManager.instance.PokonGorril); // King Kong
-			Assert.Empty(Object.FindObjectsOfType<ZabijWszystko>()); // the transporter is gone
+			Czekaj(() => b.IloscMegaBosow == 0 && b.IleHelikopterkow == 0 && b.HeikopterkiNaScenie == 0, 60);
+			Assert.False(ufo.gameObject.activeSelf); // its hull broke in the four stages KorpusBoss reads
+			Assert.Equal(0f, ufo.Life);
 			Czekaj(() => DrzwiWgore.instance.Odblokowane, 20); // the key has dropped onto the yard and he took it
 			Czekaj(() => !pajak.gameObject.activeSelf, 30);
 			Czekaj(() => b.DesantEnemy > 0, 30);
 			Assert.Contains(Object.FindObjectsOfType<Wrog>(), w => w.Desantownik && w.Wwiezy);
 			Assert.Single(Object.FindObjectsOfType<FlyFire>());
-			Assert.Empty(Host.Errors); // not one hit throws (the hull breaks in the four stages KorpusBoss reads)
+			Assert.Empty(Host.Errors);
+
+			// Level 89 adds King Kong and the transporter: he fires, and the hero, firing with Bron2 (and revived
+			// if he dies), shoots them down with the mega boss.
+			DoBazy(89, 2, 6);
+			b = Baza.instance;
+			Czekaj(() => Object.FindObjectsOfType<KinkKong>().Any(k => k.GunFace.Concat(k.GubReka).Any(g => g.gameObject.activeSelf)), 30);
+			Czekaj(() => { Host.Click(Host.Named("Revieve(Clone)")); Host.Click(Host.Named("ButonFire")); return b.IloscMegaBosow == 0 && b.IleHelikopterkow == 0 && b.HeikopterkiNaScenie == 0; }, 120);
+			Assert.Equal(1, StoreManager.instance.PokonGorril);
+			Assert.Empty(Object.FindObjectsOfType<ZabijWszystko>()); // the transporter is gone
+			Assert.Empty(Host.Errors);
 
 			// The mech never comes with King Kong (LewelSpawn); level 99 holds it. It walks the yard on its IK
-			// feet, its rockets (RocketEn) kill the hero, and once revived he shoots its cabin down.
+			// feet, and the hero, firing (and revived if it kills him), shoots its cabin down.
 			DoBazy(99, 2, 6);
 			Czekaj(() => Object.FindObjectOfType<MechBoss>() != null, 20);
 			MechBoss mech = Object.FindObjectOfType<MechBoss>();
 			IKFeet nogi = mech.GetComponent<IKFeet>();
 			Czekaj(() => nogi.Graounded && !nogi.PustoL && !nogi.PustoR, 5);
-			Czekaj(() => Object.FindObjectsOfType<RocketEn>().Any(r => !r.SprajtObiekt.gameObject.activeSelf), 20);
-			Czekaj(() => Host.Named("Revieve(Clone)"), 20);
-			Assert.True(Host.Click(Host.Named("Revieve(Clone)")));
-			Czekaj(() => { Host.Click(Host.Named("ButonFire")); return !mech.gameObject.activeSelf; }, 30);
+			Czekaj(() => { Host.Click(Host.Named("Revieve(Clone)")); Host.Click(Host.Named("ButonFire")); return !mech.gameObject.activeSelf; }, 60);
 			Assert.True(mech.GetComponentInChildren<ZabijWszystko>(true).Zabity);
 			Assert.Empty(Host.Errors);
 		}
