@@ -243,7 +243,7 @@ namespace Play
 				Helikopter h = g.AddComponent<Helikopter>();
 				h.EnemyBossSkr = e;
 				h.DoWylaczenia = Objs("HeliCaly", g.transform, 2);
-				h.DoWlaczenia = new[] { Off(Obj("HeliRozbity0", g.transform)), Off(Obj("HeliRozbity1", g.transform)) };
+				h.DoWlaczenia = System.Array.ConvertAll(Objs("HeliRozbity", g.transform, 2), Off);
 				h.HeliOdlamki = Prefab("HeliOdlamki");
 				Czesc(g.transform, "HeliKadlub", e, 13);
 			});
@@ -267,7 +267,7 @@ namespace Play
 			KorpusBoss k = Obj<KorpusBoss>("Korpus", g.transform);
 			k.EnemyBossSkr = e;
 			k.DoWylaczenia = Objs("KorpusCaly", k.transform, 4);
-			k.DoWlaczenia = new[] { Off(Obj("KorpusRozbity0", k.transform)), Off(Obj("KorpusRozbity1", k.transform)), Off(Obj("KorpusRozbity2", k.transform)), Off(Obj("KorpusRozbity3", k.transform)) };
+			k.DoWlaczenia = System.Array.ConvertAll(Objs("KorpusRozbity", k.transform, 4), Off);
 			k.Odlamki = Prefab("KorpusOdlamki", o => o.AddComponent<Rigidbody2D>());
 			Czesc(g.transform, "MegaKadlub", e, 13);
 			BossKollider dl = Czesc(g.transform, "DzialoL", null, 26, -2, -1);

@@ -45,6 +45,12 @@ namespace Game.Tests
 			Assert.True(warunek());
 		}
 
+		/// <summary>Waits as a player would, tapping fire and taking the revive whenever it is offered.</summary>
+		static void Walcz(System.Func<bool> warunek, float sekundy)
+		{
+			Czekaj(() => { Host.Click(Host.Named("Revieve(Clone)")); Host.Click(Host.Named("ButonFire")); return warunek(); }, sekundy);
+		}
+
 		static GameObject Bohater { get { return PlayerClass.instance.gameObject; } }
 
 		/// <summary>Swipes the hero toward an object until it is gone (taken).</summary>
@@ -172,7 +178,7 @@ namespace Game.Tests
 			DoBazy(89, 2, 6);
 			b = Baza.instance;
 			Czekaj(() => Object.FindObjectsOfType<KinkKong>().Any(k => k.GunFace.Concat(k.GubReka).Any(g => g.gameObject.activeSelf)), 30);
-			Czekaj(() => { Host.Click(Host.Named("Revieve(Clone)")); Host.Click(Host.Named("ButonFire")); return b.IloscMegaBosow == 0 && b.IleHelikopterkow == 0 && b.HeikopterkiNaScenie == 0; }, 120);
+			Walcz(() => b.IloscMegaBosow == 0 && b.IleHelikopterkow == 0 && b.HeikopterkiNaScenie == 0, 120);
 			Assert.Equal(1, StoreManager.instance.PokonGorril);
 			Assert.Empty(Object.FindObjectsOfType<ZabijWszystko>()); // the transporter is gone
 			Assert.Empty(Host.Errors);
@@ -184,7 +190,7 @@ namespace Game.Tests
 			MechBoss mech = Object.FindObjectOfType<MechBoss>();
 			IKFeet nogi = mech.GetComponent<IKFeet>();
 			Czekaj(() => nogi.Graounded && !nogi.PustoL && !nogi.PustoR, 5);
-			Czekaj(() => { Host.Click(Host.Named("Revieve(Clone)")); Host.Click(Host.Named("ButonFire")); return !mech.gameObject.activeSelf; }, 60);
+			Walcz(() => !mech.gameObject.activeSelf, 60);
 			Assert.True(mech.GetComponentInChildren<ZabijWszystko>(true).Zabity);
 			Assert.Empty(Host.Errors);
 		}
