@@ -321,10 +321,11 @@ public class Org : MonoBehaviour
     	WybranyJezyk = i;
     	Save.SaveInt("WybranyJezyk", WybranyJezyk);
     	//zwolnij pamiec ze starej czcionki
-    	if (MatWybrFont != null)
+    	if (MatWybrFont != null && WybranyFont != FontAng)
     	{
-    		// The previous font's texture is released before the new one loads, so two font
-    		// atlases are not held in memory together.
+    		// The previous Chinese font's texture is released before the new one loads, so two font
+    		// atlases are not held in memory together. FontAng's stays: the languages sharing it skip
+    		// its reload, and the Chinese branches release it themselves.
     		Resources.UnloadAsset(MatWybrFont.mainTexture);
     	}
     	
@@ -1225,7 +1226,7 @@ public class Org : MonoBehaviour
     	Teksty[171] = "ANSEHEN";
     	Teksty[172] = "FAHRE MIT DEM FINGER NACH OBEN UND UNTEN";
     	Teksty[173] = "UM ZU SPRINGEN";
-    	Teksty[174] = "FAHRE MIT DEM FINGER NACH OBEN UND UNTEN";
+    	Teksty[174] = "FAHRE MIT DEM FINGER NACH LINKS UND RECHTS";
     	Teksty[175] = "UM DIE RICHTUNG ZU ÄNDERN";
     	
     	//CARS

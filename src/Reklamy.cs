@@ -569,7 +569,7 @@ public class Reklamy : MonoBehaviour
     {
         Org.instance.TotalCoins += amount;
         Save.SaveInt("TotalCoins", Org.instance.TotalCoins);
-        IntManager.instance.UpdateTotalCoin();
+        if (IntManager.instance != null) IntManager.instance.UpdateTotalCoin();
 
     }
 
@@ -604,7 +604,7 @@ public class Reklamy : MonoBehaviour
         List<GameObject> ret = new List<GameObject>();
         for (int i = 0, imax = parent.transform.childCount; i < imax; ++i)
         {
-            Transform transform = parent.GetComponentsInChildren<Transform>(true)[i].transform;
+            Transform transform = parent.transform.GetChild(i);
             Debug.Log("name="+ transform.name);
             GameObject targetObj = FindGameObject(parent.transform.GetChild(i).gameObject, name);
             if (targetObj != null)

@@ -40,10 +40,9 @@ public class StoreManager : MonoBehaviour {
 	   get {return IlZabWrogowTemp;}
 	   set {
 		IlZabWrogowTemp = value;
-		// Achievement 0 fires only when the count equals exactly 2, so a jump past 2 skips it. The
-		// check for 3 has no null guard on AchivZdobyte.
+		// Achievement 0 fires only when the count equals exactly 2, so a jump past 2 skips it.
 		if(AchivZdobyte != null && AchivZdobyte[0] == false && value == 2 ){LewelSpawn.instance.ZdobytyAchivment(0);}	
-		if( value >= 150 && AchivZdobyte[3] == false){LewelSpawn.instance.ZdobytyAchivment(3);}
+		if(AchivZdobyte != null && value >= 150 && AchivZdobyte[3] == false){LewelSpawn.instance.ZdobytyAchivment(3);}
 		}
 	}
 	public int IleUratowLadies { 
@@ -246,6 +245,11 @@ public class StoreManager : MonoBehaviour {
 	FaraonGold = Load.LoadInt("FaraonGold");
 	LAWNMOWERS = Load.LoadInt("LAWNMOWERS");
 	HARVESTTIME = Load.LoadInt("HARVESTTIME");
+		// A save from before the achievements lacks their array: the counters above skip it, and the
+		// run gets a blank one to unlock into.
+		if(AchivZdobyte == null){
+			AchivZdobyte = new bool[40];
+		}
 	
 		// A missing UpgrateItems array means a first run; every array is recreated and any loaded
 		// achievements are replaced.

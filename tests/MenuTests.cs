@@ -38,6 +38,14 @@ namespace Game.Tests
 			Assert.Equal(800f, Org.instance.Zaslonki[1].localPosition.y, 1);
 			Assert.False(Org.instance.Zaslonki[0].gameObject.activeSelf);
 			Assert.Equal(2000f, IntManager.instance.CameraUI.transform.localPosition.y, 1);
+
+			// A save from before the achievements (the item arrays, no achievement array) with 150 kills.
+			PlayerPrefs.DeleteKey("AchivZdobyte");
+			PlayerPrefs.SetInt("IlZabWrogow", 150);
+			Host.LoadScene(0);
+			Host.Frame();
+			Assert.Same(Host.Named("StoreManager").GetComponent<StoreManager>(), StoreManager.instance);
+			Assert.Equal(40, StoreManager.instance.AchivZdobyte.Length);
 			Assert.Empty(Host.Errors);
 		}
 	}
