@@ -29,7 +29,7 @@ public class Mech : MonoBehaviour {
 		
 		RaycastHit2D rayF = Physics2D.Raycast(Poz[0].position, new Vector2(kierRaya.x, kierRaya.y), 7, LayerCelWidzi);
 		
-		if(null != rayF.collider && rayF.collider != gameObject.GetComponent<Collider> ()){//wykonaałem raycasta
+		if(null != rayF.collider && rayF.collider != gameObject.GetComponent<Collider2D> ()){//wykonaałem raycasta
 
 				// The right foot follows the ground only between steps. During KrokR the coroutine
 				// owns its position.

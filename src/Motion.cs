@@ -27,7 +27,7 @@ public class Motion : MonoBehaviour
     private float skala2 = 0.00f;
     public Transform target;
 
-	void Start()
+	void Awake()
 	{
 		trans = transform;
 	}	

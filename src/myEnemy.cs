@@ -21,7 +21,6 @@ public class myEnemy : MonoBehaviour {
 		// first placement.
 		StartPoz=rodzic.localPosition;
         StartRot = rodzic.localRotation;
-        zeSpamowany = true;
 
 	}
 
@@ -34,11 +33,11 @@ public class myEnemy : MonoBehaviour {
             rodzic.localRotation = StartRot;
 			Rig.velocity = Vector2.zero;
 			GetComponent<Collider2D>().isTrigger=false;
-			// Reused enemies get 1 life, while the inspector value of 4 applies only before the
-			// first respawn.
+			// Reused enemies get 1 life, while the inspector value of 4 applies on the first spawn.
 			life = 1;
 
         }
+        zeSpamowany = true;
 
 	}
 	

@@ -384,7 +384,7 @@ namespace Game.Tests
 				looker = On<patrzNa>("looker", 0, -3).transform;
 				looker.GetComponent<patrzNa>().target = master.Player;
 				Motion m = On<Motion>("coin");
-				coin = m.trans = m.transform;
+				coin = m.transform;	// trans not set in the Inspector
 				m.kol = m.gameObject.AddComponent<CircleCollider2D>();
 				car = On<Car>("car");
 				car.gameObject.AddComponent<Rigidbody2D>();
