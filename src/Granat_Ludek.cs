@@ -10,6 +10,8 @@ public class Granat_Ludek : MonoBehaviour {
 
 	void OnEnable()
 	{
+		// A bounce window cut short by the last despawn must not carry over to the reused grenade.
+		Poczka = false;
 		StartCoroutine (StartE ());
 		AudioManager.instance.Audio1S(Master.instance.Audio_Ricoshet2, Random.Range (0.89f, 1.32f));
 	}

@@ -25,6 +25,11 @@ public class GunControler : MonoBehaviour {
 	{
 		// Subscribed only while enabled, so a disabled gun never receives Fire events.
 		Master.Fire += Fire;
+		// A reload cut short by the object's deactivation starts again, so the lock is released.
+		if(naladuj)
+		{
+			StartCoroutine(Przeladuj());
+		}
 	}
 
 	void OnDisable()

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using PathologicalGames;
 using Play;
 using UnityEngine;
@@ -140,6 +141,12 @@ namespace Game.Tests
 			Host.Run(0.5f);
 			Assert.True(p.grounded);
 			Assert.Equal(y, Bohater.transform.position.y, 2);
+
+			// The second grenade is the first from pool "Baza" again, whose timer blew it up inside the
+			// bounce window its landing opened: the window is closed on the new throw.
+			Host.Click(Host.Named("HolderUtit_Baza"));
+			FieldInfo okno = typeof(Granat_Ludek).GetField("Poczka", BindingFlags.NonPublic | BindingFlags.Instance);
+			Assert.False((bool)okno.GetValue(Object.FindObjectOfType<Granat_Ludek>()));
 			Assert.Empty(Host.Errors);
 		}
 
@@ -263,7 +270,8 @@ namespace Game.Tests
 
 			Czekaj(() => PlayerClass.instance.SpadochronObj.activeSelf, 5); // he walks on to the exit
 			Assert.Equal(0, PlayerClass.instance.kierunek);
-			Host.Run(3.2f);
+			GunControler gun = Bohater.GetComponentInChildren<GunControler>();
+			Walcz(() => !Master.instance.Bohater.activeSelf, 3.2f); // still firing under the parachute
 			Assert.False(Master.instance.Bohater.activeSelf);
 			Assert.True(Master.instance.JestemSamochodem);
 			Assert.True(CarControler.instance.Kontener.gameObject.activeSelf);
@@ -274,6 +282,10 @@ namespace Game.Tests
 			Assert.Equal(karty + 1, Object.FindObjectsOfType<Transform>().Count(t => t.name == "KartaLewel(Clone)"));
 			Czekaj(() => LewelSpawn.instance.BazaZespamowana == null, 15);
 			Assert.False(PoolManager.Pools.ContainsKey("Baza"));
+
+			// At the next base he gets out again, and the reload his last shot in the air began ends.
+			Czekaj(() => Master.instance.Bohater.activeSelf, 40);
+			Czekaj(() => !gun.naladuj && gun.Celowniki[0].activeSelf, 1);
 			Assert.Empty(Host.Errors);
 		}
 	}
