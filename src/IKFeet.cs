@@ -42,13 +42,13 @@ public class IKFeet : MonoBehaviour
 		RaycastHit2D hitPadR = Physics2D.Raycast (new Vector3 (trans.position.x + 2, trans.position.y, trans.position.z), new Vector3 (0, -1, 0), 5f, LayerCelWidzi);
 		RaycastHit2D hitPadRL = Physics2D.Raycast (new Vector3 (trans.position.x, trans.position.y, trans.position.z), new Vector3 (0, -1, 0), 5f, LayerCelWidzi);
 		Debug.DrawLine (new Vector3 (trans.position.x - 2, trans.position.y, 0), new Vector3 (trans.position.x - 2, trans.position.y - 5, 0), Color.blue);
-		Debug.DrawLine (new Vector3 (trans.position.x + 2, trans.position.y, 0), new Vector3 (trans.position.x - 2, trans.position.y - 5, 0), Color.blue);
+		Debug.DrawLine (new Vector3 (trans.position.x + 2, trans.position.y, 0), new Vector3 (trans.position.x + 2, trans.position.y - 5, 0), Color.blue);
 
 		// Grounded if any of three short downward rays, at x-2, x and x+2, hits a non-trigger
 		// collider other than this object's own.
-		if (hitPad != false && hitPad.collider != null && hitPad.collider != GetComponent<Collider>() && !hitPad.collider.isTrigger || 
-			hitPadR != false && hitPadR.collider != null && hitPadR.collider != GetComponent<Collider>() && !hitPadR.collider.isTrigger ||
-			hitPadRL != false && hitPadRL.collider != null && hitPadRL.collider != GetComponent<Collider>() && !hitPadRL.collider.isTrigger) {
+		if (hitPad != false && hitPad.collider != null && hitPad.collider != GetComponent<Collider2D>() && !hitPad.collider.isTrigger || 
+			hitPadR != false && hitPadR.collider != null && hitPadR.collider != GetComponent<Collider2D>() && !hitPadR.collider.isTrigger ||
+			hitPadRL != false && hitPadRL.collider != null && hitPadRL.collider != GetComponent<Collider2D>() && !hitPadRL.collider.isTrigger) {
 				
 				// Steps both feet only on the frame the body lands, not on every grounded frame.
 				if (!Graounded) {
@@ -63,7 +63,7 @@ public class IKFeet : MonoBehaviour
 			RealFeat [0].position = Vector3.Lerp (RealFeat [0].position, new Vector3 (trans.position.x - 4, trans.position.y, 0), 15f * Time.deltaTime);
 			RealFeat [1].position = Vector3.Lerp (RealFeat [1].position, new Vector3 (trans.position.x + 4, trans.position.y, 0), 15f * Time.deltaTime);
 		}
-		if (hitL != false && hitL.collider != null && hitL.collider != GetComponent<Collider>()) {
+		if (hitL != false && hitL.collider != null && hitL.collider != GetComponent<Collider2D>()) {
 			Feet [0].position = new Vector3 (hitL.point.x, hitL.point.y, 0);
 			PustoL = false;
 			Debug.DrawLine (IKPoint [0].position, new Vector3 (hitL.point.x, hitL.point.y, 0), Color.red);
@@ -74,7 +74,7 @@ public class IKFeet : MonoBehaviour
 
 
 
-		if (hitR != false && hitR.collider != null && hitR.collider != GetComponent<Collider>()) {
+		if (hitR != false && hitR.collider != null && hitR.collider != GetComponent<Collider2D>()) {
 			Feet [1].position = new Vector3 (hitR.point.x, hitR.point.y, 0);
 			PustoR = false;
 		} else {

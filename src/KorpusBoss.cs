@@ -128,7 +128,7 @@ public class KorpusBoss : MonoBehaviour
 
 
 		}
-		else if (EnemyBossSkr.LifeTemp * (0.15) > EnemyBossSkr.Life && rozw == 3 && DoWylaczenia.Length > 2) 
+		else if (EnemyBossSkr.LifeTemp * (0.15) > EnemyBossSkr.Life && rozw == 3 && DoWylaczenia.Length > 3) 
 		{
 
 			int[] numbers = new int[DoWylaczenia.Length]; 

@@ -117,7 +117,7 @@ public class Latanie : MonoBehaviour {
 			yield break;
 		}
 		bool znaleziony=false;
-		// Each free visible target is claimed in ZajeteCele, so other aircraft skip it.
+		// The first free visible target is claimed in ZajeteCele, so other aircraft skip it.
 		foreach(Transform d in Baza.instance.CelWidziL)
 		{
 			bool czyZajety=false;
@@ -134,6 +134,7 @@ public class Latanie : MonoBehaviour {
 				Target=d;
 				Baza.instance.ZajeteCele.Add(Target);
 				StartCoroutine(PodrozDoCelu());
+				break;
 			}
 		}
 		if(znaleziony){
@@ -195,6 +196,7 @@ public class Latanie : MonoBehaviour {
 				Target=d;
 				Baza.instance.ZajeteCele.Add(Target);
 				StartCoroutine(PodrozDoCelu());
+				break;
 			}
 		}
 		if(znaleziony){
