@@ -131,8 +131,8 @@ public class PlayerClass : MonoBehaviour
                 {
                     wPrawoPatrz = true;
                 }
-                Anim.SetInteger("kierunek", kierunekTemp);
             }
+            Anim.SetInteger("kierunek", kierunekTemp);
         }
     }
     #endregion//
@@ -723,7 +723,13 @@ public class PlayerClass : MonoBehaviour
                 Anim.SetLayerWeight(i1, 0);
             }
             Bronie[i1].SetActive(false);
+            if (BronieDubble[i1] != null)
+            {
+                BronieDubble[i1].SetActive(false);
+            }
         }
+        // Weapon 9 runs on layer 10, one past the last weapon index.
+        Anim.SetLayerWeight(10, 0);
         Anim.Play("Player_Spadochron", 0);
         // Direction 0 stops the running force for the descent.
         kierunek = 0;
