@@ -77,11 +77,14 @@ public class Tlow_Pajak : MonoBehaviour {
             float S = UnityEngine.Random.Range(3.4f, 6.2f);
             yield return new WaitForSeconds(S);
 
-            float DystFromP = Vector3.Distance(transform.position, Master.instance.Player.position);
-            // Volume falls with distance: 10 units gives 1, 20 gives 0.5.
-            float V = 10 / DystFromP;
-            // Integer Random.Range excludes its upper bound, so only indices 1 to 3 are picked.
-            AudioManager.instance.Audio3S(Master.instance.Audio_Ryki[UnityEngine.Random.Range(1, 4)], UnityEngine.Random.Range(0.79f, 1.14f), V);
+            if (Master.instance.Player != null)
+            {
+                float DystFromP = Vector3.Distance(transform.position, Master.instance.Player.position);
+                // Volume falls with distance: 10 units gives 1, 20 gives 0.5.
+                float V = 10 / DystFromP;
+                // Integer Random.Range excludes its upper bound, so only indices 1 to 3 are picked.
+                AudioManager.instance.Audio3S(Master.instance.Audio_Ryki[UnityEngine.Random.Range(1, 4)], UnityEngine.Random.Range(0.79f, 1.14f), V);
+            }
 
             if(WBazie)
             {
@@ -111,8 +114,7 @@ public class Tlow_Pajak : MonoBehaviour {
         while (true)
         {
             yield return new WaitForSeconds(1);
-            if(Master.instance != null)
-            if (Master.instance.Player != null)
+            if (Master.instance == null || Master.instance.Player == null) continue;
             if (target == null) target = Master.instance.Player;
 
             DystFromTarget = Vector3.Distance(trans.position, Master.instance.Player.position);
@@ -149,9 +151,12 @@ public class Tlow_Pajak : MonoBehaviour {
         // Tracking stops here, so the head holds still while the shot spawns.
         Celuje = false;
 
-        float DystFromP = Vector3.Distance(trans.position, Master.instance.Player.position);
-        if (RodzajAmmo < 2) AudioManager.instance.Audio2FromString("Shot_Shel", 1F, 5/DystFromP);
-        else AudioManager.instance.Audio2FromString("Gun_Laser", 1F, 5/DystFromP);
+        if (Master.instance.Player != null)
+        {
+            float DystFromP = Vector3.Distance(trans.position, Master.instance.Player.position);
+            if (RodzajAmmo < 2) AudioManager.instance.Audio2FromString("Shot_Shel", 1F, 5/DystFromP);
+            else AudioManager.instance.Audio2FromString("Gun_Laser", 1F, 5/DystFromP);
+        }
         // Stored on the shared LewelSpawn instance right before Spawn, so it holds whichever mech
         // fired last.
         LewelSpawn.instance.RodzajAmmo = RodzajAmmo;

@@ -74,7 +74,7 @@ public class UfoRay : MonoBehaviour {
 				Vector3 downDirection = new Vector3(0,0,0); 
 				downDirection = PozStart.TransformDirection(new Vector3(0,-1,0));
 				RaycastHit2D hit = Physics2D.Raycast((Vector2) PozStart.position, new Vector2(downDirection.x,downDirection.y) ,2000,LayerCelWidzi.value);
-				if(hit != null && hit.collider != null &&hit.collider != gameObject.GetComponent<Collider>()){
+				if(hit != null && hit.collider != null &&hit.collider != gameObject.GetComponent<Collider2D>()){
 					
 					PozZiemiaY=hit.point.y;
 				}
@@ -140,6 +140,7 @@ float RandTime=UnityEngine.Random.Range(-0.1f,0.2f);
 		Wciagam=false;
 		Wsysam=false;
 		Widzi=false;
+		bylDzwik=false;
 		SpeedHeliTemp=SpeedHeli;
 		StartPoz=transform.position;
 
@@ -178,7 +179,7 @@ float RandTime=UnityEngine.Random.Range(-0.1f,0.2f);
 			PozTemp=Mathf.SmoothDamp(PozTemp,ofestRAndY, ref vel2, speedPoz);
 			
 			if(Widzi){
-				StartPoz=new Vector3(StartPoz.x+SpeedHeli*Time.deltaTime,StartPoz.y,StartPoz.z);
+				StartPoz=new Vector3(StartPoz.x+SpeedHeliTemp*Time.deltaTime,StartPoz.y,StartPoz.z);
 			}
 				
 		
@@ -192,7 +193,7 @@ float RandTime=UnityEngine.Random.Range(-0.1f,0.2f);
 			// While nothing is being pulled, the beam ends on the first hit within 15 units, or
 			// hangs 15 units down if there is none.
 			RaycastHit2D hit = Physics2D.Raycast((Vector2) PozStart.position, new Vector2(downDirection.x,downDirection.y) ,15,LayerCelWidzi.value);
-			if(null!=hit && hit.collider != null &&hit.collider != gameObject.GetComponent<Collider>()){
+			if(null!=hit && hit.collider != null &&hit.collider != gameObject.GetComponent<Collider2D>()){
 				
 				if(!Wsysam){
 					FinishPunkt.position=new Vector3(hit.point.x,hit.point.y,0);

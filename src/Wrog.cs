@@ -73,7 +73,8 @@ public class Wrog : MonoBehaviour {
 		
 		BoxCol.enabled = false;
 		LifeTemp = Lifee;
-		StartCoroutine(coJAkisCZas());
+		StopCoroutine("coJAkisCZas");
+		StartCoroutine("coJAkisCZas");
 		
 		if(!Wwiezy)
 		{
@@ -246,7 +247,7 @@ public class Wrog : MonoBehaviour {
 	{
 		if (Wwiezy) {
 			Baza.instance.WrogieWbazie.Remove(transform);
-			if (PlayerClass.instance.BronieDubble[6].activeSelf) ++StoreManager.instance.DUALKill;
+			if (!zbity && PlayerClass.instance.BronieDubble[6].activeSelf) ++StoreManager.instance.DUALKill;
 			if(Laser)gameObject.SendMessage("WylaczLaser");
 		}
 		if(!zbity)
@@ -325,8 +326,8 @@ public class Wrog : MonoBehaviour {
 			PathologicalGames.PoolManager.Pools["Baza"].Spawn (pickUpSpam,transform.position, Quaternion.identity);
 
 			
-		// Rozprysk deactivates the object before calling this, so the despawn coroutine runs only
-		// for enemies killed in place.
+		// Rozprysk deactivates the object right after Gin, which stops this coroutine, so the
+		// despawn runs only for enemies killed in place.
 		if(gameObject.activeSelf && zbity)
 			StartCoroutine ( PoSmiercie(  ));
 	}
@@ -502,8 +503,8 @@ public class Wrog : MonoBehaviour {
 	
 	void OnTriggerEnter2D(Collider2D other)
 	{
-		// Setting zbity first blocks a second trigger from splashing the same enemy again.
-		if( other != null && other.gameObject.layer == 9 && !zbity){zbity = true;Rozprysk();}
+		// Gin sets zbity first, which blocks a second trigger from splashing the same enemy again.
+		if( other != null && other.gameObject.layer == 9 && !zbity){Gin();Rozprysk();}
 	}
 	
 	public void Dostalem(float x)
@@ -616,10 +617,8 @@ public class Wrog : MonoBehaviour {
 		if(myPrel != null)myPrel.gameObject.SetActive(false);
 		if(Wwiezy)
 		++StoreManager.instance.GRENADEExp;
-		// Rozprysk deactivates the object before calling DethBonus, so DethBonus starts no
-		// coroutine here.
+		// Gin has paid DethBonus; deactivating stops the despawn coroutine it started.
 		gameObject.SetActive(false);
-		DethBonus();
 		AudioManager.instance.Audio3FromString("ZombiSmash", Random.Range (0.89f , 1.56f) , 1);
 		PathologicalGames.PoolManager.Pools["P"].Spawn (Master.instance.PartikleBigKrew,transform.position, Quaternion.identity);
 	}

@@ -13,6 +13,7 @@ public class nagrobek : MonoBehaviour {
     void OnEnable()
     {
 
+        poczkaj = false;
         // The tombstone pops upward whenever it is enabled, including pooled reuse.
         GetComponent<Rigidbody2D>().velocity = new Vector3(0,15);
         AudioManager.instance.Audio4S(Master.instance.Audio_POP,1f);

@@ -39,6 +39,7 @@ public class wapon : MonoBehaviour
 		Linia.gameObject.SetActive (false);
 		Glow.gameObject.SetActive (false);
 		enabled = false;
+		StopAllCoroutines();
 	}
 	IEnumerator Laser()
 	{
@@ -53,7 +54,7 @@ public class wapon : MonoBehaviour
 			bool widaczPunkt = przyc;
 
 			
-			if (widaczPunkt == true && null != przyc.collider && przyc.collider != gameObject.GetComponent<Collider>())
+			if (widaczPunkt == true && null != przyc.collider && przyc.collider != gameObject.GetComponent<Collider2D>())
 			{
 				if (null != przyc.collider)
 				{

@@ -146,6 +146,20 @@ namespace Game.Tests
 		[Fact]
 		public void B3_base_enemies_hurt_the_hero_and_fall_to_his_shots()
 		{
+			// Level 0: the hero's grenade splashes the first soldier, who leaves the base's list, his
+			// tutorial marker goes, and the kill counts.
+			DoBazy();
+			Wrog zolnierz = Baza.instance.WrogieWbazie[0].GetComponent<Wrog>();
+			Transform znacznik = zolnierz.TutOpis;
+			int zabici = StoreManager.instance.IlZabWrogow;
+			Czekaj(() => Master.instance.Bohater.activeSelf && Bohater.transform.position.x > zolnierz.transform.position.x - 17, 10);
+			Assert.True(Host.Click(Host.Named("HolderUtit_Baza")));
+			Czekaj(() => !zolnierz.gameObject.activeSelf, 2);
+			Assert.DoesNotContain(Baza.instance.WrogieWbazie, t => t == zolnierz.transform);
+			Assert.False(znacznik.gameObject.activeSelf);
+			Assert.Equal(zabici + 1, StoreManager.instance.IlZabWrogow);
+			Assert.Empty(Host.Errors);
+
 			DoBazy(9, 1, 6); // Bron1 at the top level the store sells
 			Baza b = Baza.instance;
 			EnemyBoss pajak = Object.FindObjectOfType<PajakBaza>().EnemySkr;
