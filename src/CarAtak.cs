@@ -36,9 +36,10 @@ public class CarAtak : MonoBehaviour {
     }
     void OnSpawned()
     {
-        // Pooled instances come back after Zabity hid the gunner and set zabity, so both are reset
-        // on every spawn.
+        // Pooled instances come back after Zabity hid the gunner and set zabity, or with the sensor
+        // still hidden by a WylNaChwile the despawn cut short, so all three are reset on every spawn.
         Anim.gameObject.SetActive(true);
+        WykrSkt.gameObject.SetActive(true);
         zabity = false;
         Anim.SetBool("Atak", false);
     }

@@ -104,12 +104,12 @@ public class CarControler : MonoBehaviour
 	IEnumerator Start ()
 	{
 		// When this Master counter equals 1, setup waits one second before the car registers
-		// itself as the player and camera target.
+		// itself as the player and camera target; trans is set first, as the physics steps use it.
+		trans = transform;
 		if (Master.instance.PointsOdAktywacjiMozliwosciPrzelaczania == 1)
 			yield return new WaitForSeconds(1f);
 		Master.instance.JestemSamochodem = true;
 		this.graunded = false;
-		trans = transform;
 		Master.instance.Player = trans;
 		CameraT.instance.Target = trans;
 		StartCoroutine(CoSekunda());

@@ -237,11 +237,9 @@ public class Items : MonoBehaviour
         {
             if (Bomba)
             {
-                // This line reads StoreManager.instance before the null check below it.
-                StoreManager.instance.BARRELS++;
-
                 if (StoreManager.instance != null)
                 {
+                    StoreManager.instance.BARRELS++;
                     StoreManager.instance.TNTbarrels++;
                 }
                 AudioManager.instance.Audio4S(Master.instance.Audio_Explo, UnityEngine.Random.Range(0.89f, 1.23f));

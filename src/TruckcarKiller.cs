@@ -13,6 +13,9 @@ public class TruckcarKiller : MonoBehaviour {
 	void OnSpawned () {
 
 		gotowe=false;
+		foreach(Transform i in Truck){
+			i.gameObject.SetActive(true);
+		}
 
 	}
 	
@@ -52,8 +55,7 @@ public class TruckcarKiller : MonoBehaviour {
 		Ciecia.GetComponent<Rigidbody2D>().velocity=new Vector2(Ciecia.GetComponent<Rigidbody2D>().velocity.x,Random.Range(15,30));
 		Ciecia.GetComponent<Rigidbody2D>().angularVelocity=Random.Range(-100,100);
 
-		// Parts are only deactivated, so the pooled object needs them turned back on before it is
-		// reused.
+		// Parts are only deactivated; OnSpawned turns them back on when the pooled object is reused.
 		foreach(Transform i in Truck){
 			i.gameObject.SetActive(false);
 		}

@@ -46,13 +46,13 @@ public class czujCar : MonoBehaviour {
             else if (idCar == 2)
             {
 
-                // Same filter, but a hit that passes goes to Hit0 rather than Hit2.
+                // Same filter.
                 if (Czolg)
                 {
                     if (other.gameObject.GetComponent<Rigidbody2D>().velocity.magnitude * CarControler.instance.Rig.mass > 200f)
                     {
 
-                        CarSkr.Hit0(other.gameObject.GetComponent<Rigidbody2D>().velocity.magnitude);
+                        CarSkr.Hit2(other.gameObject.GetComponent<Rigidbody2D>().velocity.magnitude);
                     }
                 }
                 else

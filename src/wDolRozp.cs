@@ -29,7 +29,7 @@ public class wDolRozp : MonoBehaviour
 
 	}
     void KoniecSkalowania() {
-        gameObject.SetActive(false);
+        PathologicalGames.PoolManager.Pools["P"].Despawn(trans);
     }
 	
 	

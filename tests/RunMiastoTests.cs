@@ -142,6 +142,11 @@ namespace Game.Tests
 			Host.Swipe("down");
 			Host.Run(0.2f);
 			Assert.Single(Spawned("P", "wDol"));
+			// Its blast goes back to the pool when it has grown: the next pound reuses it.
+			Host.Run(1);
+			Host.Swipe("down");
+			Host.Run(0.2f);
+			Assert.Equal("wDol001", Spawned("P", "wDol").Single().name);
 
 			Host.Swipe("right");
 			Host.Run(0.2f);

@@ -34,7 +34,8 @@ namespace Game.Tests
 
 			// Level 7's roads from the menu's start button, with the doubler: nothing is paid before the car has
 			// driven on to its first smash; the car's item hitter meets the props, crates fly and pay, lamps
-			// break, traffic breaks part by part and trucks blow up, up to the base; every coin is a smash's, doubled.
+			// break, traffic breaks part by part and trucks blow up (a blown-up truck comes back whole when the pool
+			// brings it again), up to the base; every coin is a smash's, doubled.
 			RunMiastoTests.Start(7, -1, "DaubleCoin", 0);
 			Host.Run(1);
 			Assert.True(Host.Click(Host.Named("BtnStart")));
@@ -42,6 +43,8 @@ namespace Game.Tests
 			Assert.True(Auto.transform.position.x > LewelSpawn.instance.PozPlayerStart.position.x + 2);
 			StoreManager sm = StoreManager.instance;
 			bool hiter = false, paczka = false, lampa = false, ciezarowka = false;
+			TruckcarKiller wybuchla = null;
+			bool? calaZnowu = null;
 			while (!LewelSpawn.instance.wBazie && Time.time < 30)
 			{
 				Host.Frame();
@@ -49,10 +52,13 @@ namespace Game.Tests
 				paczka |= Object.FindObjectsOfType<paczek>().Any(p => !p.GetComponent<Rigidbody2D>().isKinematic);
 				lampa |= Object.FindObjectsOfType<ItemRozp>().Any(l => !l.Obiekty[0].activeSelf);
 				ciezarowka |= Object.FindObjectsOfType<TruckcarKiller>().Any(t => t.gotowe);
+				wybuchla = wybuchla ?? Object.FindObjectsOfType<TruckcarKiller>().FirstOrDefault(t => t.gotowe);
+				if (wybuchla != null && !wybuchla.gotowe && calaZnowu == null) calaZnowu = wybuchla.Truck.All(t => t.gameObject.activeSelf);
 			}
 			Host.Run(4);
 			Assert.True(hiter && CarControler.instance.HiterItemsow.activeSelf);
 			Assert.True(paczka && lampa && ciezarowka);
+			Assert.True(calaZnowu);
 			Assert.True(sm.SmashedCars > 0);
 			Assert.Equal(2 * Org.Score, Master.instance.Coins);
 
@@ -89,7 +95,7 @@ namespace Game.Tests
 			// driving when its detector sees the car. A laser soldier burns the car every 25 frames on target,
 			// and goes down under it.
 			RunMiastoTests.Start(59);
-			Random.seed = 208;
+			Random.seed = 71;
 			Do(() => Object.FindObjectsOfType<CarSciga>().Any(s => s.CarSkr.vertical == 1));
 			Wrog laser = Czekaj(() => Object.FindObjectsOfType<Wrog>().FirstOrDefault(w => w.Laser));
 			float zycie;
