@@ -227,9 +227,8 @@ public class CarCrash : MonoBehaviour
 					Master.instance.Bonus1Ff(Nagroda,new Vector3(Czesci[x].transform.position.x-0.9f,Czesci[x].transform.position.y,transform.position.z));
 					
 					// Breaking part 1 raises zabity and stops the drive.
-					if(x==1 && zabity!=null){zabity();
-					if(CarCont2d)CarCont2d.vertical=0;
-						}
+					if(x==1 && zabity!=null){zabity();}
+					if(x==1 && CarCont2d)CarCont2d.vertical=0;
 					if(x==1 && Szyba!=null){Szyba.gameObject.SetActive(false);}
 					Czesci[x].gameObject.SetActive(false);
 					CzesciRozw[x].gameObject.SetActive(true);

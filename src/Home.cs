@@ -455,13 +455,13 @@ public class Home : MonoBehaviour {
 			
 			int ZlosowanyMeble = Random.Range(0, LewelSpawn.instance.Meble.Length);
 			
-			// Redraws while the pick matches a piece already used in this building. The list is
-			// emptied on despawn.
+			// Redraws while the pick matches a piece already used in this building and an unused
+			// one is left. The list is emptied on despawn.
 			foreach(int r in WylosMeble)
 			{
 				if(ZlosowanyMeble == r)
 				{
-					while(ZlosowanyMeble == r)
+					while(WylosMeble.Contains(ZlosowanyMeble) && WylosMeble.Count < LewelSpawn.instance.Meble.Length)
 					{
 						ZlosowanyMeble = Random.Range(0, LewelSpawn.instance.Meble.Length);
 					}

@@ -414,7 +414,7 @@ public class LewelSpawn : MonoBehaviour
             {
                 if (Trudonosc < 100)
                 {
-                    if (Master.instance.idWybraneTlo != 3 && !GodzilaSkr.gameObject.activeSelf)
+                    if (Master.instance.idWybraneTlo != 1 && !GodzilaSkr.gameObject.activeSelf)
                     {
                         Master.instance.idTloLewelu = 1;
                         Master.instance.ZmianaTlaF(1, 0.3f);

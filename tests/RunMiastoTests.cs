@@ -61,9 +61,10 @@ namespace Game.Tests
 			Assert.True(Host.Named("PlanDalszy0").transform.localPosition.x > 68);
 			Assert.Empty(Host.Errors);
 
-			// Level 6 (the base put off): buildings with floors, windows, roofs, furniture, enemies on a
-			// floor, the TrigerSpamer, and a gap whose filler of its length spawns.
+			// Level 6 (the base put off), on draws that bring a building new from its pool: buildings with floors,
+			// windows, roofs, furniture, enemies on a floor, the TrigerSpamer, and a gap whose filler of its length spawns.
 			Start(6);
+			Random.seed = 11;
 			ls = LewelSpawn.instance;
 			ls.odlegloscDoBazy = 1000;
 			Host.Run(1);
