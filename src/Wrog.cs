@@ -247,7 +247,7 @@ public class Wrog : MonoBehaviour {
 	{
 		if (Wwiezy) {
 			Baza.instance.WrogieWbazie.Remove(transform);
-			if (!zbity && PlayerClass.instance.BronieDubble[6].activeSelf) ++StoreManager.instance.DUALKill;
+			if (!zbity && PlayerClass.instance != null && PlayerClass.instance.BronieDubble[6].activeSelf) ++StoreManager.instance.DUALKill;
 			if(Laser)gameObject.SendMessage("WylaczLaser");
 		}
 		if(!zbity)

@@ -87,6 +87,21 @@ namespace Game.Tests
 			Czekaj(() => Object.FindObjectOfType<Latanie>() != null, 8);
 			Assert.False(Master.instance.UtitlesCarUi.gameObject.activeSelf);
 			Assert.Empty(Host.Errors);
+
+			// Level 89 from the menu on other draws: a blast splashes a base soldier while the hero is still in
+			// the car. He dies as any splashed soldier does: off the base's list, and counted.
+			RunMiastoTests.Start(89, scena: 0);
+			Host.Run(1f);
+			Random.seed = 5;
+			Assert.True(Host.Click(Host.Named("BtnStart")));
+			Czekaj(() => Baza.instance != null, 40);
+			int zabici = StoreManager.instance.IlZabWrogow;
+			Czekaj(() => Baza.instance.WrogieWbazie.Count > 0, 5);
+			Wrog trafiony = PoolManager.Pools["Baza"].transform.GetComponentsInChildren<Wrog>(true).Single(w => w.zbity);
+			Assert.False(Master.instance.Bohater.activeSelf);
+			Assert.DoesNotContain(Baza.instance.WrogieWbazie, t => t == trafiony.transform);
+			Assert.Equal(zabici + 1, StoreManager.instance.IlZabWrogow);
+			Assert.Empty(Host.Errors);
 		}
 
 		[Fact]
