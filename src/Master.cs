@@ -1161,14 +1161,14 @@ public class Master : MonoBehaviour
             ZmianaKolTween2.destroy();
         }
 
-        Go.defaultEaseType = GoEaseType.InSine;
+        Go.defaultEaseType = GoEaseType.SineIn;
         ZmianaKolTween = Go.to(this, Timee, new GoTweenConfig()
             .colorProp("ColoTlaKam", KoloryTlaKam[id])
             .colorProp("ColorChmur", KoloryChmur[id])
             .colorProp("ColorDrugiegoPlanu", KoloryDPlanu[id])
         );
 
-        Go.defaultEaseType = GoEaseType.InSine;
+        Go.defaultEaseType = GoEaseType.SineIn;
         ZmianaKolTween2 = Go.to(this, Timee, new GoTweenConfig()
             .colorProp("ColoTla", KoloryTlaNieba[id])
         );

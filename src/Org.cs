@@ -2448,15 +2448,15 @@ public class Org : MonoBehaviour
     	}
     	
     	
-    	// Go.defaultEaseType is global GoKit state. It stays QuartEaseInOut for any later tween
+    	// Go.defaultEaseType is global GoKit state. It stays QuartInOut for any later tween
     	// elsewhere that does not set its own.
-    	Go.defaultEaseType = GoEaseType.QuartEaseInOut;
+    	Go.defaultEaseType = GoEaseType.QuartInOut;
         // Over 0.5 s, Zaslonki[1] moves to local y = -10 and Zaslonki[2] to y = +10, so the two
         // halves finish 20 units apart.
         tween_1 = Go.to(Zaslonki[1], 0.5f, new GoTweenConfig()
                 .localPosition(new Vector3(0f, -10f, 0f))
                 );
-     	Go.defaultEaseType = GoEaseType.QuartEaseInOut;
+     	Go.defaultEaseType = GoEaseType.QuartInOut;
         tween_2 = Go.to(Zaslonki[2], 0.5f, new GoTweenConfig()
                 .localPosition(new Vector3(0f, 10f, 0f))
                 );
@@ -2505,13 +2505,13 @@ public class Org : MonoBehaviour
     		tween_2.destroy();
     	}
     	yield return new WaitForSeconds(0.1f);
-    	Go.defaultEaseType = GoEaseType.QuartEaseInOut;
+    	Go.defaultEaseType = GoEaseType.QuartInOut;
        	// Each half moves 800 units from centre: Zaslonki[1] up to y = 800 and Zaslonki[2] down to
        	// y = -800.
        	tween_1 = Go.to(Zaslonki[1], 0.5f, new GoTweenConfig()
                .localPosition(new Vector3(0f, 800, 0f))
                );
-    	Go.defaultEaseType = GoEaseType.QuartEaseInOut;
+    	Go.defaultEaseType = GoEaseType.QuartInOut;
        	tween_2 = Go.to(Zaslonki[2], 0.5f, new GoTweenConfig()
                .localPosition(new Vector3(0f, -800f, 0f))
                );
@@ -2546,9 +2546,9 @@ public class Org : MonoBehaviour
     {
     	VObj.gameObject.SetActive(true);
     	VObj.transform.localScale = new Vector3(1f, 1f, 1f);
-    	// This global ease remains BackEaseIn for later tweens elsewhere, and becomes Linear after
+    	// This global ease remains BackIn for later tweens elsewhere, and becomes Linear after
     	// the shrink step.
-    	Go.defaultEaseType = GoEaseType.BackEaseIn;
+    	Go.defaultEaseType = GoEaseType.BackIn;
     	
     	Go.to(VObj, 0.9f, new GoTweenConfig()
                          .scale(new Vector3(1f, 1f, 1f), false)

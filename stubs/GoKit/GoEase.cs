@@ -21,7 +21,6 @@ namespace GoEase
 				case GoEaseType.QuadInOut:
 					return t < 0.5f ? 2f * t * t : 1f - 2f * (1f - t) * (1f - t);
 				case GoEaseType.QuartInOut:
-				case GoEaseType.QuartEaseInOut:
 				{
 					if (t < 0.5f) return 8f * t * t * t * t;
 					float u = 1f - t;
@@ -29,10 +28,9 @@ namespace GoEase
 				}
 				case GoEaseType.SineOut:
 					return (float)Math.Sin(t * Math.PI / 2.0);
-				case GoEaseType.InSine:
+				case GoEaseType.SineIn:
 					return 1f - (float)Math.Cos(t * Math.PI / 2.0);
 				case GoEaseType.BackIn:
-				case GoEaseType.BackEaseIn:
 					return t * t * ((Back + 1f) * t - Back);
 				case GoEaseType.BackOut:
 				{
