@@ -357,7 +357,7 @@ public class LewelSpawn : MonoBehaviour
         {
             // Categories are tried in KategorieLewelu order. The first one with segments left
             // spawns one and stops, so each category runs out before the next begins.
-            if ((int) KategorieLewelu[i] == 0 && D_miasta > 0)
+            if (KategorieLewelu[i] == Kategoria.Miasto && D_miasta > 0)
             {
                 if (Trudonosc < 100)
                 {
