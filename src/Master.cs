@@ -395,8 +395,7 @@ public class Master : MonoBehaviour
             if (value > 1)
             {
                 ComboHitSkr.gameObject.SetActive(true);
-                float floatval = (float)value;
-                AudioManager.instance.Audio1S(Audio_Coin, 1 + (floatval / 5));
+                AudioManager.instance.Audio1S(Audio_Coin, 1 + value / 5f);
                 ComboHitSkr.Liczba.text = value.ToString();
                 // The previous tween is destroyed so tweens from rapid hits do not fight over the
                 // same scale.
@@ -619,11 +618,10 @@ public class Master : MonoBehaviour
             if (StoreManager.instance.UpgrateItems[indexBroniWsklepnie[i]] > 0)
             {
                 NieMamZadnejBronii = false;
-                int addII = i;
-                DostepneBronie.Add(addII);
-                Ammo[addII] = BronSetupAmmoInt(StoreManager.instance.UpgrateItems[indexBroniWsklepnie[i]]);
-				if (addII == 1) {
-					print (addII+ "AAAAAAAAAAAAAAAAAAAAAAAAAAA"+ Ammo [addII]+ "AAAAAA" + BronSetupAmmoInt (StoreManager.instance.UpgrateItems [indexBroniWsklepnie [i]])+"oooo"+ StoreManager.instance.UpgrateItems[indexBroniWsklepnie[i]]);
+                DostepneBronie.Add(i);
+                Ammo[i] = BronSetupAmmoInt(StoreManager.instance.UpgrateItems[indexBroniWsklepnie[i]]);
+				if (i == 1) {
+					print (i+ "AAAAAAAAAAAAAAAAAAAAAAAAAAA"+ Ammo [i]+ "AAAAAA" + BronSetupAmmoInt (StoreManager.instance.UpgrateItems [indexBroniWsklepnie [i]])+"oooo"+ StoreManager.instance.UpgrateItems[indexBroniWsklepnie[i]]);
 				}
             }
         }
@@ -816,13 +814,11 @@ public class Master : MonoBehaviour
             // the player drops to within 0.1 above, so the player can jump up through them.
             foreach (var item in Pozycje)
             {
-                Vector3 a = Player.position;
-                if (a.y - 1.2f > item.position.y && item.GetComponent<Collider2D>().isTrigger == true)
+                if (Player.position.y - 1.2f > item.position.y && item.GetComponent<Collider2D>().isTrigger == true)
                 {
                     item.GetComponent<Collider2D>().isTrigger = false;
                 }
-                Vector3 ab = item.position;
-                if (ab.y + 0.1f > Player.position.y && item.GetComponent<Collider2D>().isTrigger == false)
+                if (item.position.y + 0.1f > Player.position.y && item.GetComponent<Collider2D>().isTrigger == false)
                 {
                     item.GetComponent<Collider2D>().isTrigger = true;
                 }
@@ -865,9 +861,8 @@ public class Master : MonoBehaviour
     {
         foreach (var item in Pozycje)
         {
-            Vector3 a = item.position;
             // Exact float comparison: only a platform at precisely this position is matched.
-            if (a.x == pozz.x)
+            if (item.position.x == pozz.x)
             {
                 if (item.position.y == pozz.y)
                 {
