@@ -138,8 +138,8 @@ public class Master : MonoBehaviour
             // gives 20.
             if (Org.instance.DaubleCoin)
             {
-                int LastCoin = (value - CoinsTemp) * 2;
-                value = CoinsTemp + LastCoin;
+                int PodwojonyZysk = (value - CoinsTemp) * 2;
+                value = CoinsTemp + PodwojonyZysk;
             }
             // This counter receives the gain after doubling, unlike FaraonGold above.
             if (LewelSpawn.instance.WybranyCarPlayer == 8 && !LewelSpawn.instance.wBazie)
@@ -881,18 +881,18 @@ public class Master : MonoBehaviour
         yield return new WaitForSeconds(0.3f);
         {
 
-            bool WasteLand = false;
-            foreach (var item1 in Pozycje)
+            bool JestNaLiscie = false;
+            foreach (var item in Pozycje)
             {
-                if (item1 == pozDoWyl)
+                if (item == pozDoWyl)
                 {
-                    WasteLand = true;
+                    JestNaLiscie = true;
                     break;
                 }
             }
             // It returns to the list only if still active and not added back meanwhile, which
             // prevents duplicates.
-            if (pozDoWyl.gameObject.activeSelf == true && WasteLand == false)
+            if (pozDoWyl.gameObject.activeSelf == true && JestNaLiscie == false)
             {
                 Pozycje.Add(pozDoWyl);
             }
@@ -1193,9 +1193,9 @@ public class Master : MonoBehaviour
 
         // The amount added is set by the weapon's upgrade level; the ilosc argument is not used
         // here.
-        int poziom = BronSetupAmmoInt(StoreManager.instance.UpgrateItems[indexBroniWsklepnie[index]]);
+        int dodaneAmmo = BronSetupAmmoInt(StoreManager.instance.UpgrateItems[indexBroniWsklepnie[index]]);
 
-        AmmoChange(index, poziom);
+        AmmoChange(index, dodaneAmmo);
     }
 
 
@@ -1219,27 +1219,27 @@ public class Master : MonoBehaviour
     IEnumerator ZmienBronBoBrakAmmoT()
     {
 
-        int idLewelsInIList = 0;
+        int idNaLiscie = 0;
 
-        int idWyrzucinka = DostepneBronie.Count;
+        int pozostaleProby = DostepneBronie.Count;
 
 
-        idLewelsInIList = DostepnaWybranaBron;
-        while (idWyrzucinka > 0)
+        idNaLiscie = DostepnaWybranaBron;
+        while (pozostaleProby > 0)
         {
             yield return null;
-            if (idLewelsInIList - 1 >= 0)
+            if (idNaLiscie - 1 >= 0)
             {
-                idLewelsInIList--;
+                idNaLiscie--;
             }
             else
             {
-                idLewelsInIList = DostepneBronie.Count - 1;
+                idNaLiscie = DostepneBronie.Count - 1;
             }
-            if (Ammo[DostepneBronie[idLewelsInIList]] <= 0 && idLewelsInIList != 0)
+            if (Ammo[DostepneBronie[idNaLiscie]] <= 0 && idNaLiscie != 0)
             {
-                print("DostepneBronie[NowaWybrama]" + DostepneBronie[idLewelsInIList]);
-                idWyrzucinka--;
+                print("DostepneBronie[NowaWybrama]" + DostepneBronie[idNaLiscie]);
+                pozostaleProby--;
 
             }
             else
@@ -1254,14 +1254,14 @@ public class Master : MonoBehaviour
 
 
         // If the weapon found still has no ammo, selection falls back to index 0.
-        if (Ammo[DostepneBronie[idLewelsInIList]] <= 0)
+        if (Ammo[DostepneBronie[idNaLiscie]] <= 0)
         {
-            idLewelsInIList = 0;
+            idNaLiscie = 0;
         }
 
 
-        DostepnaWybranaBron = idLewelsInIList;
-        WybranaBron = DostepneBronie[idLewelsInIList];
+        DostepnaWybranaBron = idNaLiscie;
+        WybranaBron = DostepneBronie[idNaLiscie];
 
     }
 
@@ -1398,12 +1398,12 @@ public class Master : MonoBehaviour
         {
             Destroy(PlayerClass.instance.gameObject);
         }
-        Transform CarSpawnedsam = Instantiate(LewelSpawn.instance.BohaterPlayer, Baza.instance.PlaySpamPoz.position, Quaternion.identity);
+        Transform NowyBohater = Instantiate(LewelSpawn.instance.BohaterPlayer, Baza.instance.PlaySpamPoz.position, Quaternion.identity);
 
         // Relies on the new hero setting PlayerClass.instance while being instantiated.
         instance.Bohater = PlayerClass.instance.gameObject;
         KiniecZycia = false;
-        instance.Player = CarSpawnedsam;
+        instance.Player = NowyBohater;
         instance.Life = Lives.instance.LiveMax;
         PlayerClass.instance.OdradzaniePoSmierci();
 
