@@ -44,8 +44,8 @@ public class LewelSpawn : MonoBehaviour
     public Transform BazaZespamowana;
     public Transform PozStart;
     public Transform PozPlayerStart;
-    private int idLewel = 0;
-    private int idLewel2 = 0;
+    private int idDomu = 0;
+    private int idDrogi = 0;
     public Vector3 NewStart;
     public Vector3 PozSrodek;
     public Vector3 PozKoniec;
@@ -238,15 +238,15 @@ public class LewelSpawn : MonoBehaviour
         int Level = Org.instance.LewelAchieved;
         DlugoscKategoriLewelu = new List<int>();
         int Inc = 0;
-        foreach (int i in kombinacjeDlugosc[Wybrano])
+        foreach (int dlugosc in kombinacjeDlugosc[Wybrano])
         {
-            int iTemp = i;
+            int nowaDlugosc = dlugosc;
             if (Level > 10)
             {
                 // Past level 10 every length is scaled by 1.5 and rounded up, so 20 becomes 30.
-                iTemp = Mathf.CeilToInt(i*1.5f);
+                nowaDlugosc = Mathf.CeilToInt(dlugosc*1.5f);
             }
-            DlugoscKategoriLewelu.Add(iTemp);
+            DlugoscKategoriLewelu.Add(nowaDlugosc);
             // Positions 0 to 3 of the chosen length set map to city, road, off-road and Cos.
             if (Inc == 0)
             {
@@ -440,15 +440,15 @@ public class LewelSpawn : MonoBehaviour
         int[] Hows = new int[DomyPref.Count];
         int[] Weights = new int[DomyPref.Count];
 
-        int inc2 = 0;
+        int inc = 0;
         foreach (var how in Hows)
         {
-            Hows[inc2] = inc2;
-            Weights[inc2] = inc2;
-            inc2++;
+            Hows[inc] = inc;
+            Weights[inc] = inc;
+            inc++;
         }
 
-        inc2 = 0;
+        inc = 0;
         foreach (var w in Weights)
         {
             float P1 = 20;
@@ -460,14 +460,14 @@ public class LewelSpawn : MonoBehaviour
                 // 20 and the gap 20, so a house type tends to repeat.
                 if (w == OstWybrano && w != 3)
                 {
-                    Weights[inc2] = Mathf.CeilToInt(P2);
+                    Weights[inc] = Mathf.CeilToInt(P2);
                 }
                 else if (w != OstWybrano && w != 3)
                 {
-                    Weights[inc2] = Mathf.CeilToInt(P1);
+                    Weights[inc] = Mathf.CeilToInt(P1);
                 } else if (w == 3)
                 {
-                    Weights[inc2] = Mathf.CeilToInt(MDom);   
+                    Weights[inc] = Mathf.CeilToInt(MDom);   
                 }
             }
             else
@@ -476,16 +476,16 @@ public class LewelSpawn : MonoBehaviour
                 // never follow each other. BylaPrzerwa is cleared here for the next call.
                 if (w == 3)
                 {
-                    Weights[inc2] = 0;
+                    Weights[inc] = 0;
                     BylaPrzerwa = false;
                 }
                 else
                 {
-                    Weights[inc2] = Mathf.CeilToInt(P2);
+                    Weights[inc] = Mathf.CeilToInt(P2);
                 }
             }
 
-            inc2++;
+            inc++;
         }
 
         // Level gates: up to level 2 only piece 0 can come out; levels 3 to 5 allow 0 and 1;
@@ -554,14 +554,14 @@ public class LewelSpawn : MonoBehaviour
         DomyZespanowane.Add(TempMieszkanie);
 
 
-        // idLewel cycles 0 to DomyPref.Count - 1 and wraps back to 0.
-        if (idLewel <= DomyPref.Count - 2)
+        // idDomu cycles 0 to DomyPref.Count - 1 and wraps back to 0.
+        if (idDomu <= DomyPref.Count - 2)
         {
-            idLewel++;
+            idDomu++;
         }
         else
         {
-            idLewel = 0;
+            idDomu = 0;
         }
 
 
@@ -577,37 +577,37 @@ public class LewelSpawn : MonoBehaviour
 
     private void SpamujDroge()
     {
-            int[] Hows = new int[DrogaPref.Count];
+            int[] Weights = new int[DrogaPref.Count];
         // DrogaPref needs at least three prefabs. Up to level 3 only road 0 can be chosen; from
         // level 4 the first three are equally likely.
         if (Org.instance.LewelAchieved <= 3)
         {
 
-            Hows[0] = 100;
-            Hows[1] = 0;
-            Hows[2] = 0;
+            Weights[0] = 100;
+            Weights[1] = 0;
+            Weights[2] = 0;
 
         } 
         if (Org.instance.LewelAchieved >= 4)
         {
 
           
-            Hows[0] = 100;
-            Hows[1] = 100;
-            Hows[2] = 100;
+            Weights[0] = 100;
+            Weights[1] = 100;
+            Weights[2] = 100;
 
         }
-        int[] idHow = new int[DrogaPref.Count];
+        int[] Hows = new int[DrogaPref.Count];
 
         int inc = 0;
-        for (inc = 0; inc < idHow.Length; inc++)
+        for (inc = 0; inc < Hows.Length; inc++)
         {
-            idHow[inc] = inc;
+            Hows[inc] = inc;
         }
 
-        int HowWhat2 = ExtRandom<int>.WeightedChoice(idHow, Hows);
+        int HowWhat = ExtRandom<int>.WeightedChoice(Hows, Weights);
 
-        Transform TempMieszkanie =PoolManager.Pools["L"].Spawn(DrogaPref[HowWhat2], NewStart, Quaternion.identity);
+        Transform TempMieszkanie =PoolManager.Pools["L"].Spawn(DrogaPref[HowWhat], NewStart, Quaternion.identity);
 
         Home SkH = TempMieszkanie.GetComponent<Home>();
         PozSrodek = SkH.Srodek.position;
@@ -616,13 +616,13 @@ public class LewelSpawn : MonoBehaviour
 
         DomyZespanowane.Add(TempMieszkanie);
 
-        if (idLewel2 <= DrogaPref.Count - 2)
+        if (idDrogi <= DrogaPref.Count - 2)
         {
-            idLewel2++;
+            idDrogi++;
         }
         else
         {
-            idLewel2 = 0;
+            idDrogi = 0;
         }
 
         if (D_drogi <= 1)
