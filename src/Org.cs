@@ -266,7 +266,7 @@ public class Org : MonoBehaviour
 		// font below are updated in every scene.
 		if(Application.loadedLevel == 0)
 		{
-    	int ll = 0;
+    	int idFlagi = 0;
     	// An empty flag array skips the logo switch as well.
     	if (FlagiWBtn.Length != 0)
     	{
@@ -301,18 +301,18 @@ public class Org : MonoBehaviour
 		    // A flag is shown only when its position equals i. For example, i = 2 shows
 		    // FlagiWBtn[2] and hides the rest, while a value outside the array's range hides every
 		    // flag.
-		    foreach(GameObject gg in FlagiWBtn)
+		    foreach(GameObject flaga in FlagiWBtn)
 		    {
 		    	
-		    	if (ll != i)
+		    	if (idFlagi != i)
 		    	{
-		    		gg.gameObject.SetActive(false);	
+		    		flaga.gameObject.SetActive(false);	
 		    	}
 		    	else
 		    	{
-		    		gg.gameObject.SetActive(true);	
+		    		flaga.gameObject.SetActive(true);	
 		    	}
-		    	ll++;
+		    	idFlagi++;
 		    }
     	}
 		}
