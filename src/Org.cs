@@ -2519,7 +2519,7 @@ public class Org : MonoBehaviour
         // after ZaslonkiOff is called (0.1 + 0.9).
         yield return new WaitForSeconds(0.9f);
         // Quiting is set only by ZaslonkiOn outside the menu scene. When it is set, Zaslonki[0]
-        // stays active after the shutters open, and the shown code never clears it again.
+        // stays active after the shutters open, and nothing clears it again.
         if (!Quiting)
         {
         	Zaslonki[0].gameObject.SetActive(false);
