@@ -289,11 +289,11 @@ public class AudioManager : MonoBehaviour {
 	/// </summary>
 	public void AudioRandom(AudioClip clip1 , AudioClip clip2 , AudioClip clip3 , int ktoreZrodlo, float Volum)
 	{
-		int _tmp = Random.Range(0, 3);
+		int _ktoryClip = Random.Range(0, 3);
 		float _pitch = Random.Range(0.832f, 1.111f);
 		
 		if(ktoreZrodlo ==1){
-			if(_tmp == 0){
+			if(_ktoryClip == 0){
 				if(a1 < 2){
 					a1++;
 				}else {
@@ -303,7 +303,7 @@ public class AudioManager : MonoBehaviour {
 				Audio1[a1].GetComponent<AudioSource>().pitch = _pitch;
 				Audio1[a1].GetComponent<AudioSource>().volume = Volum;
 				Audio1[a1].GetComponent<AudioSource>().Play();
-			}else if(_tmp == 1){
+			}else if(_ktoryClip == 1){
 				if(a1 < 2){
 					a1++;
 				}else {
@@ -313,7 +313,7 @@ public class AudioManager : MonoBehaviour {
 				Audio1[a1].GetComponent<AudioSource>().pitch = _pitch;
 				Audio1[a1].GetComponent<AudioSource>().volume = Volum;
 				Audio1[a1].GetComponent<AudioSource>().Play();
-			}else if(_tmp == 2){
+			}else if(_ktoryClip == 2){
 				if(a1 < 2){
 					a1++;
 				}else {
@@ -325,7 +325,7 @@ public class AudioManager : MonoBehaviour {
 				Audio1[a1].GetComponent<AudioSource>().Play();
 			}
 		}else if(ktoreZrodlo ==2){
-			if(_tmp == 0){
+			if(_ktoryClip == 0){
 				if(a2 < 2){
 					a2++;
 				}else {
@@ -335,7 +335,7 @@ public class AudioManager : MonoBehaviour {
 				Audio2[a2].GetComponent<AudioSource>().pitch = _pitch;
 				Audio2[a2].GetComponent<AudioSource>().volume = Volum;
 				Audio2[a2].GetComponent<AudioSource>().Play();
-			}else if(_tmp == 1){
+			}else if(_ktoryClip == 1){
 				if(a2 < 2){
 					a2++;
 				}else {
@@ -345,7 +345,7 @@ public class AudioManager : MonoBehaviour {
 				Audio2[a2].GetComponent<AudioSource>().pitch = _pitch;
 				Audio2[a2].GetComponent<AudioSource>().volume = Volum;
 				Audio2[a2].GetComponent<AudioSource>().Play();
-			}else if(_tmp == 2){
+			}else if(_ktoryClip == 2){
 				if(a2 < 2){
 					a2++;
 				}else {
@@ -357,7 +357,7 @@ public class AudioManager : MonoBehaviour {
 				Audio2[a2].GetComponent<AudioSource>().Play();
 			}
 		}else if(ktoreZrodlo ==3){
-			if(_tmp == 0){
+			if(_ktoryClip == 0){
 				if(a3 < 2){
 					a3++;
 				}else {
@@ -367,7 +367,7 @@ public class AudioManager : MonoBehaviour {
 				Audio3[a3].GetComponent<AudioSource>().pitch = _pitch;
 				Audio3[a3].GetComponent<AudioSource>().volume = Volum;
 				Audio3[a3].GetComponent<AudioSource>().Play();
-			}else if(_tmp == 1){
+			}else if(_ktoryClip == 1){
 				if(a3 < 2){
 					a3++;
 				}else {
@@ -377,7 +377,7 @@ public class AudioManager : MonoBehaviour {
 				Audio3[a3].GetComponent<AudioSource>().pitch = _pitch;
 				Audio3[a3].GetComponent<AudioSource>().volume = Volum;
 				Audio3[a3].GetComponent<AudioSource>().Play();
-			}else if(_tmp == 2){
+			}else if(_ktoryClip == 2){
 				if(a3 < 2){
 					a3++;
 				}else {
