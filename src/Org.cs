@@ -266,7 +266,7 @@ public class Org : MonoBehaviour
 		// font below are updated in every scene.
 		if(Application.loadedLevel == 0)
 		{
-    	int ll = 0;
+    	int idFlagi = 0;
     	// An empty flag array skips the logo switch as well.
     	if (FlagiWBtn.Length != 0)
     	{
@@ -301,18 +301,18 @@ public class Org : MonoBehaviour
 		    // A flag is shown only when its position equals i. For example, i = 2 shows
 		    // FlagiWBtn[2] and hides the rest, while a value outside the array's range hides every
 		    // flag.
-		    foreach(GameObject gg in FlagiWBtn)
+		    foreach(GameObject flaga in FlagiWBtn)
 		    {
 		    	
-		    	if (ll != i)
+		    	if (idFlagi != i)
 		    	{
-		    		gg.gameObject.SetActive(false);	
+		    		flaga.gameObject.SetActive(false);	
 		    	}
 		    	else
 		    	{
-		    		gg.gameObject.SetActive(true);	
+		    		flaga.gameObject.SetActive(true);	
 		    	}
-		    	ll++;
+		    	idFlagi++;
 		    }
     	}
 		}
@@ -2448,15 +2448,15 @@ public class Org : MonoBehaviour
     	}
     	
     	
-    	// Go.defaultEaseType is global GoKit state. It stays QuartEaseInOut for any later tween
+    	// Go.defaultEaseType is global GoKit state. It stays QuartInOut for any later tween
     	// elsewhere that does not set its own.
-    	Go.defaultEaseType = GoEaseType.QuartEaseInOut;
+    	Go.defaultEaseType = GoEaseType.QuartInOut;
         // Over 0.5 s, Zaslonki[1] moves to local y = -10 and Zaslonki[2] to y = +10, so the two
         // halves finish 20 units apart.
         tween_1 = Go.to(Zaslonki[1], 0.5f, new GoTweenConfig()
                 .localPosition(new Vector3(0f, -10f, 0f))
                 );
-     	Go.defaultEaseType = GoEaseType.QuartEaseInOut;
+     	Go.defaultEaseType = GoEaseType.QuartInOut;
         tween_2 = Go.to(Zaslonki[2], 0.5f, new GoTweenConfig()
                 .localPosition(new Vector3(0f, 10f, 0f))
                 );
@@ -2505,13 +2505,13 @@ public class Org : MonoBehaviour
     		tween_2.destroy();
     	}
     	yield return new WaitForSeconds(0.1f);
-    	Go.defaultEaseType = GoEaseType.QuartEaseInOut;
+    	Go.defaultEaseType = GoEaseType.QuartInOut;
        	// Each half moves 800 units from centre: Zaslonki[1] up to y = 800 and Zaslonki[2] down to
        	// y = -800.
        	tween_1 = Go.to(Zaslonki[1], 0.5f, new GoTweenConfig()
                .localPosition(new Vector3(0f, 800, 0f))
                );
-    	Go.defaultEaseType = GoEaseType.QuartEaseInOut;
+    	Go.defaultEaseType = GoEaseType.QuartInOut;
        	tween_2 = Go.to(Zaslonki[2], 0.5f, new GoTweenConfig()
                .localPosition(new Vector3(0f, -800f, 0f))
                );
@@ -2519,7 +2519,7 @@ public class Org : MonoBehaviour
         // after ZaslonkiOff is called (0.1 + 0.9).
         yield return new WaitForSeconds(0.9f);
         // Quiting is set only by ZaslonkiOn outside the menu scene. When it is set, Zaslonki[0]
-        // stays active after the shutters open, and the shown code never clears it again.
+        // stays active after the shutters open, and nothing clears it again.
         if (!Quiting)
         {
         	Zaslonki[0].gameObject.SetActive(false);
@@ -2546,9 +2546,9 @@ public class Org : MonoBehaviour
     {
     	VObj.gameObject.SetActive(true);
     	VObj.transform.localScale = new Vector3(1f, 1f, 1f);
-    	// This global ease remains BackEaseIn for later tweens elsewhere, and becomes Linear after
+    	// This global ease remains BackIn for later tweens elsewhere, and becomes Linear after
     	// the shrink step.
-    	Go.defaultEaseType = GoEaseType.BackEaseIn;
+    	Go.defaultEaseType = GoEaseType.BackIn;
     	
     	Go.to(VObj, 0.9f, new GoTweenConfig()
                          .scale(new Vector3(1f, 1f, 1f), false)
