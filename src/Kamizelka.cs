@@ -17,7 +17,7 @@ public class Kamizelka : MonoBehaviour {
 		Kamielka.GetComponent<Renderer>().enabled = false;
 
 		// Slot 3 of the one-time purchases turns on bullet protection and swaps belly for vest.
-		if(StoreManager.instance.SingleUseIrems[3] == true )
+		if(StoreManager.instance.SingleUseIrems[(int)Store.Skila] == true )
 		{
 			Master.instance.KamiezlkaKul = true;
 			SpritBrzuch.GetComponent<Renderer>().enabled = false;
