@@ -248,12 +248,9 @@ public class ItemStore : MonoBehaviour {
         if (StoreManager.instance.UpgrateItems[Id] > 0)
         {
             
-            float s =  StoreManager.instance.UpgrateItems[Id];
             // The bar maps counts 1 to 6 onto 0 to 1, e.g. count 3 gives 0.4; at 6 the item is
             // maxed.
-            float h = (s - 1) / 5;
-
-            UpgratePasek.fillAmount = h;
+            UpgratePasek.fillAmount = (StoreManager.instance.UpgrateItems[Id] - 1) / 5f;
 
             Btn_Label.text = Org.instance.Teksty[19];
             
@@ -463,10 +460,8 @@ public class ItemStore : MonoBehaviour {
     void Buy_UpgrateItem()
     {
         StoreManager.instance.UpgrateItems[Id] = StoreManager.instance.UpgrateItems[Id] + 1;
-        float s = StoreManager.instance.UpgrateItems[Id];
         // Click pitch rises with upgrade level, e.g. level 5 gives 1.5.
-        float h = 0.5f + s / 5;
-        AudioManager.instance.Audio2S(IntManager.instance.Audio_HardClick, h, 1);
+        AudioManager.instance.Audio2S(IntManager.instance.Audio_HardClick, 0.5f + StoreManager.instance.UpgrateItems[Id] / 5f, 1);
         Save.SaveIntArray("UpgrateItems", StoreManager.instance.UpgrateItems);
         Rozsylacz();
     }
