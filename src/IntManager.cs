@@ -345,16 +345,12 @@ public class IntManager : MonoBehaviour
 		get { return NaliczanieKasyTemp; }
 		set { 
 			if(NaliczanieKasyTemp != value){
-				float SzutPoz=0;
-				SzutPoz=Mathf.CeilToInt(value);
-				float Maks=0;
-				Maks=Mathf.CeilToInt(TempCoinsCollected);
-				float aa;
+				float SzutPoz=value;
+				float Maks=TempCoinsCollected;
 				// If TempCoinsCollected is 0, this divides by zero and gives NaN or infinity. This
 				// is reached only if the value changes, which cannot happen when tweening from 0
 				// to 0.
-				aa =0.5f+(SzutPoz/Maks)/2;
-				AudioManager.instance.Audio1S(Audio_Coin,aa);
+				AudioManager.instance.Audio1S(Audio_Coin,0.5f+(SzutPoz/Maks)/2);
 				TotalCoinsLabel.text = (TempTotalCoins+value).ToString();
 				KasaLabel.text = value.ToString();
 				// The coin icon shifts left as the digit count grows. The bounds are exclusive, so
@@ -572,7 +568,7 @@ public class IntManager : MonoBehaviour
 			NaliczaniePrel = Prel.fillAmount;
 			Go.defaultEaseType = GoEaseType.Linear;
 
-			Go.to (this, 0.6f, new GoTweenConfig ().floatProp ("NaliczaniePrel", Prel.fillAmount+((float)(WzgledDystans/Org.DystansDoBazy)*0.025f)));
+			Go.to (this, 0.6f, new GoTweenConfig ().floatProp ("NaliczaniePrel", Prel.fillAmount+((WzgledDystans/Org.DystansDoBazy)*0.025f)));
 
 
 			yield return new WaitForSeconds (0.6f);
@@ -694,9 +690,7 @@ public class IntManager : MonoBehaviour
 
 			PathologicalGames.PoolManager.Pools ["M"].Spawn (Partikle_Blask,new Vector3(DystryctLabel.transform.position.x+0.2f,DystryctLabel.transform.position.y,0), Quaternion.identity);
 
-			float aa;
-			aa =0.5f+((float)IdStacja/10f);
-			AudioManager.instance.Audio3S(Audio_HardClick,aa,1);
+			AudioManager.instance.Audio3S(Audio_HardClick,0.5f+IdStacja/10f,1);
 
 
 			DystryctLabel.transform.localScale= new Vector3(1,1,1);
