@@ -81,12 +81,12 @@ public class btn_Ranks : MonoBehaviour {
 
 	void SendRanksGoogle(){
 
-		// Personal bests are sent; the distance value is cast to long.
+		// Personal bests are sent.
 		PlayGameServices.submitScore("LEADERBOARD_ID_SCORE", Org.instance.ScoreRek);			//WYNIK
 		
 		PlayGameServices.submitScore("LEADERBOARD_ID_LEVEL", Org.instance.LewelAchieved);		//LEWEL
 		
-		PlayGameServices.submitScore("LEADERBOARD_ID_DISTANCE", (long)Org.instance.DystansAchievedRek);	//DYSTANS
+		PlayGameServices.submitScore("LEADERBOARD_ID_DISTANCE", Org.instance.DystansAchievedRek);	//DYSTANS
 	
 	}
 
