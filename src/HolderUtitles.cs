@@ -37,21 +37,21 @@ public class HolderUtitles : MonoBehaviour {
 		}
 		// IleTegoMam is indexed by item id, so i must be below its length and that of Ikonki.
 		IleTegoMam [i]++;
-		int zmienna = 0;
-		bool Sprawdz = false;
+		int indeks = 0;
+		bool mam = false;
 		foreach (int o in CoMam) {
 			if (o == i) {
-				Sprawdz = true;
+				mam = true;
 				break;
 			}
-			zmienna++;
+			indeks++;
 		}
-		if (Sprawdz == false) {
+		if (mam == false) {
 			CoMam.Add (i);
 			Odswiez (i);
 			id = i;
 		} else {
-			int a = CoMam [zmienna];
+			int a = CoMam [indeks];
 			// Re-adding an owned item moves it to the end of CoMam, the position consume falls
 			// back to.
 			CoMam.Remove (a);
