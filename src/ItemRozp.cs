@@ -27,17 +27,17 @@ public class ItemRozp : MonoBehaviour {
         if (gameObject.activeSelf)
         {
             int i = 0;
-            bool kupra = false;
+            bool znaleziony = false;
 
             foreach (GameObject go in Obiekty)
             {
                 if (go == o)
                 {
-                    kupra = true;
+                    znaleziony = true;
                 }
                 // Waits a frame per entry, so deactivation spreads over several frames.
                 yield return null;
-                if (kupra)
+                if (znaleziony)
                 {
                     go.SetActive(false);
                 }
