@@ -32,9 +32,9 @@ public class Meble : MonoBehaviour{
 			rot = new Vector3[ChildMebl.Count];
 			
 			int x = 0;
-			foreach(Transform loser in ChildMebl){
-			poz[x] = loser.localPosition;
-			rot[x] = loser.localEulerAngles;
+			foreach(Transform mebel in ChildMebl){
+			poz[x] = mebel.localPosition;
+			rot[x] = mebel.localEulerAngles;
 			x ++;
 		}
 		}
@@ -47,11 +47,11 @@ public class Meble : MonoBehaviour{
 	void OnSpawned(){
 		if(pierwszyRaz){
 		int x = 0;
-		foreach(Transform loser in ChildMebl){
-			loser.GetComponent<Rigidbody2D> ().velocity = Vector3.zero;
-			loser.GetComponent<Rigidbody2D> ().angularVelocity = 0;
-			loser.transform.localPosition = poz[x];
-			loser.transform.localEulerAngles = rot[x];
+		foreach(Transform mebel in ChildMebl){
+			mebel.GetComponent<Rigidbody2D> ().velocity = Vector3.zero;
+			mebel.GetComponent<Rigidbody2D> ().angularVelocity = 0;
+			mebel.transform.localPosition = poz[x];
+			mebel.transform.localEulerAngles = rot[x];
 			x ++;
 		}
 		}
