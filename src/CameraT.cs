@@ -47,10 +47,10 @@ public class CameraT : MonoBehaviour {
     	set{
     		  PozXKameryTemp=value;
 
-			float planSzerokosc=Screen.height;
+			float planWysokosc=Screen.height;
 			float planDlugosc=Screen.width;
 			
-			float proporcja = planSzerokosc / planDlugosc;
+			float proporcja = planWysokosc / planDlugosc;
 			if(value>4f && proporcja>0.6f)
 			PozXKameryTemp=value-2.0f;
 
@@ -105,13 +105,13 @@ public class CameraT : MonoBehaviour {
 					 		liczba=6f+Target.position.y/MocPRzyblizenia-PozYPrzed;
 					 		
 					 	
-					 		float czasX=Target.position.y;
+					 		float wysokosc=Target.position.y;
 					 		// Outside the base the vertical follow stops at height 14: with PozY 0
 					 		// and PozYPrzed 5 the camera rises at most 9.
-					 		if(czasX>14f && !LewelSpawn.instance.wBazie)
-					 		czasX=14f;
+					 		if(wysokosc>14f && !LewelSpawn.instance.wBazie)
+					 		wysokosc=14f;
 
-							PozYtemp=PozY+(czasX-PozYPrzed);
+							PozYtemp=PozY+(wysokosc-PozYPrzed);
 						}
 				else if(Target.position.y<PozYPrzed)
 				{
