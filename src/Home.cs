@@ -251,11 +251,11 @@ public class Home : MonoBehaviour {
 		{
 			// Floor steps already built: 0 for the ground floor, 1 for the next. It is compared
 			// with piteroWrogow to pick the floor that gets enemies instead of furniture.
-			int pozostalo = WylosowanaIloscP - iloscPieter;
+			int zbudowane = WylosowanaIloscP - iloscPieter;
 			
 			TojestDach = false;
 			
-			if(pozostalo == 0 && DostawkaP1.Length > 0)
+			if(zbudowane == 0 && DostawkaP1.Length > 0)
 			{
 				Transform go = PathologicalGames.PoolManager.Pools["L"].Spawn(Resources.Load(DostawkaP1[0], typeof(Transform)) as Transform, 
 				new Vector3(Begin.position.x,transform.position.y,transform.position.z), Quaternion.identity);
@@ -264,7 +264,7 @@ public class Home : MonoBehaviour {
 				Zespamowane.Add(go);
 			}
 			
-			if(pozostalo == 1 && DostawkaL2.Length > 0)
+			if(zbudowane == 1 && DostawkaL2.Length > 0)
 			{
 				Transform go = PathologicalGames.PoolManager.Pools["L"].Spawn(Resources.Load(DostawkaL2[0], typeof(Transform)) as Transform, 
 				new Vector3(Begin.position.x,transform.position.y,transform.position.z), Quaternion.identity);
@@ -292,9 +292,9 @@ public class Home : MonoBehaviour {
 				bool sss = ExtRandom<bool>.SplitChance();
 				
 				// In a restaurant building only the ground floor may draw a single floor. Higher
-				// steps skip it, and since the restaurant branch needs pozostalo 0, they always
+				// steps skip it, and since the restaurant branch needs zbudowane 0, they always
 				// take a double floor.
-				if( Restauracja == true && pozostalo != 0)
+				if( Restauracja == true && zbudowane != 0)
 				{
 					sss = false;
 				}
@@ -308,7 +308,7 @@ public class Home : MonoBehaviour {
 				Zespamowane.Add(SpamowanePitetro);
 				}
 				else
-				if(ExtRandom<bool>.SplitChance() == true && PietrRest.Length > 0 && pozostalo == 0)
+				if(ExtRandom<bool>.SplitChance() == true && PietrRest.Length > 0 && zbudowane == 0)
 				{
 					SpamowanieRestauracji();
 				}
@@ -340,7 +340,7 @@ public class Home : MonoBehaviour {
 			
 			yield return null;
 			
-			if(pozostalo != piteroWrogow)
+			if(zbudowane != piteroWrogow)
 			{
 				if(ByloPodwojne == false)
 				SpamujMeble();
@@ -383,7 +383,7 @@ public class Home : MonoBehaviour {
 	{ 	
 		// The floor loop has run iloscPieter down to 0, so this equals WylosowanaIloscP. Enemies
 		// land on the roof when piteroWrogow reached that count.
-		int pozostalo = WylosowanaIloscP - iloscPieter;
+		int zbudowane = WylosowanaIloscP - iloscPieter;
 		
 		yield return null;
 		
@@ -395,13 +395,13 @@ public class Home : MonoBehaviour {
 		SpamowanePitetro.gameObject.SetActiveRecursively(true);
 		Zespamowane.Add(SpamowanePitetro);
 		
-		if(pozostalo != piteroWrogow)
+		if(zbudowane != piteroWrogow)
 		{
 			if(MebleNaDachu == true)
 			SpamujMeble();
 		}
 		
-			if(pozostalo == piteroWrogow)
+			if(zbudowane == piteroWrogow)
 			{
 				yield return StartCoroutine("SpamujWrogowNaPietrach");
 				yield return null;
@@ -409,7 +409,7 @@ public class Home : MonoBehaviour {
 		
 		// piteroWrogow can exceed the floor count by one, the highest value the retry loop allows.
 		// In that case the roof also gets its coin set.
-		if(piteroWrogow > pozostalo)
+		if(piteroWrogow > zbudowane)
 		StartCoroutine("SpamujNaDachu");
 		
 		yield return null;
