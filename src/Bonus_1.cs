@@ -86,7 +86,7 @@ public class  Bonus_1 : MonoBehaviour {
 		// entries.
 		char c = s[0];
 		s1 = c.ToString();
-		int a = int.Parse(s1);
+		int cyfra0 = int.Parse(s1);
 		
 		
 		
@@ -96,7 +96,7 @@ public class  Bonus_1 : MonoBehaviour {
 		forOffset = 98f;
 		
 		foreach(GameObject go in liczba0){
-			if(forCount == a)
+			if(forCount == cyfra0)
 				go.SetActive(true);
 			else
 				go.SetActive(false);
@@ -111,11 +111,11 @@ public class  Bonus_1 : MonoBehaviour {
 			string s2;
 			char ch = s[1];
 			s2 = ch.ToString();
-			int a1 = int.Parse(s2);
+			int cyfra1 = int.Parse(s2);
 			forCount = 0;
 			forOffset = 137f;
 			foreach(GameObject go in liczba1){
-				if(forCount == a1)
+				if(forCount == cyfra1)
 					go.SetActive(true);
 				else
 					go.SetActive(false);
@@ -131,12 +131,12 @@ public class  Bonus_1 : MonoBehaviour {
 			string s3;
 			char ch = s[2];
 			s3 = ch.ToString();
-			int a2 = int.Parse(s3);
+			int cyfra2 = int.Parse(s3);
 			forCount = 0;
 			forOffset = 178f;
 			
 			foreach(GameObject go in liczba2){
-				if(forCount == a2)
+				if(forCount == cyfra2)
 					go.SetActive(true);
 				else
 					go.SetActive(false);
