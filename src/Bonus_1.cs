@@ -81,12 +81,9 @@ public class  Bonus_1 : MonoBehaviour {
 		
 		
 		//ustalam wartośc pierwszej liczby
-		string s1;
 		// Each row turns on only the object whose index matches the digit, so a row needs 10
 		// entries.
-		char c = s[0];
-		s1 = c.ToString();
-		int cyfra0 = int.Parse(s1);
+		int cyfra0 = int.Parse(s[0].ToString());
 		
 		
 		
@@ -108,10 +105,7 @@ public class  Bonus_1 : MonoBehaviour {
 		// jesli jest co wiecej niz cyfra to aktywuje dalsze numery
 		
 		if(score > 9){
-			string s2;
-			char ch = s[1];
-			s2 = ch.ToString();
-			int cyfra1 = int.Parse(s2);
+			int cyfra1 = int.Parse(s[1].ToString());
 			forCount = 0;
 			forOffset = 137f;
 			foreach(GameObject go in liczba1){
@@ -128,10 +122,7 @@ public class  Bonus_1 : MonoBehaviour {
 		}
 		
 		if(score > 99){
-			string s3;
-			char ch = s[2];
-			s3 = ch.ToString();
-			int cyfra2 = int.Parse(s3);
+			int cyfra2 = int.Parse(s[2].ToString());
 			forCount = 0;
 			forOffset = 178f;
 			
