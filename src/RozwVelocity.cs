@@ -17,8 +17,7 @@ public class RozwVelocity : MonoBehaviour
     /// </summary>
     void OnCollisionEnter2D(Collision2D collision)
     {
-        Vector2 vel = collision.relativeVelocity;
-        if (vel.magnitude > 1)
+        if (collision.relativeVelocity.magnitude > 1)
         {
             print(collision.gameObject.name + collision.relativeVelocity.magnitude);
         }
