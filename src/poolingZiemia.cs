@@ -15,10 +15,9 @@ public class poolingZiemia : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        var tempPos = cel.position;
         // Once the ground reaches the marker cel, the marker moves 34 units ahead and one more
         // piece is spawned, e.g. 0, then 34, then 68.
-        if (tempPos.x <= trans.position.x)
+        if (cel.position.x <= trans.position.x)
         {
             cel.position = new Vector3(cel.position.x + 34f, cel.position.y, cel.position.z);
             PoolTloSkr.Spamuj();
