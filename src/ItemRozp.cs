@@ -26,7 +26,6 @@ public class ItemRozp : MonoBehaviour {
     {
         if (gameObject.activeSelf)
         {
-            int i = 0;
             bool znaleziony = false;
 
             foreach (GameObject go in Obiekty)
@@ -41,7 +40,6 @@ public class ItemRozp : MonoBehaviour {
                 {
                     go.SetActive(false);
                 }
-                i++;
             }
 
         }
