@@ -81,12 +81,9 @@ public class  Bonus_1 : MonoBehaviour {
 		
 		
 		//ustalam wartośc pierwszej liczby
-		string s1;
 		// Each row turns on only the object whose index matches the digit, so a row needs 10
 		// entries.
-		char c = s[0];
-		s1 = c.ToString();
-		int a = int.Parse(s1);
+		int cyfra0 = int.Parse(s[0].ToString());
 		
 		
 		
@@ -96,7 +93,7 @@ public class  Bonus_1 : MonoBehaviour {
 		forOffset = 98f;
 		
 		foreach(GameObject go in liczba0){
-			if(forCount == a)
+			if(forCount == cyfra0)
 				go.SetActive(true);
 			else
 				go.SetActive(false);
@@ -108,14 +105,11 @@ public class  Bonus_1 : MonoBehaviour {
 		// jesli jest co wiecej niz cyfra to aktywuje dalsze numery
 		
 		if(score > 9){
-			string s2;
-			char ch = s[1];
-			s2 = ch.ToString();
-			int a1 = int.Parse(s2);
+			int cyfra1 = int.Parse(s[1].ToString());
 			forCount = 0;
 			forOffset = 137f;
 			foreach(GameObject go in liczba1){
-				if(forCount == a1)
+				if(forCount == cyfra1)
 					go.SetActive(true);
 				else
 					go.SetActive(false);
@@ -128,15 +122,12 @@ public class  Bonus_1 : MonoBehaviour {
 		}
 		
 		if(score > 99){
-			string s3;
-			char ch = s[2];
-			s3 = ch.ToString();
-			int a2 = int.Parse(s3);
+			int cyfra2 = int.Parse(s[2].ToString());
 			forCount = 0;
 			forOffset = 178f;
 			
 			foreach(GameObject go in liczba2){
-				if(forCount == a2)
+				if(forCount == cyfra2)
 					go.SetActive(true);
 				else
 					go.SetActive(false);
