@@ -305,8 +305,8 @@ public class NewCarControll : MonoBehaviour {
 	{
 		//  SPRAWDZAM CZY GRACZ DOTYKA ZIEMI  \\
 		
-		bool graunded1 =(bool)Physics2D.OverlapCircle(GroundCheck[0].position,GroundRadious,whatIsGround);
-		bool graunded2 =(bool)Physics2D.OverlapCircle(GroundCheck[1].position,GroundRadious,whatIsGround);
+		bool graunded1 =Physics2D.OverlapCircle(GroundCheck[0].position,GroundRadious,whatIsGround);
+		bool graunded2 =Physics2D.OverlapCircle(GroundCheck[1].position,GroundRadious,whatIsGround);
 		if(graunded1 || graunded2 )
 		{
 			graunded = true;

@@ -119,8 +119,8 @@ public class Odrzutowiec : MonoBehaviour {
 
         if (Stop)
         {
-            bool Przodd = (bool)Physics2D.OverlapCircle(Przod.position, 1, whatIsWall);
-            bool tyll = (bool)Physics2D.OverlapCircle(Tyl.position, 1, whatIsWall);
+            bool Przodd = Physics2D.OverlapCircle(Przod.position, 1, whatIsWall);
+            bool tyll = Physics2D.OverlapCircle(Tyl.position, 1, whatIsWall);
 
             // Pitch scales with forward speed: at 20 units/s it is 1, at 40 it is 2.
             GetComponent<AudioSource>().pitch = Rig.velocity.x / 20;

@@ -182,7 +182,7 @@ public class Tlow_Pajak : MonoBehaviour {
         }
 
         // Read after the spin step, so the spin above uses the previous step's result.
-        NadGlowaBool = (bool)Physics2D.OverlapCircle(NadGlowa.position, 0.5F, Maski);
+        NadGlowaBool = Physics2D.OverlapCircle(NadGlowa.position, 0.5F, Maski);
 
     }
 

@@ -21,7 +21,7 @@ public class UfoWykrywacz : MonoBehaviour {
 
 		Vector3 downDirection = new Vector3(0,0,0); 
 		downDirection = UfoSkr.PozStart.TransformDirection(new Vector3(0,-1,0));
-		RaycastHit2D hit = Physics2D.Raycast((Vector2) UfoSkr.PozStart.position, new Vector2(downDirection.x,downDirection.y) ,UfoSkr.Odleglosc,MaskaWidzi.value);
+		RaycastHit2D hit = Physics2D.Raycast(UfoSkr.PozStart.position, new Vector2(downDirection.x,downDirection.y) ,UfoSkr.Odleglosc,MaskaWidzi.value);
 		if(null!=hit && hit.collider != null  ){
 
 			if(hit.collider.gameObject.layer==14&& Widoczny ){
