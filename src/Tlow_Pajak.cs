@@ -74,8 +74,7 @@ public class Tlow_Pajak : MonoBehaviour {
             // 0.
             Anim.SetInteger("Kierunek", Mathf.CeilToInt(speed));
 
-            float S = UnityEngine.Random.Range(3.4f, 6.2f);
-            yield return new WaitForSeconds(S);
+            yield return new WaitForSeconds(UnityEngine.Random.Range(3.4f, 6.2f));
 
             if (Master.instance.Player != null)
             {
@@ -122,11 +121,9 @@ public class Tlow_Pajak : MonoBehaviour {
             // this check repeats every second.
             if (DystFromTarget < 15 && !Strzelam)
             {
-                Vector3 P = trans.position;
-
                 // Fires only while the player is left of the mech or less than 5 units to its
                 // right.
-                if (P.x + 5 > Master.instance.Player.position.x)
+                if (trans.position.x + 5 > Master.instance.Player.position.x)
                 {
                     StartCoroutine(Fire());
                 }

@@ -71,8 +71,7 @@ public class UfoRay : MonoBehaviour {
 		PozZiemiaY=-3;
 		
 			if(!JestemUfo){
-				Vector3 downDirection = new Vector3(0,0,0); 
-				downDirection = PozStart.TransformDirection(new Vector3(0,-1,0));
+				Vector3 downDirection = PozStart.TransformDirection(new Vector3(0,-1,0));
 				RaycastHit2D hit = Physics2D.Raycast(PozStart.position, new Vector2(downDirection.x,downDirection.y) ,2000,LayerCelWidzi.value);
 				if(hit != null && hit.collider != null &&hit.collider != gameObject.GetComponent<Collider2D>()){
 					
@@ -188,8 +187,7 @@ float RandTime=UnityEngine.Random.Range(-0.1f,0.2f);
 		myRig.rotation=RotTemp;
 		if(JestemUfo){
 			RysowanieLini(PozStart.position,FinishPunkt.position);
-			Vector3 downDirection = new Vector3(0,0,0); 
-			downDirection = PozStart.TransformDirection(new Vector3(0,-1,0));
+			Vector3 downDirection = PozStart.TransformDirection(new Vector3(0,-1,0));
 			// While nothing is being pulled, the beam ends on the first hit within 15 units, or
 			// hangs 15 units down if there is none.
 			RaycastHit2D hit = Physics2D.Raycast(PozStart.position, new Vector2(downDirection.x,downDirection.y) ,15,LayerCelWidzi.value);

@@ -19,8 +19,7 @@ public class UfoWykrywacz : MonoBehaviour {
 	}
 	void Update () {
 
-		Vector3 downDirection = new Vector3(0,0,0); 
-		downDirection = UfoSkr.PozStart.TransformDirection(new Vector3(0,-1,0));
+		Vector3 downDirection = UfoSkr.PozStart.TransformDirection(new Vector3(0,-1,0));
 		RaycastHit2D hit = Physics2D.Raycast(UfoSkr.PozStart.position, new Vector2(downDirection.x,downDirection.y) ,UfoSkr.Odleglosc,MaskaWidzi.value);
 		if(null!=hit && hit.collider != null  ){
 

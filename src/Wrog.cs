@@ -419,8 +419,7 @@ public class Wrog : MonoBehaviour {
 					// Thrown items hurt only above speed 5, with damage of ten times their mass.
 					if(ItemsTemp != null &&ItemsTemp.OldVel>5)
 					{
-						float x = ItemsTemp.Masa * 10;
-						 Dostalem(x);
+						 Dostalem(ItemsTemp.Masa * 10);
 					}
 				}
 				else if(other.gameObject.layer == 14 && !zbity) {if(!Wwiezy){

@@ -20,14 +20,12 @@ public class WrogCzujnik : MonoBehaviour {
         }
         else if (other.gameObject.layer == 20)
         {//cialo
-            float tmp1=0;
             // The layer-20 object's name must parse as a number, or float.Parse throws.
-            tmp1=float.Parse(other.gameObject.name);
+            float tmp1=float.Parse(other.gameObject.name);
             if (tmp1 > 1)
             {
-                Vector3 tmp2 = other.transform.position;
                 // Only reacts when that object is above the enemy.
-                if (tmp2.y > WrogSkr.transform.position.y) {
+                if (other.transform.position.y > WrogSkr.transform.position.y) {
                     WrogSkr.Gin();
                 }
             }

@@ -46,9 +46,8 @@ public class wapon : MonoBehaviour
 		// Runs once per frame until Linia is deactivated, for example by WylaczLaser.
 		while (Linia.gameObject.activeSelf)
 		{
-				Vector3 taj = new Vector3 (0,0,0);
 		Vector3 przec = Vector3.zero;
-		taj = Cel.TransformDirection(new Vector3(1,0,0));
+		Vector3 taj = Cel.TransformDirection(new Vector3(1,0,0));
 			// Casts up to 15 units along Cel's local x axis, only against LayerCelWidzi.
 			RaycastHit2D przyc = Physics2D.Raycast(new Vector2(Cel.position.x, Cel.position.y), new Vector2(taj.x,taj.y), 15,LayerCelWidzi);
 			bool widaczPunkt = przyc;
