@@ -186,17 +186,16 @@ public class CarControler : MonoBehaviour
 		VelocityY = Rig.velocity.y;
 		OldVel = newVel;
 		newVel = Rig.velocity;
-		// This local shadows the PitchSpeed field; the pitch is driven by the back wheel's current
-		// torque.
-		float PitchSpeed = CArControl2dSkr.BackWheel.CurWheelTorque;
+		// The pitch is driven by the back wheel's current torque.
+		float torque = CArControl2dSkr.BackWheel.CurWheelTorque;
 		float Pitch2 = 1f;
 		
 		// At a torque of 3 the target pitch is 0.8 + 3/15 = 1.0. At a torque of 1 or less it is
 		// 0.3. When PiczEngine is off and torque is above 1, the pitch stays at 1.
-		if(PitchSpeed > 1)
+		if(torque > 1)
 		{
 			if(PiczEngine)
-			Pitch2 = 0.8f + (PitchSpeed/15);
+			Pitch2 = 0.8f + (torque/15);
 		}
 		else
 		{
@@ -210,7 +209,7 @@ public class CarControler : MonoBehaviour
 		// The tyre sound is heard only while the car is almost still or moving left yet the back
 		// wheel has torque, which reads as wheelspin. It is muted again once x speed exceeds 1.
 		// Between 0.1 and 1 the current state is kept.
-		if(this.newVel.x  < 0.1f && PitchSpeed > 0 && OponaAudio.mute && !NewCarContSkr.Stop)
+		if(this.newVel.x  < 0.1f && torque > 0 && OponaAudio.mute && !NewCarContSkr.Stop)
 		{
 			OponaAudio.mute = false;
 		}
@@ -302,10 +301,10 @@ public class CarControler : MonoBehaviour
 	IEnumerator WylNaChwileKol(CircleCollider2D kol)
 	{
 		kol.isTrigger = true;
-		float ww = 0;
-		while(ww < 4)
+		float kroki = 0;
+		while(kroki < 4)
 		{
-			ww ++;
+			kroki ++;
 			
 			if(kol == koloKOl1)
 			{
@@ -374,23 +373,23 @@ public class CarControler : MonoBehaviour
 		RozwalaczKill.SetActive(true);
 		// The car's settings are saved before boosting and restored after one second. With an
 		// Acceleration of 40 the boost raises it to 60.
-		float F = CArControl2dSkr.Acceleration;
-		float F2 = CArControl2dSkr.MaxSpeed;
-		float F3 = CArControl2dSkr.AngularControlSettings.DeadZoneAngle.x;
-		float F4 = CArControl2dSkr.AngularControlSettings.DeadZoneAngle.y;
-		float F5 = CArControl2dSkr.MuAngularForce;
+		float oldAcceleration = CArControl2dSkr.Acceleration;
+		float oldMaxSpeed = CArControl2dSkr.MaxSpeed;
+		float oldDeadZoneX = CArControl2dSkr.AngularControlSettings.DeadZoneAngle.x;
+		float oldDeadZoneY = CArControl2dSkr.AngularControlSettings.DeadZoneAngle.y;
+		float oldMuAngularForce = CArControl2dSkr.MuAngularForce;
 
-		CArControl2dSkr.Acceleration = F+F/2;
+		CArControl2dSkr.Acceleration = oldAcceleration+oldAcceleration/2;
 		CArControl2dSkr.MaxSpeed = 20;
 		CArControl2dSkr.AngularControlSettings.DeadZoneAngle.x = 10;
 		CArControl2dSkr.AngularControlSettings.DeadZoneAngle.y = 350;
 		CArControl2dSkr.MuAngularForce = 5;
 		yield return  new WaitForSeconds(1);
-		CArControl2dSkr.Acceleration = F;
-		CArControl2dSkr.MaxSpeed = F2;
-		CArControl2dSkr.AngularControlSettings.DeadZoneAngle.x = F3;
-		CArControl2dSkr.AngularControlSettings.DeadZoneAngle.y = F4;
-		CArControl2dSkr.MuAngularForce = F5;
+		CArControl2dSkr.Acceleration = oldAcceleration;
+		CArControl2dSkr.MaxSpeed = oldMaxSpeed;
+		CArControl2dSkr.AngularControlSettings.DeadZoneAngle.x = oldDeadZoneX;
+		CArControl2dSkr.AngularControlSettings.DeadZoneAngle.y = oldDeadZoneY;
+		CArControl2dSkr.MuAngularForce = oldMuAngularForce;
 
 		inPowerUp = false;
 		RozwalaczKill.SetActive(false);
@@ -560,9 +559,9 @@ public class CarControler : MonoBehaviour
 				gameObject.transform.parent.gameObject.SetActive(false);
 
 
-				Transform ob1 = PoolManager.Pools["P"].Spawn(Master.instance.Rip,trans.position,Quaternion.identity);
-				CameraT.instance.Target = ob1;
-				Master.instance.Player = ob1.transform;
+				Transform rip = PoolManager.Pools["P"].Spawn(Master.instance.Rip,trans.position,Quaternion.identity);
+				CameraT.instance.Target = rip;
+				Master.instance.Player = rip.transform;
 
 
 				LewelSpawn.instance.PozPlayerStart.position = trans.position;
