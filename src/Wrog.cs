@@ -231,11 +231,11 @@ public class Wrog : MonoBehaviour {
 			if(!zbity)
 			
 			myRig.velocity = new Vector2(predkosc , myRig.velocity.y);
-			 int x = -1;
+			 int znak = -1;
 			 // The -1 assignment only repeats the default; each branch is an even split.
-			 if(ExtRandom<bool>.SplitChance()) x = -1;
-			 else x = 1;
-			predkosc *= x ;
+			 if(ExtRandom<bool>.SplitChance()) znak = -1;
+			 else znak = 1;
+			predkosc *= znak ;
 			
 			yield return new WaitForSeconds(Random.Range (0.534f, 1.23f));
 			
@@ -289,17 +289,17 @@ public class Wrog : MonoBehaviour {
 	
 	public void SmiejSie()
 	{
-		float x = Vector3.Distance(transform.position , Master.instance.Player.position);
+		float odleglosc = Vector3.Distance(transform.position , Master.instance.Player.position);
 		// Volume falls off as 4 over distance, e.g. 2 units gives 2 and 8 units gives 0.5.
-		float y = 4 / x;
-		AudioManager.instance.Audio3S(HaHa , Random.Range (0.99f , 1.52f) , y);
+		float glosnosc = 4 / odleglosc;
+		AudioManager.instance.Audio3S(HaHa , Random.Range (0.99f , 1.52f) , glosnosc);
 	}
 	
 	void krzykYuu()
 	{
-		float x = Vector3.Distance(transform.position , Master.instance.Player.position);
-		float y = 4 / x;
-		AudioManager.instance.Audio3S(juuu , Random.Range (0.99f , 1.52f) , y);
+		float odleglosc = Vector3.Distance(transform.position , Master.instance.Player.position);
+		float glosnosc = 4 / odleglosc;
+		AudioManager.instance.Audio3S(juuu , Random.Range (0.99f , 1.52f) , glosnosc);
 	}
 	
 	public void DethBonus()
@@ -387,9 +387,9 @@ public class Wrog : MonoBehaviour {
 			else{
 			
 			LewelSpawn.instance.RodzajAmmo = RodzajAmmo;
-			float x = Vector3.Distance(transform.position , Master.instance.Player.position);
+			float odleglosc = Vector3.Distance(transform.position , Master.instance.Player.position);
 			// Shot volume is 5 over the distance to the player.
-			AudioManager.instance.Audio2S(KulaSound , 1, 5 / x);
+			AudioManager.instance.Audio2S(KulaSound , 1, 5 / odleglosc);
 			
 			PathologicalGames.PoolManager.Pools["P"].Spawn (Kula, Lufa.position, Lufa.rotation);
 			}
@@ -470,14 +470,14 @@ public class Wrog : MonoBehaviour {
 			if(LiveReviveTemp>0 && !Wwiezy)
 			{
 				--LiveReviveTemp ;
-				int x = LiveReviveTemp;
+				int odrodzenia = LiveReviveTemp;
 				Vector2 temp = myRig.velocity;
 				impaktHiter.SetActive(false);
 				// Reviving reruns OnEnable, which resets life, flags and the patrol coroutine but
 				// also copies LiveRevive into LiveReviveTemp, so the decremented count and the
 				// current velocity are saved and put back afterwards.
 				OnEnable();
-				LiveReviveTemp = x;
+				LiveReviveTemp = odrodzenia;
 				myRig.velocity=temp;
 				
 			}
@@ -506,13 +506,13 @@ public class Wrog : MonoBehaviour {
 		if( other != null && other.gameObject.layer == 9 && !zbity){Gin();Rozprysk();}
 	}
 	
-	public void Dostalem(float x)
+	public void Dostalem(float obrazenia)
 	{
 		// Damage is applied only while life is above zero; Gin runs whenever life is zero or
 		// below, and Gin's zbity guard keeps the death effects from repeating.
 		if(LifeTemp > 0)
 		{	
-			LifeTemp-=x;
+			LifeTemp-=obrazenia;
 			if(Wwiezy && OberalAudio != null && ExtRandom<bool>.SplitChance())
 			AudioManager.instance.Audio3S(OberalAudio , Random.Range(0.89f, 1.26f) , 1f);
 			Anim.SetBool("dostalem" , true);
@@ -551,14 +551,14 @@ public class Wrog : MonoBehaviour {
 		WidzeL = false;
 		print ("PRawoo");
 	
-		bool yes = false;
+		bool koniec = false;
 		yield return new WaitForSeconds(TimeToShot);
-		while(!yes)
+		while(!koniec)
 		{
 			// Looking stops once the player is more than 2 units above or below; until then a shot
 			// is tried every 0.1 s.
 			if(Master.instance.Player.position.y + 2 < transform.position.y || Master.instance.Player.position.y - 2 > transform.position.y)
-			 {yes = true; WidzeR = false;}
+			 {koniec = true; WidzeR = false;}
 			yield return new WaitForSeconds(0.1f);
 			if(!Strzelam) {
 			Kierunek = 1;
@@ -573,12 +573,12 @@ public class Wrog : MonoBehaviour {
 		WidzeR = false;
 		WidzeL = true;
 	
-		bool yes = false;
+		bool koniec = false;
 		yield return new WaitForSeconds(TimeToShot);
-		while(!yes)
+		while(!koniec)
 		{
 			if(Master.instance.Player.position.y + 2 < transform.position.y || Master.instance.Player.position.y - 2 > transform.position.y)
-			 {yes = true; WidzeL = false;}
+			 {koniec = true; WidzeL = false;}
 			yield return new WaitForSeconds(0.1f);
 			if(!Strzelam){
 				Kierunek = -1;
@@ -587,10 +587,10 @@ public class Wrog : MonoBehaviour {
 		}
 	}
 	
-	public void DostalemStrzal(float i)
+	public void DostalemStrzal(float obrazenia)
 	{
 		// A shot that does more damage than the life left adds a knockback away from the player.
-		if(i > LifeTemp && !zbity)
+		if(obrazenia > LifeTemp && !zbity)
 		StartCoroutine (Punch3());
 	}
 	IEnumerator Punch3()
