@@ -110,23 +110,23 @@ public class CarCrash : MonoBehaviour
 		
 		if(Szyba!=null){Szyba.gameObject.SetActive(true);}
 		
-		int i2=0;
+		int nr=0;
 		foreach(GameObject poj in Kola){
 			poj.SetActive(true);
 			poj.GetComponent<Rigidbody2D>().velocity=Vector2.zero;
 			poj.GetComponent<Rigidbody2D>().angularVelocity=0;
-			poj.transform.localPosition=locPoz[i2];
-			poj.transform.localRotation=locRot[i2];
-			i2++;
+			poj.transform.localPosition=locPoz[nr];
+			poj.transform.localRotation=locRot[nr];
+			nr++;
 		}
 		
-		 i2=0;
+		 nr=0;
 		foreach(GameObject poj in KolaPivoty){
-			poj.transform.localPosition=locPozPiv[i2];
-			poj.transform.localRotation=locRotPiv[i2];
+			poj.transform.localPosition=locPozPiv[nr];
+			poj.transform.localRotation=locRotPiv[nr];
 			poj.GetComponent<Rigidbody2D>().velocity=Vector2.zero;
 			poj.GetComponent<Rigidbody2D>().angularVelocity=0;
-			i2++;
+			nr++;
 		}
 		
 		carRig.transform.localPosition=locPoz[2];

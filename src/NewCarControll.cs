@@ -236,14 +236,14 @@ public class NewCarControll : MonoBehaviour {
 		
 		 // For 7 physics steps the upward speed is forced to JumpForce and the horizontal speed is
 		 // held at its value at takeoff.
-		 int wFloat = 7;
-		float floatTemp = Rig.velocity.x;
+		 int kroki = 7;
+		float predkoscX = Rig.velocity.x;
 		
-		while (wFloat>0)
+		while (kroki>0)
 		{
 			yield return new WaitForFixedUpdate();
-			Rig.velocity = new Vector2(floatTemp, JumpForce);
-			wFloat--;
+			Rig.velocity = new Vector2(predkoscX, JumpForce);
+			kroki--;
 			
 
 			

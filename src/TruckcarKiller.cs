@@ -13,8 +13,8 @@ public class TruckcarKiller : MonoBehaviour {
 	void OnSpawned () {
 
 		gotowe=false;
-		foreach(Transform i in Truck){
-			i.gameObject.SetActive(true);
+		foreach(Transform czesc in Truck){
+			czesc.gameObject.SetActive(true);
 		}
 
 	}
@@ -47,17 +47,17 @@ public class TruckcarKiller : MonoBehaviour {
 
 
 		PathologicalGames.PoolManager.Pools["P"].Spawn(Master.instance.PartikleDymPuff,Truck[1].position,Truck[1].rotation);
-		Transform Ciecia = PathologicalGames.PoolManager.Pools["P"].Spawn(SkrwakiPczyczepa,Truck[1].position,Truck[1].rotation);
+		Transform wrak = PathologicalGames.PoolManager.Pools["P"].Spawn(SkrwakiPczyczepa,Truck[1].position,Truck[1].rotation);
 		PathologicalGames.PoolManager.Pools["P"].Spawn(Master.instance.PartikleOdlamki,Truck[1].position,Truck[1].rotation);
 		AudioManager.instance.Audio4S(Master.instance.Audio_Explo,Random.Range(0.89f,1.23f));
 		// Keeps the wreck's horizontal speed and gives it an upward kick of 15 to 29 units, since
 		// the int overload of Random.Range excludes its maximum.
-		Ciecia.GetComponent<Rigidbody2D>().velocity=new Vector2(Ciecia.GetComponent<Rigidbody2D>().velocity.x,Random.Range(15,30));
-		Ciecia.GetComponent<Rigidbody2D>().angularVelocity=Random.Range(-100,100);
+		wrak.GetComponent<Rigidbody2D>().velocity=new Vector2(wrak.GetComponent<Rigidbody2D>().velocity.x,Random.Range(15,30));
+		wrak.GetComponent<Rigidbody2D>().angularVelocity=Random.Range(-100,100);
 
 		// Parts are only deactivated; OnSpawned turns them back on when the pooled object is reused.
-		foreach(Transform i in Truck){
-			i.gameObject.SetActive(false);
+		foreach(Transform czesc in Truck){
+			czesc.gameObject.SetActive(false);
 		}
 			yield break;
 	}

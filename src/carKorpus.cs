@@ -31,11 +31,11 @@ public class carKorpus : MonoBehaviour {
 		 float odlepal= Vector3.Distance(Master.instance.Player.position,transform.position);
 			// No push when the player is above the car and within 0.6 units.
 			if(Master.instance.Player.position.y>transform.position.y && odlepal<0.6f){}else{
-		Vector3 difVector2 = Master.instance.MiejsceBoom - transform.position;
+		Vector3 difVector = Master.instance.MiejsceBoom - transform.position;
 		float dis = Vector3.Distance(Master.instance.MiejsceBoom,transform.position);
 		// Force falls off with distance, e.g. 50000 at dis 1 and 25000 at dis 2, pointing away
 		// from MiejsceBoom; at 1.7 or closer only the vertical part is applied.
-		Vector3 force = difVector2.normalized * -50000 / dis;
+		Vector3 force = difVector.normalized * -50000 / dis;
 		if(dis>1.7f){
 			GetComponent<Rigidbody2D>().AddForce(force);
 		}else{
