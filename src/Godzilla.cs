@@ -215,17 +215,17 @@ public class Godzilla : MonoBehaviour
 		AnimSczeki.SetBool("Zjadaj",true);
 		LookAtTarget.enabled=true;
 		LookAtTarget.target=cel;
-		CarControler temp = CarControler.instance;
+		CarControler samochod = CarControler.instance;
 		// The car sprite is re-parented into the mouth and zeroed locally so it sits exactly at
 		// Wgebie.
-		temp.carSprity.transform.parent = null;
-		temp.carSprKola.SetActive (true);
-		temp.carSprity.transform.parent = Wgebie;
-		tocoZjadam = temp.carSprity;
-		temp.carSprity.SetActive (true);
+		samochod.carSprity.transform.parent = null;
+		samochod.carSprKola.SetActive (true);
+		samochod.carSprity.transform.parent = Wgebie;
+		tocoZjadam = samochod.carSprity;
+		samochod.carSprity.SetActive (true);
 		PoolManager.Pools["P"].Spawn(Master.instance.PartikleDymPuff,Wgebie.position,Quaternion.identity);
-		temp.carSprity.transform.localPosition = Vector3.zero;
-		temp.carSprity.transform.localEulerAngles = Vector3.zero;
+		samochod.carSprity.transform.localPosition = Vector3.zero;
+		samochod.carSprity.transform.localEulerAngles = Vector3.zero;
 		if (_tween != null)
 			_tween.destroy ();
 		Go.defaultEaseType=GoEaseType.ElasticOut;

@@ -80,9 +80,9 @@ public class Tlow_Pajak : MonoBehaviour {
             {
                 float DystFromP = Vector3.Distance(transform.position, Master.instance.Player.position);
                 // Volume falls with distance: 10 units gives 1, 20 gives 0.5.
-                float V = 10 / DystFromP;
+                float glosnosc = 10 / DystFromP;
                 // Integer Random.Range excludes its upper bound, so only indices 1 to 3 are picked.
-                AudioManager.instance.Audio3S(Master.instance.Audio_Ryki[UnityEngine.Random.Range(1, 4)], UnityEngine.Random.Range(0.79f, 1.14f), V);
+                AudioManager.instance.Audio3S(Master.instance.Audio_Ryki[UnityEngine.Random.Range(1, 4)], UnityEngine.Random.Range(0.79f, 1.14f), glosnosc);
             }
 
             if(WBazie)
@@ -197,15 +197,15 @@ public class Tlow_Pajak : MonoBehaviour {
     private void Celowanie()
     {
         Vector3 dif = Master.instance.Player.position - Glowa.position;
-        float K = Mathf.Atan2(dif.y, dif.x) * Mathf.Rad2Deg;
+        float kat = Mathf.Atan2(dif.y, dif.x) * Mathf.Rad2Deg;
 
         // Shifts by 270 degrees: a player straight above (90) gives 360, the same as 0.
-        K += 270F;
+        kat += 270F;
 
         if (Celuje)
         {
             // SmoothDampAngle takes the shortest way round, so targets above 360 work.
-            AngleDAmp = Mathf.SmoothDampAngle(AngleDAmp, K, ref Vel, CelowanieSpeed);
+            AngleDAmp = Mathf.SmoothDampAngle(AngleDAmp, kat, ref Vel, CelowanieSpeed);
             Glowa.transform.eulerAngles = new Vector3(Glowa.transform.eulerAngles.x, Glowa.transform.eulerAngles.y, AngleDAmp);
         }
 

@@ -305,10 +305,9 @@ public float Odleglosc;
 		FinishPunkt.localPosition=new Vector3(0,FinishPunkt.localPosition.y,0);
 		float TimzeBreak=0;
 		IloscSwipow=0;
-		float ilosc=0;
-		ilosc=ObjektWciagany.mass;
+		float masa=ObjektWciagany.mass;
 		if(ObjektWciagany.gameObject.layer==14){
-			ilosc=CarControler.instance.Rig.mass;
+			masa=CarControler.instance.Rig.mass;
 	}
 		while(Wciagam && gameObject.activeSelf && ObjektWciagany !=null){
 			yield return new WaitForFixedUpdate();
@@ -321,7 +320,7 @@ public float Odleglosc;
 			if(FinishPunkt.localPosition.y<-1f){
 				// After more than three down swipes the car breaks free, because TimzeBreak jumps
 				// past 1.
-				FinishPunkt.localPosition=new Vector3(FinishPunkt.localPosition.x,FinishPunkt.localPosition.y+(20/ilosc)*Time.deltaTime,FinishPunkt.localPosition.z);
+				FinishPunkt.localPosition=new Vector3(FinishPunkt.localPosition.x,FinishPunkt.localPosition.y+(20/masa)*Time.deltaTime,FinishPunkt.localPosition.z);
 				if(ObjektWciagany.gameObject.layer==14 &&IloscSwipow>3){
 					
 					

@@ -21,8 +21,8 @@ public class WrogCzujnik : MonoBehaviour {
         else if (other.gameObject.layer == 20)
         {//cialo
             // The layer-20 object's name must parse as a number, or float.Parse throws.
-            float tmp1=float.Parse(other.gameObject.name);
-            if (tmp1 > 1)
+            float masa=float.Parse(other.gameObject.name);
+            if (masa > 1)
             {
                 // Only reacts when that object is above the enemy.
                 if (other.transform.position.y > WrogSkr.transform.position.y) {

@@ -38,10 +38,10 @@ public class skrWrog : MonoBehaviour {
             element.GetComponent<Rigidbody2D>().velocity = Vector2.zero;
             liczba++;
             Vector3 direction = Bom - element.transform.position;
-            float da = Vector3.Distance(Bom, element.transform.position);
+            float odl = Vector3.Distance(Bom, element.transform.position);
             // The negative sign pushes each piece away from the blast. The force is distance times
             // a random whole number from 20 to 299, so farther pieces are pushed harder.
-            Vector3 ostatecznyVect = direction.normalized * (-da * UnityEngine.Random.Range(20, 300));
+            Vector3 ostatecznyVect = direction.normalized * (-odl * UnityEngine.Random.Range(20, 300));
             element.AddForce(ostatecznyVect);
         }
         StartCoroutine(poczkaj());

@@ -47,9 +47,9 @@ public class wapon : MonoBehaviour
 		while (Linia.gameObject.activeSelf)
 		{
 		Vector3 przec = Vector3.zero;
-		Vector3 taj = Cel.TransformDirection(new Vector3(1,0,0));
+		Vector3 kierunek = Cel.TransformDirection(new Vector3(1,0,0));
 			// Casts up to 15 units along Cel's local x axis, only against LayerCelWidzi.
-			RaycastHit2D przyc = Physics2D.Raycast(new Vector2(Cel.position.x, Cel.position.y), new Vector2(taj.x,taj.y), 15,LayerCelWidzi);
+			RaycastHit2D przyc = Physics2D.Raycast(new Vector2(Cel.position.x, Cel.position.y), new Vector2(kierunek.x,kierunek.y), 15,LayerCelWidzi);
 			bool widaczPunkt = przyc;
 
 			
