@@ -236,14 +236,14 @@ public class NewCarControll : MonoBehaviour {
 		
 		 // For 7 physics steps the upward speed is forced to JumpForce and the horizontal speed is
 		 // held at its value at takeoff.
-		 int wFloat = 7;
-		float floatTemp = Rig.velocity.x;
+		 int kroki = 7;
+		float predkoscX = Rig.velocity.x;
 		
-		while (wFloat>0)
+		while (kroki>0)
 		{
 			yield return new WaitForFixedUpdate();
-			Rig.velocity = new Vector2(floatTemp, JumpForce);
-			wFloat--;
+			Rig.velocity = new Vector2(predkoscX, JumpForce);
+			kroki--;
 			
 
 			
@@ -305,8 +305,8 @@ public class NewCarControll : MonoBehaviour {
 	{
 		//  SPRAWDZAM CZY GRACZ DOTYKA ZIEMI  \\
 		
-		bool graunded1 =(bool)Physics2D.OverlapCircle(GroundCheck[0].position,GroundRadious,whatIsGround);
-		bool graunded2 =(bool)Physics2D.OverlapCircle(GroundCheck[1].position,GroundRadious,whatIsGround);
+		bool graunded1 =Physics2D.OverlapCircle(GroundCheck[0].position,GroundRadious,whatIsGround);
+		bool graunded2 =Physics2D.OverlapCircle(GroundCheck[1].position,GroundRadious,whatIsGround);
 		if(graunded1 || graunded2 )
 		{
 			graunded = true;

@@ -74,16 +74,15 @@ public class Tlow_Pajak : MonoBehaviour {
             // 0.
             Anim.SetInteger("Kierunek", Mathf.CeilToInt(speed));
 
-            float S = UnityEngine.Random.Range(3.4f, 6.2f);
-            yield return new WaitForSeconds(S);
+            yield return new WaitForSeconds(UnityEngine.Random.Range(3.4f, 6.2f));
 
             if (Master.instance.Player != null)
             {
                 float DystFromP = Vector3.Distance(transform.position, Master.instance.Player.position);
                 // Volume falls with distance: 10 units gives 1, 20 gives 0.5.
-                float V = 10 / DystFromP;
+                float glosnosc = 10 / DystFromP;
                 // Integer Random.Range excludes its upper bound, so only indices 1 to 3 are picked.
-                AudioManager.instance.Audio3S(Master.instance.Audio_Ryki[UnityEngine.Random.Range(1, 4)], UnityEngine.Random.Range(0.79f, 1.14f), V);
+                AudioManager.instance.Audio3S(Master.instance.Audio_Ryki[UnityEngine.Random.Range(1, 4)], UnityEngine.Random.Range(0.79f, 1.14f), glosnosc);
             }
 
             if(WBazie)
@@ -122,11 +121,9 @@ public class Tlow_Pajak : MonoBehaviour {
             // this check repeats every second.
             if (DystFromTarget < 15 && !Strzelam)
             {
-                Vector3 P = trans.position;
-
                 // Fires only while the player is left of the mech or less than 5 units to its
                 // right.
-                if (P.x + 5 > Master.instance.Player.position.x)
+                if (trans.position.x + 5 > Master.instance.Player.position.x)
                 {
                     StartCoroutine(Fire());
                 }
@@ -182,7 +179,7 @@ public class Tlow_Pajak : MonoBehaviour {
         }
 
         // Read after the spin step, so the spin above uses the previous step's result.
-        NadGlowaBool = (bool)Physics2D.OverlapCircle(NadGlowa.position, 0.5F, Maski);
+        NadGlowaBool = Physics2D.OverlapCircle(NadGlowa.position, 0.5F, Maski);
 
     }
 
@@ -200,15 +197,15 @@ public class Tlow_Pajak : MonoBehaviour {
     private void Celowanie()
     {
         Vector3 dif = Master.instance.Player.position - Glowa.position;
-        float K = Mathf.Atan2(dif.y, dif.x) * Mathf.Rad2Deg;
+        float kat = Mathf.Atan2(dif.y, dif.x) * Mathf.Rad2Deg;
 
         // Shifts by 270 degrees: a player straight above (90) gives 360, the same as 0.
-        K += 270F;
+        kat += 270F;
 
         if (Celuje)
         {
             // SmoothDampAngle takes the shortest way round, so targets above 360 work.
-            AngleDAmp = Mathf.SmoothDampAngle(AngleDAmp, K, ref Vel, CelowanieSpeed);
+            AngleDAmp = Mathf.SmoothDampAngle(AngleDAmp, kat, ref Vel, CelowanieSpeed);
             Glowa.transform.eulerAngles = new Vector3(Glowa.transform.eulerAngles.x, Glowa.transform.eulerAngles.y, AngleDAmp);
         }
 

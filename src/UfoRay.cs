@@ -71,9 +71,8 @@ public class UfoRay : MonoBehaviour {
 		PozZiemiaY=-3;
 		
 			if(!JestemUfo){
-				Vector3 downDirection = new Vector3(0,0,0); 
-				downDirection = PozStart.TransformDirection(new Vector3(0,-1,0));
-				RaycastHit2D hit = Physics2D.Raycast((Vector2) PozStart.position, new Vector2(downDirection.x,downDirection.y) ,2000,LayerCelWidzi.value);
+				Vector3 downDirection = PozStart.TransformDirection(new Vector3(0,-1,0));
+				RaycastHit2D hit = Physics2D.Raycast(PozStart.position, new Vector2(downDirection.x,downDirection.y) ,2000,LayerCelWidzi.value);
 				if(hit != null && hit.collider != null &&hit.collider != gameObject.GetComponent<Collider2D>()){
 					
 					PozZiemiaY=hit.point.y;
@@ -188,11 +187,10 @@ float RandTime=UnityEngine.Random.Range(-0.1f,0.2f);
 		myRig.rotation=RotTemp;
 		if(JestemUfo){
 			RysowanieLini(PozStart.position,FinishPunkt.position);
-			Vector3 downDirection = new Vector3(0,0,0); 
-			downDirection = PozStart.TransformDirection(new Vector3(0,-1,0));
+			Vector3 downDirection = PozStart.TransformDirection(new Vector3(0,-1,0));
 			// While nothing is being pulled, the beam ends on the first hit within 15 units, or
 			// hangs 15 units down if there is none.
-			RaycastHit2D hit = Physics2D.Raycast((Vector2) PozStart.position, new Vector2(downDirection.x,downDirection.y) ,15,LayerCelWidzi.value);
+			RaycastHit2D hit = Physics2D.Raycast(PozStart.position, new Vector2(downDirection.x,downDirection.y) ,15,LayerCelWidzi.value);
 			if(null!=hit && hit.collider != null &&hit.collider != gameObject.GetComponent<Collider2D>()){
 				
 				if(!Wsysam){
@@ -307,10 +305,9 @@ public float Odleglosc;
 		FinishPunkt.localPosition=new Vector3(0,FinishPunkt.localPosition.y,0);
 		float TimzeBreak=0;
 		IloscSwipow=0;
-		float ilosc=0;
-		ilosc=ObjektWciagany.mass;
+		float masa=ObjektWciagany.mass;
 		if(ObjektWciagany.gameObject.layer==14){
-			ilosc=CarControler.instance.Rig.mass;
+			masa=CarControler.instance.Rig.mass;
 	}
 		while(Wciagam && gameObject.activeSelf && ObjektWciagany !=null){
 			yield return new WaitForFixedUpdate();
@@ -323,7 +320,7 @@ public float Odleglosc;
 			if(FinishPunkt.localPosition.y<-1f){
 				// After more than three down swipes the car breaks free, because TimzeBreak jumps
 				// past 1.
-				FinishPunkt.localPosition=new Vector3(FinishPunkt.localPosition.x,FinishPunkt.localPosition.y+(20/ilosc)*Time.deltaTime,FinishPunkt.localPosition.z);
+				FinishPunkt.localPosition=new Vector3(FinishPunkt.localPosition.x,FinishPunkt.localPosition.y+(20/masa)*Time.deltaTime,FinishPunkt.localPosition.z);
 				if(ObjektWciagany.gameObject.layer==14 &&IloscSwipow>3){
 					
 					
