@@ -229,35 +229,35 @@ public class PlayerClass : MonoBehaviour
             RodzajBroniTemp = value;
             // Weapons 1 to 5 use the animator layer with the same index. Weapons 6 to 9 use layer
             // index + 1, because layer 6 belongs to weapon 0. For example, weapon 8 uses layer 9.
-            for (int i1 = 0; i1 < Bronie.Length+1; i1++)
+            for (int bron = 0; bron < Bronie.Length+1; bron++)
             {
-                if (i1 == RodzajBroniTemp)
+                if (bron == RodzajBroniTemp)
                 {
-                    Bronie[i1].SetActive(true);
-                    if (BronieDubble[i1] != null)
+                    Bronie[bron].SetActive(true);
+                    if (BronieDubble[bron] != null)
                     {
-                        BronieDubble[i1].SetActive(true);
+                        BronieDubble[bron].SetActive(true);
                     }
-                    if (i1 > 0 && i1 < 6)
+                    if (bron > 0 && bron < 6)
                     {
-                        Anim.SetLayerWeight(i1, 1);
+                        Anim.SetLayerWeight(bron, 1);
                     }
-                    else if (i1 == 6)
+                    else if (bron == 6)
                     {
                         print("!!!!!!!!!!!!!");
                         Anim.SetLayerWeight(7, 1);
                     }
-                    else if (i1 == 7)
+                    else if (bron == 7)
                     {
                         print("!!!!!!!!!!!!!");
                         Anim.SetLayerWeight(8, 1);
                     }
-                    else if (i1 == 8)
+                    else if (bron == 8)
                     {
                         print("!!!!!!!!!!!!!");
                         Anim.SetLayerWeight(9, 1);
                     }
-                    else if (i1 == 9)
+                    else if (bron == 9)
                     {
                         print("!!!!!!!!!!!!!");
                         Anim.SetLayerWeight(10, 1);
@@ -265,23 +265,23 @@ public class PlayerClass : MonoBehaviour
                 }
                 else
                 {
-                    if (i1 < 6)
+                    if (bron < 6)
                     {
-                        Bronie[i1].SetActive(false);
-                        if (BronieDubble[i1] != null)
+                        Bronie[bron].SetActive(false);
+                        if (BronieDubble[bron] != null)
                         {
-                            BronieDubble[i1].SetActive(false);
+                            BronieDubble[bron].SetActive(false);
                         }
                     }
-                    if (i1 == 7)
+                    if (bron == 7)
                     {
                         Bronie[7].SetActive(false);
                     }
-                    if (i1 == 8)
+                    if (bron == 8)
                     {
                         Bronie[8].SetActive(false);
                     }
-                    if (i1 == 9)
+                    if (bron == 9)
                     {
                         Bronie[9].SetActive(false);
                     }
@@ -289,15 +289,15 @@ public class PlayerClass : MonoBehaviour
             }
             // Zeroes every layer except the one kept above. That is layer == index below 6, and
             // layer == index + 1 from 6 up.
-            for (int i2 = 0; i2 < Anim.layerCount; i2++)
+            for (int warstwa = 0; warstwa < Anim.layerCount; warstwa++)
             {
-                if (i2 != RodzajBroniTemp && RodzajBroniTemp < 6)
+                if (warstwa != RodzajBroniTemp && RodzajBroniTemp < 6)
                 {
-                    Anim.SetLayerWeight(i2, 0);
+                    Anim.SetLayerWeight(warstwa, 0);
                 }
-                else if (i2 - 1 != RodzajBroniTemp && RodzajBroniTemp >= 6)
+                else if (warstwa - 1 != RodzajBroniTemp && RodzajBroniTemp >= 6)
                 {
-                    Anim.SetLayerWeight(i2, 0);
+                    Anim.SetLayerWeight(warstwa, 0);
                 }
             }
             // Weapon 0 runs on base layer 0 plus layer 6.
@@ -712,20 +712,20 @@ public class PlayerClass : MonoBehaviour
     {
         myRig.velocity = new Vector3(0, 0);
         // During the descent only base layer 0 is weighted, and every weapon object is hidden.
-        for (int i1 = 0; i1 < Bronie.Length; i1++)
+        for (int bron = 0; bron < Bronie.Length; bron++)
         {
-            if (i1 == 0)
+            if (bron == 0)
             {
-                Anim.SetLayerWeight(i1, 1);
+                Anim.SetLayerWeight(bron, 1);
             }
             else
             {
-                Anim.SetLayerWeight(i1, 0);
+                Anim.SetLayerWeight(bron, 0);
             }
-            Bronie[i1].SetActive(false);
-            if (BronieDubble[i1] != null)
+            Bronie[bron].SetActive(false);
+            if (BronieDubble[bron] != null)
             {
-                BronieDubble[i1].SetActive(false);
+                BronieDubble[bron].SetActive(false);
             }
         }
         // Weapon 9 runs on layer 10, one past the last weapon index.
@@ -807,15 +807,15 @@ public class PlayerClass : MonoBehaviour
         // Waits two frames after starting "Odzywanie" before changing layer weights.
         yield return null;
         yield return null;
-        for (int i2 = 0; i2 < Anim.layerCount; i2++)
+        for (int warstwa = 0; warstwa < Anim.layerCount; warstwa++)
         {
-            if (i2 != 0)
+            if (warstwa != 0)
             {
-                Anim.SetLayerWeight(i2, 0);
+                Anim.SetLayerWeight(warstwa, 0);
             }
             else
             {
-                Anim.SetLayerWeight(i2, 1);
+                Anim.SetLayerWeight(warstwa, 1);
             }
         }
         // After 1.4 s the chosen weapon is re-applied and the hero is live again.
