@@ -700,10 +700,10 @@ public class PlayerClass : MonoBehaviour
         if (i == 0)
         {
             print("Fire");
-            Transform tmp = PoolManager.Pools["Baza"].Spawn(Granat, WyrzutniaG.position, WyrzutniaG.rotation);
+            Transform nowyGranat = PoolManager.Pools["Baza"].Spawn(Granat, WyrzutniaG.position, WyrzutniaG.rotation);
             // Launch direction is the launcher's local x axis in world space, scaled to speed 20.
-            Vector3 childScreenPoint = WyrzutniaG.TransformDirection(new Vector3(1, 0, 0));
-            tmp.GetComponent<Rigidbody2D>().velocity = new Vector2(childScreenPoint.x,childScreenPoint.y) * 20;
+            Vector3 kierunekRzutu = WyrzutniaG.TransformDirection(new Vector3(1, 0, 0));
+            nowyGranat.GetComponent<Rigidbody2D>().velocity = new Vector2(kierunekRzutu.x,kierunekRzutu.y) * 20;
             AudioManager.instance.Audio3S(JumpAudioGranad, Random.Range(0.78f, 1.45f), 1);
             CameraT.instance.Przyblizenie = 10;
         }
@@ -787,8 +787,7 @@ public class PlayerClass : MonoBehaviour
             Save.SaveBoolArray("SingleUseIrems", StoreManager.instance.SingleUseIrems);
         }
         Master.instance.KamiezlkaKul = false;
-        Transform temp = PoolManager.Pools["P"].Spawn(Master.instance.Rip, trans.position, Quaternion.identity);
-        CameraT.instance.Target = temp;
+        CameraT.instance.Target = PoolManager.Pools["P"].Spawn(Master.instance.Rip, trans.position, Quaternion.identity);
     }
     public IEnumerator SpadochronE(float time)
     {
