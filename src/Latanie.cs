@@ -140,10 +140,10 @@ public class Latanie : MonoBehaviour {
 		if(znaleziony){
 			yield break;
 		}
-		int i2;
+		int proba;
 		// Tries up to 50 random targets, one per physics step. If every pick is taken, the
 		// aircraft heads to the middle and switches sides.
-		for(i2=0;i2<50;i2++)
+		for(proba=0;proba<50;proba++)
 		{
 			yield return new WaitForFixedUpdate();
 			Target=ExtRandom<Transform>.Choice(Baza.instance.CelL);
@@ -162,7 +162,7 @@ public class Latanie : MonoBehaviour {
 				break;
 			}
 		}
-		if(i2>=50)
+		if(proba>=50)
 		{
 			ZmienStrone();
 		}
@@ -202,8 +202,8 @@ public class Latanie : MonoBehaviour {
 		if(znaleziony){
 			yield break;
 		}
-		int i2;
-		for(i2=0;i2<50;i2++)
+		int proba;
+		for(proba=0;proba<50;proba++)
 		{
 			yield return new WaitForFixedUpdate();
 			Target=ExtRandom<Transform>.Choice(Baza.instance.CelR);
@@ -222,7 +222,7 @@ public class Latanie : MonoBehaviour {
 				break;
 			}
 		}
-		if(i2>=50)
+		if(proba>=50)
 		{
 			ZmienStrone();
 		}
@@ -244,10 +244,10 @@ public class Latanie : MonoBehaviour {
 			}
 			yield return null;
 			odl=1000f;
-			float dzied = Vector3.Distance(trans.position,Master.instance.Player.position);
+			float odlGracza = Vector3.Distance(trans.position,Master.instance.Player.position);
 			// Volume falls with distance to the player, (2/d)*2. At 8 units it is 0.5; at 2 units
 			// it is 2.
-			AudioManager.instance.Audio3S(FlyIn,Random.Range(0.56f,1.34f),(2/dzied)*2);
+			AudioManager.instance.Audio3S(FlyIn,Random.Range(0.56f,1.34f),(2/odlGracza)*2);
 			while(odl>0.4f)
 			{
 				yield return new WaitForFixedUpdate();
@@ -269,10 +269,10 @@ public class Latanie : MonoBehaviour {
 			for(int i=0;i<3;i++)
 			{
 				yield return new WaitForSeconds(0.2f);
-				Transform trans1=PoolManager.Pools["Baza"].Spawn(LewelSpawn.instance.WrogoiweBaza[Random.Range(0,LewelSpawn.instance.WrogoiweBaza.Length)],SpamerPoz.position,Quaternion.identity);
+				Transform zolnierz=PoolManager.Pools["Baza"].Spawn(LewelSpawn.instance.WrogoiweBaza[Random.Range(0,LewelSpawn.instance.WrogoiweBaza.Length)],SpamerPoz.position,Quaternion.identity);
 				AudioManager.instance.Audio3S(Ha,Random.Range(0.86f,1.34f),1f);
 				MaxDesant--;
-				Wrog wrog=trans1.GetComponent<Wrog>();
+				Wrog wrog=zolnierz.GetComponent<Wrog>();
 				// Each soldier raises the shared drop count that the check above limits to six.
 				Baza.instance.DesantEnemy++;
 				wrog.Desantownik=true;
@@ -294,14 +294,14 @@ public class Latanie : MonoBehaviour {
 	{
 		yield return null;
 		odl=1000f;
-		float xxxx=0f;
+		float przesuniecie=0f;
 		if(!JestemPoR)
 		{
-			xxxx=Random.Range(5,2);
+			przesuniecie=Random.Range(5,2);
 		}
 		else
 		{
-			xxxx=Random.Range(-5,-2);
+			przesuniecie=Random.Range(-5,-2);
 		}
 		// Flies to a point offset horizontally from the target toward this aircraft's side,
 		// stopping within 0.4 units.
@@ -311,11 +311,11 @@ public class Latanie : MonoBehaviour {
 			if(!Koniec)
 			{
 				Vector2 pochylenie;
-				pochylenie=new Vector2(Target.position.x-xxxx,Target.position.y)-new Vector2(trans.position.x,trans.position.y);
+				pochylenie=new Vector2(Target.position.x-przesuniecie,Target.position.y)-new Vector2(trans.position.x,trans.position.y);
 				pochylenie.Normalize();
 				float speed1=speed;
 				GetComponent<Rigidbody2D>().velocity=pochylenie*speed1*Time.deltaTime;
-				odl=Vector2.Distance(new Vector2(Target.position.x-xxxx,Target.position.y),new Vector2(trans.position.x,trans.position.y));
+				odl=Vector2.Distance(new Vector2(Target.position.x-przesuniecie,Target.position.y),new Vector2(trans.position.x,trans.position.y));
 			}
 		}
 		GetComponent<Rigidbody2D>().velocity=Vector2.zero;
@@ -328,8 +328,8 @@ public class Latanie : MonoBehaviour {
 		CameraT.instance.Przyblizenie=OddalenieCam;
 		yield return null;
 		odl=1000f;
-		float dzied = Vector3.Distance(trans.position,Master.instance.Player.position);
-		AudioManager.instance.Audio3S(FlyIn,Random.Range(0.56f,1.34f),(2/dzied)*2);
+		float odlGracza = Vector3.Distance(trans.position,Master.instance.Player.position);
+		AudioManager.instance.Audio3S(FlyIn,Random.Range(0.56f,1.34f),(2/odlGracza)*2);
 		// Second leg goes straight onto the target itself.
 		while(odl>0.4f)
 		{
@@ -366,17 +366,17 @@ public class Latanie : MonoBehaviour {
 	{
 		yield return null;
 		odl=1000f;
-		float xxxx=0f;
+		float przesuniecie=0f;
 		if(!JestemPoR)
 		{
-			xxxx=Random.Range(8,5);
+			przesuniecie=Random.Range(8,5);
 		}
 		else
 		{
-			xxxx=Random.Range(-8,-5);
+			przesuniecie=Random.Range(-8,-5);
 		}
-		float dzied = Vector3.Distance(trans.position,Master.instance.Player.position);
-		AudioManager.instance.Audio3S(FlyOut,Random.Range(0.56f,1.34f),(2/dzied)*2);
+		float odlGracza = Vector3.Distance(trans.position,Master.instance.Player.position);
+		AudioManager.instance.Audio3S(FlyOut,Random.Range(0.56f,1.34f),(2/odlGracza)*2);
 		// Retreat uses a wider offset and a looser 1-unit stop distance.
 		while(odl>1f)
 		{
@@ -384,11 +384,11 @@ public class Latanie : MonoBehaviour {
 			if(!Koniec)
 			{
 				Vector2 pochylenie;
-				pochylenie=new Vector2(Target.position.x-xxxx,Target.position.y)-new Vector2(trans.position.x,trans.position.y);
+				pochylenie=new Vector2(Target.position.x-przesuniecie,Target.position.y)-new Vector2(trans.position.x,trans.position.y);
 				pochylenie.Normalize();
 				float speed1=speed;
 				GetComponent<Rigidbody2D>().velocity=pochylenie*speed1*Time.deltaTime;
-				odl=Vector2.Distance(new Vector2(Target.position.x-xxxx,Target.position.y),new Vector2(trans.position.x,trans.position.y));
+				odl=Vector2.Distance(new Vector2(Target.position.x-przesuniecie,Target.position.y),new Vector2(trans.position.x,trans.position.y));
 			}
 		}
 		GetComponent<Rigidbody2D>().velocity=Vector2.zero;
@@ -431,14 +431,14 @@ public class Latanie : MonoBehaviour {
 	{
 		yield return null;
 		odl=1000f;
-		float xxxx=0f;
+		float przesuniecie=0f;
 		if(!JestemPoR)
 		{
-			xxxx=Random.Range(10,5);
+			przesuniecie=Random.Range(10,5);
 		}
 		else
 		{
-			xxxx=Random.Range(-10,-5);
+			przesuniecie=Random.Range(-10,-5);
 		}
 		while(odl>1f)
 		{
@@ -446,11 +446,11 @@ public class Latanie : MonoBehaviour {
 			if(!Koniec)
 			{
 				Vector2 pochylenie;
-				pochylenie=new Vector2(Target.position.x-xxxx,Target.position.y)-new Vector2(trans.position.x,trans.position.y);
+				pochylenie=new Vector2(Target.position.x-przesuniecie,Target.position.y)-new Vector2(trans.position.x,trans.position.y);
 				pochylenie.Normalize();
 				float speed1=speed;
 				GetComponent<Rigidbody2D>().velocity=pochylenie*speed1*Time.deltaTime;
-				odl=Vector2.Distance(new Vector2(Target.position.x-xxxx,Target.position.y),new Vector2(trans.position.x,trans.position.y));
+				odl=Vector2.Distance(new Vector2(Target.position.x-przesuniecie,Target.position.y),new Vector2(trans.position.x,trans.position.y));
 			}
 		}
 		GetComponent<Rigidbody2D>().velocity=Vector2.zero;
@@ -461,16 +461,16 @@ public class Latanie : MonoBehaviour {
 	{
 		yield return null;
 		odl=1000f;
-		float xxxx=0f;
+		float przesuniecie=0f;
 		if(!JestemPoR)
 		{
 			// The offset sign is the reverse of the approach leg, so the aircraft carries on past
 			// the middle onto the other side.
-			xxxx=Random.Range(-20,-10);
+			przesuniecie=Random.Range(-20,-10);
 		}
 		else
 		{
-			xxxx=Random.Range(20,10);
+			przesuniecie=Random.Range(20,10);
 		}
 		while(odl>1f)
 		{
@@ -478,7 +478,7 @@ public class Latanie : MonoBehaviour {
 			if(!Koniec)
 			{
 				Vector2 pochylenie;
-				pochylenie=new Vector2(Target.position.x-xxxx,Target.position.y)-new Vector2(trans.position.x,trans.position.y);
+				pochylenie=new Vector2(Target.position.x-przesuniecie,Target.position.y)-new Vector2(trans.position.x,trans.position.y);
 				pochylenie.Normalize();
 				float speed1=speed;
 				// Within 4 units it slows in proportion to the remaining distance, so it eases in
@@ -488,7 +488,7 @@ public class Latanie : MonoBehaviour {
 					speed1=speed*odl*10*Time.deltaTime;
 				}
 				GetComponent<Rigidbody2D>().velocity=pochylenie*speed1*Time.deltaTime;
-				odl=Vector2.Distance(new Vector2(Target.position.x-xxxx,Target.position.y),new Vector2(trans.position.x,trans.position.y));
+				odl=Vector2.Distance(new Vector2(Target.position.x-przesuniecie,Target.position.y),new Vector2(trans.position.x,trans.position.y));
 			}
 		}
 		GetComponent<Rigidbody2D>().velocity=Vector2.zero;
