@@ -72,20 +72,20 @@ public class MechBoss : MonoBehaviour {
 	IEnumerator CelujMorde(){
 	
 		// By default, picks the position whose height is closest to the player's.
-		Transform a = Pozycje.OrderBy(go => Vector3.Distance(new Vector3(0, go.position.y,0), new Vector3(0, Master.instance.Player.position.y,0))).FirstOrDefault();
+		Transform cel = Pozycje.OrderBy(go => Vector3.Distance(new Vector3(0, go.position.y,0), new Vector3(0, Master.instance.Player.position.y,0))).FirstOrDefault();
 		
-		int ile = 0;
+		int wylosowany = 0;
 		if(ExtRandom<bool>.Chance(40, 60)){
 			// Chooses a random index different from the last one. This needs Pozycje to have at
 			// least two entries, or the loop never ends.
-			while(ile == ostatnioWylsowany){
-				ile = Random.Range(0, Pozycje.Length);
+			while(wylosowany == ostatnioWylsowany){
+				wylosowany = Random.Range(0, Pozycje.Length);
 			}
-			ostatnioWylsowany = ile;
-			a = Pozycje[ile];
+			ostatnioWylsowany = wylosowany;
+			cel = Pozycje[wylosowany];
 		}
 		
-		float dis = Vector3.Distance(new Vector3(0f, a.position.y, 0f), new Vector3(0f, Szyjka.position.y, 0f));
+		float dis = Vector3.Distance(new Vector3(0f, cel.position.y, 0f), new Vector3(0f, Szyjka.position.y, 0f));
 
 		float d = 0;
 		// A larger height gap gives a faster lerp. For example, a gap of 5 gives a rate of 0.5.
@@ -93,7 +93,7 @@ public class MechBoss : MonoBehaviour {
 		float speed2 = dis / 10;
 
 		
-		int a22 = 150;
+		int klatki = 150;
 		float distance = Vector3.Distance(transform.position, Master.instance.Player.position);
 		// Louder when closer. At 10 units away the volume is 2.
 		float vol = 20 / distance;
@@ -103,9 +103,9 @@ public class MechBoss : MonoBehaviour {
 		
 		
 		
-		while(a22 > 0){
-			a22 --;
-			Szyjka.position = Vector3.Lerp(Szyjka.position, new Vector3(Szyjka.position.x, a.position.y -2, Szyjka.position.z), speed2 * Time.deltaTime);
+		while(klatki > 0){
+			klatki --;
+			Szyjka.position = Vector3.Lerp(Szyjka.position, new Vector3(Szyjka.position.x, cel.position.y -2, Szyjka.position.z), speed2 * Time.deltaTime);
 			d += (speed2 * Time.deltaTime) * 0.001f;
 			yield return null;
 		}
@@ -175,28 +175,28 @@ public class MechBoss : MonoBehaviour {
 		}
 	}
 	
-	IEnumerator LightF(Transform x){
-		float distance = Vector3.Distance(x.position, Master.instance.Player.position);
+	IEnumerator LightF(Transform swiatlo){
+		float distance = Vector3.Distance(swiatlo.position, Master.instance.Player.position);
 		AudioManager.instance.Audio3S(FireAlarm, Random.Range(1.16f, 1.34f), 2 / distance * 2);
 		yield return null;
 		// The light ends switched off after four on/off blinks of 0.1 seconds each.
-		x.gameObject.SetActive(true);
+		swiatlo.gameObject.SetActive(true);
 		yield return new WaitForSeconds(0.1f);
-		x.gameObject.SetActive(true);
+		swiatlo.gameObject.SetActive(true);
 		yield return new WaitForSeconds(0.1f);
-		x.gameObject.SetActive(false);
+		swiatlo.gameObject.SetActive(false);
 		yield return new WaitForSeconds(0.1f);
-		x.gameObject.SetActive(true);
+		swiatlo.gameObject.SetActive(true);
 		yield return new WaitForSeconds(0.1f);
-		x.gameObject.SetActive(false);
+		swiatlo.gameObject.SetActive(false);
 		yield return new WaitForSeconds(0.1f);
-		x.gameObject.SetActive(true);
+		swiatlo.gameObject.SetActive(true);
 		yield return new WaitForSeconds(0.1f);
-		x.gameObject.SetActive(false);
+		swiatlo.gameObject.SetActive(false);
 		yield return new WaitForSeconds(0.1f);
-		x.gameObject.SetActive(true);
+		swiatlo.gameObject.SetActive(true);
 		yield return new WaitForSeconds(0.1f);
-		x.gameObject.SetActive(false);
+		swiatlo.gameObject.SetActive(false);
 		
 	}
 	
@@ -218,15 +218,15 @@ public class MechBoss : MonoBehaviour {
 		else if (Kierunek == 1 && Master.instance.Player.position.x < Szyjka.position.x + 3)
 			target = Cele[2].position - Szyjka.position;
 		
-		float a = Mathf.Atan2(target.y,target.x) * Mathf.Rad2Deg;
+		float kat = Mathf.Atan2(target.y,target.x) * Mathf.Rad2Deg;
 		// Facing left adds 180, and facing right mirrors the angle for the flipped rig. For
 		// example, a target straight ahead gives 360, which is the same as 0, in both cases.
 		if(Kierunek == -1)
-			a -= 180 * Kierunek;
+			kat -= 180 * Kierunek;
 		else
-			a = 360 -a;
+			kat = 360 -kat;
 
-		AngleDAmp = Mathf.SmoothDampAngle(AngleDAmp, a, ref Vel, 1);
+		AngleDAmp = Mathf.SmoothDampAngle(AngleDAmp, kat, ref Vel, 1);
 		
 		Szyjka.eulerAngles = new Vector3(Szyjka.eulerAngles.x, Szyjka.eulerAngles.y, AngleDAmp);
 	}
