@@ -135,9 +135,9 @@ public class BossKollider : MonoBehaviour
 				} 
 				
 				if(DoRozw.Length > 0){
-					foreach(GameObject x1 in DoRozw){
-						if(x1.activeInHierarchy)
-							x1.SendMessage("DostalBossCz",1000f);
+					foreach(GameObject czesc in DoRozw){
+						if(czesc.activeInHierarchy)
+							czesc.SendMessage("DostalBossCz",1000f);
 					}
 				}
 			}

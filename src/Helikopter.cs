@@ -33,29 +33,29 @@ public class Helikopter : MonoBehaviour {
 		// under 75.
 		if (EnemyBossSkr.LifeTemp*0.75 > EnemyBossSkr.Life && rozw == 0) {
 			//Spawneruj skrzydło
-			int rr = Random.Range(0,2);
-			DoWylaczenia[rr].SetActive(false);
-			DoWlaczenia[rr].SetActive(true);
+			int czesc = Random.Range(0,2);
+			DoWylaczenia[czesc].SetActive(false);
+			DoWlaczenia[czesc].SetActive(true);
 			// The debris colour is set before the debris particles spawn.
 			Master.instance.KolorSkrawkow = KolorRozbicia;
-			if(rr == 0)
+			if(czesc == 0)
 			{
 				AudioManager.instance.Audio2S (Master.instance.Audio_GlassBreak, Random.Range (0.89f, 1.24f), 1);
 			} else {
 				AudioManager.instance.Audio2S (Master.instance.Audio_Break, Random.Range (0.89f, 1.24f), 1);
 			}
-			PathologicalGames.PoolManager.Pools["P"].Spawn(Master.instance.PartikleOdlamki,DoWylaczenia[rr].transform.position, Quaternion.identity);
+			PathologicalGames.PoolManager.Pools["P"].Spawn(Master.instance.PartikleOdlamki,DoWylaczenia[czesc].transform.position, Quaternion.identity);
 			rozw++;
 		} else if(EnemyBossSkr.LifeTemp*0.5 > EnemyBossSkr.Life && rozw == 1)
 		{
-			int pp = 0;
+			int czesc = 0;
 			if(DoWylaczenia[0].activeSelf)
 			{
-				pp = 0;
+				czesc = 0;
 			} else {
-				pp = 1;
+				czesc = 1;
 			}
-			if(pp == 0)
+			if(czesc == 0)
 			{
 				AudioManager.instance.Audio2S (Master.instance.Audio_GlassBreak, Random.Range (0.89f, 1.24f), 1);
 			} else {
@@ -63,9 +63,9 @@ public class Helikopter : MonoBehaviour {
 			}
 			Master.instance.KolorSkrawkow = KolorRozbicia;
 			//Spawneruj kokpit
-			PathologicalGames.PoolManager.Pools["P"].Spawn(Master.instance.PartikleOdlamki,DoWylaczenia[pp].transform.position, Quaternion.identity);
-			DoWylaczenia[pp].SetActive(false);
-			DoWlaczenia[pp].SetActive(true);
+			PathologicalGames.PoolManager.Pools["P"].Spawn(Master.instance.PartikleOdlamki,DoWylaczenia[czesc].transform.position, Quaternion.identity);
+			DoWylaczenia[czesc].SetActive(false);
+			DoWlaczenia[czesc].SetActive(true);
 			rozw++;
 		} else {
 			// Hits that cross no new threshold just play a ricochet sound.

@@ -42,14 +42,14 @@ public class KorpusBoss : MonoBehaviour
 
 			// The first stage may pick any part. Index 0 gets the glass sound and the others the
 			// generic break sound.
-			var ob = UnityEngine.Random.Range (0, DoWylaczenia.Length);
+			var wyb = UnityEngine.Random.Range (0, DoWylaczenia.Length);
 		
-			DoWylaczenia [ob].SetActive (false);
-			DoWlaczenia [ob].SetActive (true);
+			DoWylaczenia [wyb].SetActive (false);
+			DoWlaczenia [wyb].SetActive (true);
 			// Sets the colour the pooled debris particles are expected to read when spawned just
 			// below.
 			Master.instance.KolorSkrawkow = KolorRozbicia;
-		    if (ob == 0)
+		    if (wyb == 0)
 		    {
                 AudioManager.instance.Audio2S(Master.instance.Audio_GlassBreak, UnityEngine.Random.Range(0.89f, 1.24f), 1f);
 		    }
@@ -58,7 +58,7 @@ public class KorpusBoss : MonoBehaviour
                 AudioManager.instance.Audio2S(Master.instance.Audio_Break, UnityEngine.Random.Range(0.89f, 1.24f), 1f);
 		    }
            
-			PoolManager.Pools ["P"].Spawn (Master.instance.PartikleOdlamki, DoWylaczenia [ob].transform.position, Quaternion.identity);
+			PoolManager.Pools ["P"].Spawn (Master.instance.PartikleOdlamki, DoWylaczenia [wyb].transform.position, Quaternion.identity);
 			rozw += 1;
 		}
 
@@ -77,12 +77,12 @@ public class KorpusBoss : MonoBehaviour
 			}
 		
 
-			var queryLowNums =
+			var queryCale =
 				from t in numbers
 					where DoWylaczenia[t].activeSelf == true
 					select t;
 		
-			int[] nums = queryLowNums.ToArray ();
+			int[] nums = queryCale.ToArray ();
 			var wyb =new int();
 			wyb=ExtRandom<int>.Choice (nums);
 		    AudioManager.instance.Audio2S(Master.instance.Audio_GlassBreak, UnityEngine.Random.Range(0.89f, 1.24f), 1f);
@@ -109,13 +109,13 @@ public class KorpusBoss : MonoBehaviour
 			}
 		
 
-			var queryLowNums =
+			var queryCale =
 				from t in numbers
 					where DoWylaczenia[t].activeSelf == true
 					select t;
 		
 
-			int[] nums = queryLowNums.ToArray ();
+			int[] nums = queryCale.ToArray ();
 			var wyb =new int();
 			wyb=ExtRandom<int>.Choice (nums);
 		    AudioManager.instance.Audio2S(Master.instance.Audio_GlassBreak, UnityEngine.Random.Range(0.89f, 1.24f), 1f);
@@ -141,13 +141,13 @@ public class KorpusBoss : MonoBehaviour
 			}
 		
 
-			var queryLowNums =
+			var queryCale =
 				from t in numbers
 					where DoWylaczenia[t].activeSelf == true
 					select t;
 		
 
-			int[] nums = queryLowNums.ToArray ();
+			int[] nums = queryCale.ToArray ();
 			 var wyb =new int();
 // Picks directly when only one intact part is left.
 if (nums.Length > 1)
@@ -181,9 +181,9 @@ else
 		// part never broke.
 		if (EnemyBossSkr.Life <= 0f) {
 
-			foreach (var Odlamek in DoWlaczenia) {
+			foreach (var czesc in DoWlaczenia) {
 
-				Transform odlamek_new = PoolManager.Pools ["Baza"].Spawn (Odlamki, Odlamek.transform.position, Odlamek.transform.rotation);
+				Transform odlamek_new = PoolManager.Pools ["Baza"].Spawn (Odlamki, czesc.transform.position, czesc.transform.rotation);
 
 			}
 
