@@ -75,7 +75,7 @@ public class Helikopter : MonoBehaviour {
 		// than once.
 		if (EnemyBossSkr.Life <= 0) {
 			Baza.instance.HeikopterkiNaScenie--;
-			Transform newSpiker = PathologicalGames.PoolManager.Pools["P"].Spawn (HeliOdlamki, transform.position, transform.rotation);
+			PathologicalGames.PoolManager.Pools["P"].Spawn (HeliOdlamki, transform.position, transform.rotation);
 		}
 
 	}

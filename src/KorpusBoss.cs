@@ -83,8 +83,7 @@ public class KorpusBoss : MonoBehaviour
 					select t;
 		
 			int[] nums = queryCale.ToArray ();
-			var wyb =new int();
-			wyb=ExtRandom<int>.Choice (nums);
+			var wyb=ExtRandom<int>.Choice (nums);
 		    AudioManager.instance.Audio2S(Master.instance.Audio_GlassBreak, UnityEngine.Random.Range(0.89f, 1.24f), 1f);
 		    AudioManager.instance.Audio2S(Master.instance.Audio_Break, UnityEngine.Random.Range(0.89f, 1.24f), 1f);
 
@@ -116,8 +115,7 @@ public class KorpusBoss : MonoBehaviour
 		
 
 			int[] nums = queryCale.ToArray ();
-			var wyb =new int();
-			wyb=ExtRandom<int>.Choice (nums);
+			var wyb=ExtRandom<int>.Choice (nums);
 		    AudioManager.instance.Audio2S(Master.instance.Audio_GlassBreak, UnityEngine.Random.Range(0.89f, 1.24f), 1f);
 		    AudioManager.instance.Audio2S(Master.instance.Audio_Break, UnityEngine.Random.Range(0.89f, 1.24f), 1f);
 			Master.instance.KolorSkrawkow = KolorRozbicia;
@@ -148,7 +146,7 @@ public class KorpusBoss : MonoBehaviour
 		
 
 			int[] nums = queryCale.ToArray ();
-			 var wyb =new int();
+			 int wyb;
 // Picks directly when only one intact part is left.
 if (nums.Length > 1)
 {
@@ -183,7 +181,7 @@ else
 
 			foreach (var czesc in DoWlaczenia) {
 
-				Transform odlamek_new = PoolManager.Pools ["Baza"].Spawn (Odlamki, czesc.transform.position, czesc.transform.rotation);
+				PoolManager.Pools ["Baza"].Spawn (Odlamki, czesc.transform.position, czesc.transform.rotation);
 
 			}
 
