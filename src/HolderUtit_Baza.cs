@@ -39,22 +39,22 @@ public class HolderUtit_Baza : MonoBehaviour {
 			Wlacz ();
 		}
 		IleTegoMam [i]++;
-		int zmienna = 0;
-		bool Sprawdz = false;
+		int pozycja = 0;
+		bool znaleziony = false;
 		foreach (int o in CoMam) {
 			if (o == i) {
-				Sprawdz = true;
+				znaleziony = true;
 				break;
 			}
-			zmienna++;
+			pozycja++;
 		}
-		if (Sprawdz == false) {
+		if (znaleziony == false) {
 			CoMam.Add (i);
 			Odswiez (i);
 			id = i;
 		} else {
 			// Remove then Add moves an existing entry to the end without duplicating it.
-			int a = CoMam [zmienna];
+			int a = CoMam [pozycja];
 			CoMam.Remove (a);
 			CoMam.Add (a);
 			Odswiez (a);

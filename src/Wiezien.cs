@@ -50,22 +50,22 @@ public class Wiezien : MonoBehaviour {
 		GetComponent<Rigidbody2D>().fixedAngle = false;
 		// Each colour array needs at least one entry, since Random.Range(0, 0) returns 0 and
 		// indexing an empty array throws.
-		int lossWolosy = Random.Range(0, Kolory.Length);
+		int lossUbrania = Random.Range(0, Kolory.Length);
 		int lossSpodnie = Random.Range(0, KolorySpodnie.Length);
 		int lossWlosy = Random.Range(0, KoloryWlosy.Length);
 		Anim.Play("wiezien_Zwiazany", 0);
-		foreach(tk2dSprite a in Ubrania){
-			a.color = Kolory[lossWolosy];
+		foreach(tk2dSprite ubranie in Ubrania){
+			ubranie.color = Kolory[lossUbrania];
 		}
 
-		foreach (tk2dSprite b in UbraniaSpodnie)
+		foreach (tk2dSprite spodnie in UbraniaSpodnie)
         {
-			b.color = KolorySpodnie[lossSpodnie];
+			spodnie.color = KolorySpodnie[lossSpodnie];
         }
 
-		foreach (tk2dSprite w in Wlosy)
+		foreach (tk2dSprite wlos in Wlosy)
         {
-			w.color = KoloryWlosy[lossWlosy];
+			wlos.color = KoloryWlosy[lossWlosy];
         }
 		// Assumes exactly two faces: a nonempty array with one element throws on index 1.
 		if (Twarze.Length != 0) {
@@ -79,18 +79,18 @@ public class Wiezien : MonoBehaviour {
 		}
 
 
-		foreach(GameObject c in WolnyObj){
-			c.SetActive(false);
+		foreach(GameObject wolny in WolnyObj){
+			wolny.SetActive(false);
 		}
 
-		foreach (GameObject d in uwiezonyObj)
+		foreach (GameObject uwiezony in uwiezonyObj)
         {
-			d.SetActive(true);
+			uwiezony.SetActive(true);
         }
 
-		foreach (GameObject n in DoWyl)
+		foreach (GameObject element in DoWyl)
         {
-			n.SetActive(true);
+			element.SetActive(true);
         }
 
 		// Cleared after the visuals are reset, so a reused captive starts out bound even if it was
@@ -137,14 +137,14 @@ public class Wiezien : MonoBehaviour {
 
 		PathologicalGames.PoolManager.Pools["P"].Spawn(Master.instance.PartikleOdlamki, transform.position, Quaternion.identity);
 
-		foreach (GameObject d in uwiezonyObj)
+		foreach (GameObject uwiezony in uwiezonyObj)
 		{
-			d.SetActive(false);
+			uwiezony.SetActive(false);
 		}
 
-		foreach (GameObject e in WolnyObj)
+		foreach (GameObject wolny in WolnyObj)
 		{
-			e.SetActive(true);
+			wolny.SetActive(true);
 		}
 
 		Anim.Play("wiezien_uwolniony", 0, 0);

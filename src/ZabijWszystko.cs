@@ -27,11 +27,11 @@ public class ZabijWszystko : MonoBehaviour
 
     private IEnumerator ZabijakPetla()
     {
-        foreach (GameObject tmp in Elementy) {
+        foreach (GameObject element in Elementy) {
 
-            if (tmp.activeInHierarchy)
+            if (element.activeInHierarchy)
             {
-                tmp.SendMessage("Zabij");
+                element.SendMessage("Zabij");
             }
             // 0.1 s per element; ten elements take one second.
             yield return new WaitForSeconds(0.1f);
