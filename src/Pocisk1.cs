@@ -183,7 +183,7 @@ public class Pocisk1 : MonoBehaviour
             }
             else if (other != null && other.gameObject.layer == 22)
             {
-                var kolC = other.GetComponent<Wrog>();
+                var wrog = other.GetComponent<Wrog>();
                 // Damage is captured before a piercing shot reduces Sila, so each enemy takes the
                 // full power the shot had on arrival.
                 var Damage = Sila;
@@ -193,9 +193,9 @@ public class Pocisk1 : MonoBehaviour
                 }
                 else if (RodzajAmmo == 5 || RodzajAmmo == 7)
                 {
-                    if (kolC != null)
+                    if (wrog != null)
                     {
-                        Sila -= kolC.LifeTemp;
+                        Sila -= wrog.LifeTemp;
                     }
                     LiczbaKol++;
                     if (RodzajAmmo == 7)
@@ -207,10 +207,10 @@ public class Pocisk1 : MonoBehaviour
                         gameObject.SetActive(false);
                     }
                 }
-                if (kolC != null)
+                if (wrog != null)
                 {
-                    kolC.DostalemStrzal(Damage);
-                    kolC.Dostalem(Damage);
+                    wrog.DostalemStrzal(Damage);
+                    wrog.Dostalem(Damage);
                 }
                 if (Sila <= 0)
                 {
