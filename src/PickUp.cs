@@ -6,7 +6,7 @@ public class PickUp : MonoBehaviour {
 	public int ilosc;
 
 	void OnCollisionEnter2D(Collision2D other){
-		if(other!=null && other!=null && other.gameObject.layer==14){
+		if(other!=null && other.gameObject.layer==14){
 			// When the player has no weapon, weapon 1 is added once and its ammo is set to 3
 			// before the normal ammo add.
 			if(id==1 && Master.instance.NieMamZadnejBronii){

@@ -174,7 +174,7 @@ public class Pocisk1 : MonoBehaviour
 
     private void OnTriggerEnter2D(Collider2D other)
     {
-        if (null != other && other != null && gameObject.activeSelf)
+        if (other != null && gameObject.activeSelf)
         {
             // A hit on layer 17 ends the shot at once, with no damage or sound.
             if (other != null && other.gameObject.layer == 17)

@@ -60,7 +60,7 @@ public class RocketEn : MonoBehaviour
 
     void OnTriggerEnter2D(Collider2D other)
     {
-        if (null != other && other != null)
+        if (other != null)
         {
             if (other.gameObject.layer == 24 || other.gameObject.layer == 17)
             {
