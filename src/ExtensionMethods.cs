@@ -60,7 +60,7 @@ public static class ExtensionMethods
 public static float ObslSkala(this float Skala, float min, float max, float wartoscZmienna){
 	
 	
-			return Skala=((float)(wartoscZmienna) - min) / (max - min);
+			return Skala=(wartoscZmienna - min) / (max - min);
 		
 		}
 

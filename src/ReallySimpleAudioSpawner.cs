@@ -19,7 +19,7 @@ public class ReallySimpleAudioSpawner : MonoBehaviour
 	{
 		while(true)
 		{
-			AudioSource cloned = pool.Spawn(prefab, transform.position, transform.rotation) as AudioSource;
+			AudioSource cloned = pool.Spawn(prefab, transform.position, transform.rotation);
 			// Each spawn sets a fresh pitch between 0.7 and 1.4, since a reused instance would
 			// otherwise keep its previous pitch.
 			cloned.pitch = Random.Range(0.7f, 1.4f);

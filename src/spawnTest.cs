@@ -14,7 +14,7 @@ IEnumerator Start () {
 // Waits one frame so the pools created in other Awake or Start calls exist before "X" is looked
 // up.
 yield return null;
-obiekt = ((Transform)PoolManager.Pools["X"].Spawn((Transform)Resources.Load("Droga/Hdroga1/h1droga1",typeof(Transform)), new Vector3(0,0,0), Quaternion.identity));
+obiekt = PoolManager.Pools["X"].Spawn((Transform)Resources.Load("Droga/Hdroga1/h1droga1",typeof(Transform)), new Vector3(0,0,0), Quaternion.identity);
 
 }
 
