@@ -31,8 +31,7 @@ public class GunM : MonoBehaviour {
 
 	IEnumerator CoChwile()
 	{
-		float Random1 = Random.Range (0.2f, 1.4f);
-		yield return new WaitForSeconds (Random1);
+		yield return new WaitForSeconds (Random.Range (0.2f, 1.4f));
 		if(Master.instance.Player.position.x + 20 > GunT.position.x)
 		{
 			if(Master.instance.Player.position.x < GunT.position.x && !eAtaku)
@@ -61,8 +60,7 @@ public class GunM : MonoBehaviour {
 		PathologicalGames.PoolManager.Pools ["P"].Spawn (Kula, Lufa.position, Lufa.rotation);
 		yield return new WaitForSeconds (0.05f);
 		Laser.gameObject.SetActive (false);
-		float Random2 = Random.Range (1.2f, 2.4f);
-		yield return new WaitForSeconds (Random2);
+		yield return new WaitForSeconds (Random.Range (1.2f, 2.4f));
 		// Clearing eAtaku after a 1.2–2.4 s cooldown lets CoChwile start the next attack.
 		eAtaku = false;
 	}

@@ -15,8 +15,7 @@ public class MechKont : MonoBehaviour {
 	}
 
     void FixedUpdate () {
-		float sped = 1;
-		Rig.velocity = new Vector2(sped, Rig.velocity.y);
+		Rig.velocity = new Vector2(1, Rig.velocity.y);
     }
 	
 	void Update(){
