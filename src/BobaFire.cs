@@ -59,19 +59,19 @@ public class BobaFire : MonoBehaviour {
 				kontaky += 1;
 
 
-				Vector2 tt = new Vector2(other.transform.position.x, other.transform.position.y);
+				Vector2 pozycja = new Vector2(other.transform.position.x, other.transform.position.y);
 				bool czyJest = false;
 
 				// Exact position match: one fire per object, though two objects at the very same
 				// spot share one.
-				foreach(Vector2 pp in pozycje){
-					if(tt == pp){
+				foreach(Vector2 zapisana in pozycje){
+					if(pozycja == zapisana){
 						czyJest = true;
 					}
 				}
 
 				if(!czyJest){
-					pozycje.Add(tt);
+					pozycje.Add(pozycja);
 					PathologicalGames.PoolManager.Pools["P"].Spawn(Master.instance.FirePref,other.transform.position, Quaternion.identity);
 				}
 

@@ -21,13 +21,13 @@ public static class ExtensionMethods
     }
 
 
-    public static void locRotEulZ(this Transform o, float zz)
+    public static void locRotEulZ(this Transform o, float z)
     {
-        o.localEulerAngles = new Vector3(o.localEulerAngles.x, o.localEulerAngles.y, zz);
+        o.localEulerAngles = new Vector3(o.localEulerAngles.x, o.localEulerAngles.y, z);
     }
-    public static void locRotEulY(this Transform o, float zz)
+    public static void locRotEulY(this Transform o, float y)
     {
-        o.localEulerAngles = new Vector3(o.localEulerAngles.x, zz, o.localEulerAngles.z);
+        o.localEulerAngles = new Vector3(o.localEulerAngles.x, y, o.localEulerAngles.z);
 
     }
 

@@ -28,14 +28,14 @@ public class MechKont : MonoBehaviour {
 	}
 
 	void Celowanie(){
-		Vector3 target1 = target.position - Glowa.position;
+		Vector3 kierunek = target.position - Glowa.position;
 
-		float a = Mathf.Atan2(target1.y,target1.x) * Mathf.Rad2Deg;
+		float kat = Mathf.Atan2(kierunek.y,kierunek.x) * Mathf.Rad2Deg;
 		// Adding 270, which is the same as subtracting 90, turns the head's local up axis toward
 		// the target, measured relative to its parent.
-		a += 270;
+		kat += 270;
 
-		AngleDAmp = Mathf.SmoothDampAngle(AngleDAmp, a, ref Vel, 0.5f);
+		AngleDAmp = Mathf.SmoothDampAngle(AngleDAmp, kat, ref Vel, 0.5f);
 		print(AngleDAmp % 360f);
 
 		Glowa.transform.localEulerAngles = new Vector3(Glowa.transform.localEulerAngles.x, Glowa.transform.localEulerAngles.y, AngleDAmp);
