@@ -39,22 +39,22 @@ public class HolderUtit_Baza : MonoBehaviour {
 			Wlacz ();
 		}
 		IleTegoMam [i]++;
-		int pozycja = 0;
-		bool znaleziony = false;
+		int indeks = 0;
+		bool mam = false;
 		foreach (int o in CoMam) {
 			if (o == i) {
-				znaleziony = true;
+				mam = true;
 				break;
 			}
-			pozycja++;
+			indeks++;
 		}
-		if (znaleziony == false) {
+		if (mam == false) {
 			CoMam.Add (i);
 			Odswiez (i);
 			id = i;
 		} else {
 			// Remove then Add moves an existing entry to the end without duplicating it.
-			int a = CoMam [pozycja];
+			int a = CoMam [indeks];
 			CoMam.Remove (a);
 			CoMam.Add (a);
 			Odswiez (a);
